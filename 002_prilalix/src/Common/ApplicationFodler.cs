@@ -1,0 +1,10 @@
+using Windows.Storage;
+
+namespace prilalix.Common
+{
+    public enum ApplicationFodler
+    {
+        InstallFolder,
+        LocalFolder
+    }
+}

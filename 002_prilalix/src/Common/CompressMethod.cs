@@ -1,0 +1,8 @@
+namespace prilalix.Common
+{
+    internal enum CompressMethod
+    {
+        GZip,
+        Deflate
+    }
+}

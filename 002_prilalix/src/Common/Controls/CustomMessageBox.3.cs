@@ -1,0 +1,16 @@
+namespace prilalix.Common.Controls
+{
+    public enum CustomMessageBoxButton
+    {
+        None,
+        Ok,
+        OkCancel,
+    }
+
+    public enum CustomMessageBoxResult
+    {
+        LeftButton,
+        RightButton,
+        None
+    }
+}

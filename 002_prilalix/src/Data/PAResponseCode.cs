@@ -1,0 +1,9 @@
+namespace prilalix.Data
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class PAResponseCode
+    {
+    }
+}

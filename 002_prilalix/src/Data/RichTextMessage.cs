@@ -1,0 +1,13 @@
+namespace prilalix.Data
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class RichTextMessage
+    {
+        public RichTextMessage()
+        {
+
+        }
+    }
+}

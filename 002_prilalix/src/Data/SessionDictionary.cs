@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace prilalix.Data
+{
+    /// <summary>
+    /// Sessions by string key.
+    /// </summary>
+    public class SessionDictionary : Dictionary<string, Session>
+    {
+    }
+}

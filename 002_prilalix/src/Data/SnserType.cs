@@ -1,0 +1,11 @@
+namespace prilalix.Data
+{
+    /// <summary>
+    /// Distinguishes a user publisher from a public-account publisher of social content.
+    /// </summary>
+    public enum SnserType
+    {
+        kSNSerTYpeUser,
+        kSNSerTypePA,
+    }
+}

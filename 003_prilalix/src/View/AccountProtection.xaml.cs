@@ -1,0 +1,28 @@
+using System;
+using Windows.UI.Xaml.Navigation;
+using prilalix.ViewModel;
+
+namespace prilalix.View
+{
+    public partial class AccountProtection : AwarePage
+    {
+        public AccountProtection()
+        {
+            InitializeComponent();
+        }
+
+        protected async override void OnNavigatedTo(NavigationEventArgs e)
+        {
+            TrustedDeviceManagerVM vm = this.DataContext as TrustedDeviceManagerVM;
+            if (vm != null)
+            {
+                //判断该页面非手动回退页面才进人下面方法，防止回退重新加载
+                if (e.NavigationMode == NavigationMode.New)
+                    await vm.GetTrustedDeviceAsync();
+                // The base handler runs only when a TrustedDeviceManagerVM is present, and only
+                // after any device load has finished.
+                base.OnNavigatedTo(e);
+            }
+        }
+    }
+}
