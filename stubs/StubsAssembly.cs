@@ -1,0 +1,1 @@
+namespace stubs { internal static class StubsAssembly { } }
