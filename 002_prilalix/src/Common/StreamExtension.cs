@@ -7,9 +7,9 @@ using Windows.Storage.Streams;
 
 namespace prilalix.Common
 {
-    public class StreamExtension
+    public static class StreamExtension
     {
-        public static async Task<IRandomAccessStream> ConvertStreamToIRandomAccessStream(Stream inputStream)
+        public static async Task<IRandomAccessStream> ConvertStreamToIRandomAccessStream(this Stream inputStream)
         {
             byte[] bytes = await ReadStreamAsync(inputStream);
             InMemoryRandomAccessStream randomAccessStream = new InMemoryRandomAccessStream();
@@ -35,7 +35,7 @@ namespace prilalix.Common
             return randomAccessStream;
         }
 
-        public static Stream ConvertIRandomAccessStreamToStream(IRandomAccessStream randomStream)
+        public static Stream ConvertIRandomAccessStreamToStream(this IRandomAccessStream randomStream)
         {
             Stream sourceStream = null;
             // Returns null when the stream cannot be read, so callers must check the result.
@@ -53,7 +53,7 @@ namespace prilalix.Common
         }
 
 
-        public static async Task<IBuffer> ConvertStreamToIBuffer(Stream inputStream)
+        public static async Task<IBuffer> ConvertStreamToIBuffer(this Stream inputStream)
         {
             MemoryStream memoryStream = new MemoryStream();
 
@@ -72,7 +72,7 @@ namespace prilalix.Common
             return memoryStream.GetWindowsRuntimeBuffer(0, (int)memoryStream.Length);
         }
 
-        public static async Task<IRandomAccessStream> ConvertIBufferToIRandomAccessStream(IBuffer buffer)
+        public static async Task<IRandomAccessStream> ConvertIBufferToIRandomAccessStream(this IBuffer buffer)
         {
             InMemoryRandomAccessStream randomAccessStream = new InMemoryRandomAccessStream();
 
@@ -107,7 +107,7 @@ namespace prilalix.Common
         /// Reads the whole input from its current position to the end, one byte per ReadAsync call,
         /// and returns what it read; an empty or already-consumed stream gives an empty array.
         /// </summary>
-        public static async Task<byte[]> ReadStreamAsync(Stream inputStream)
+        public static async Task<byte[]> ReadStreamAsync(this Stream inputStream)
         {
             byte[] buffer = new byte[1];
             using (MemoryStream memoryStream = new MemoryStream())

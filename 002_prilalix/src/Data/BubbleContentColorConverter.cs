@@ -25,7 +25,7 @@ namespace prilalix.Data
 
             MsgPos pos = (MsgPos)value;
             // Every value other than Left, including unknown ones, gets the right side brush.
-            if (pos == MsgPos.Left)
+            if (pos == MsgPos.kMsgPosLeft)
             {
                 return LeftBubbleBrush;
             }

@@ -21,7 +21,7 @@ namespace prilalix.Data
             }
 
             MsgPos pos = (MsgPos)value;
-            if (pos == MsgPos.Left)
+            if (pos == MsgPos.kMsgPosLeft)
             {
                 return LeftBubbleContentMargin;
             }

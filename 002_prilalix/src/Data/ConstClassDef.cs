@@ -17,6 +17,13 @@ namespace prilalix.Data
 
         // 会议
         kVoipQuotaTypeConf = 3,
+
+        // Billing records of each kind, reported apart from the quota itself.
+        kVoipQuotaTypeInlandBill = 4,
+
+        kVoipQuotaTypeOverseaBill = 5,
+
+        kVoipQuotaTypeConfBill = 6,
     }
 
     /// <summary>

@@ -44,6 +44,8 @@ namespace prilalix.Data
     /// </summary>
     public enum PublicAccountResponseCode
     {
+        Success = 200,
+
         OperatorForbidden = 403,
 
         NotFound = 404,

@@ -65,7 +65,10 @@ namespace prilalix.Data
 
         // user
         public static Snser kSnserZero = new Snser() { Uid = "0", SnserType = SnserType.kSNSerTYpeUser };
+        // Result code of an engine request that succeeded.
+        public const uint CodeSuccess = 200;
         public static int kSnsLimit = 20;
+        public static int kDaySeconds = 24 * 60 * 60;
         public static int kSnsLikesLimit = 20;
         public static int kSnsCommentLimit = 50;
         public static int kSnsImageLimit = 9;

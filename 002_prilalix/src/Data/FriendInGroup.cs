@@ -2,6 +2,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Windows.Globalization.Collation;
+using nbiz.provider;
 using prilalix.Common;
 
 namespace prilalix.Data
@@ -245,7 +246,7 @@ namespace prilalix.Data
         /// <param name="f"></param>
         /// <param name="g"></param>
         /// <returns></returns>
-        public bool AddFriend(Friend f, FriendInGroup g) {
+        public bool AddFriend(Friend f, FriendInGroup g = null) {
             CharacterGroupings slg = new CharacterGroupings();
             string key = FriendInGroup.GetKey(f, slg);
             FriendInGroup tmpg = g;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Windows.UI.Xaml.Data;
 using Windows.UI.Xaml.Media.Imaging;
-using prilalix.Common.StoreFolderAccess;
+using static prilalix.Common.StoreFolderAccess;
 using prilalix.Common.Utilities;
 using prilalix.Service.Helpers;
 using prilalix.Service.Sns.Protocol;

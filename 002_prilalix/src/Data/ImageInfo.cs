@@ -6,7 +6,6 @@ using prilalix.Common;
 using prilalix.Common.Utilities;
 using prilalix.Http;
 using prilalix.Common.Controls;
-using prilalix.Common.Views;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
 using Windows.ApplicationModel.Core;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Windows.UI.Xaml.Data;
 using System.Collections;
 using prilalix.Common.Utilities;
-using prilalix.Messages.Helper;
 using Windows.ApplicationModel.Resources;
 using Newtonsoft.Json;
 using Json = Newtonsoft.Json;

@@ -69,7 +69,7 @@ namespace prilalix.Data {
     public void Create(string desc) {
       if (string.IsNullOrEmpty(desc)) { return; }
 
-      var authInfo = Common.Utilities.Json.JsonParser.FromJson(desc);
+      var authInfo = Json.JsonParser.FromJson(desc);
       bool hasDeleted = false;
 
       object itemObj = null;

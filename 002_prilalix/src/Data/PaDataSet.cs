@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using nbiz.provider;
-using prilalix.Service.Sqlite;
 using Json;
 using prilalix.Common;
 using prilalix.Service.Helpers;
-using prilalix.Models;
 
 namespace prilalix.Data
 {

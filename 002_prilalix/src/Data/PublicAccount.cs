@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using nbiz.provider;
 using prilalix.Common;
 using prilalix.Service.Helpers;
-using prilalix.Service.Sqlite;
-using nbiz.db;
 
 namespace prilalix.Data
 {

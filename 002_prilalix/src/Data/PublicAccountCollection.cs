@@ -2,10 +2,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using nbiz.provider;
-using prilalix.Service.Sqlite;
 using prilalix.Service.Helpers;
 using prilalix.Resources;
-using nbiz.db;
 
 namespace prilalix.Data
 {

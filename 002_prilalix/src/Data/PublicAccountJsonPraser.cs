@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Json;
+using nbiz.provider;
 using prilalix.Service.Helpers;
 
 namespace prilalix.Data
@@ -159,7 +160,7 @@ namespace prilalix.Data
             {
                 account.BaseInfo.TimeTag = 0;
             }
-            account.DetailInfo = Utilities.JsonUtil.CreateObjectFromJson(dataDictionary, typeof(RecommendPublicAccountDetailedInfo)) as RecommendPublicAccountDetailedInfo;
+            account.DetailInfo = Common.Utilities.JsonUtil.CreateObjectFromJson(dataDictionary, typeof(RecommendPublicAccountDetailedInfo)) as RecommendPublicAccountDetailedInfo;
             // extend V icon for recommend account.
             account.VIcon = GetValue(JsonResponseKey.VIcon, dataDictionary);
 

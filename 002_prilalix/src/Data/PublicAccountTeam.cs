@@ -1,6 +1,5 @@
 using prilalix.Common;
 using nbiz.provider;
-using nbiz.db;
 
 namespace prilalix.Data
 {

@@ -1,7 +1,5 @@
 using Json;
-using prilalix.Models;
 using nbiz.provider;
-using prilalix.Service.Sqlite;
 
 namespace prilalix.Data
 {

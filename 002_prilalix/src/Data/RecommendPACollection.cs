@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using nbiz.provider;
 using prilalix.Service.Helpers;
-using prilalix.Service.Sqlite;
 using Windows.ApplicationModel.Core;
 using Windows.UI.Core;
 

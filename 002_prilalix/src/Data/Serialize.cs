@@ -7,7 +7,6 @@ using Windows.Storage;
 using System.Xml.Serialization;
 using System.Xml;
 using prilalix.Common;
-using prilalix.Config;
 
 namespace prilalix.Data
 {

@@ -1,5 +1,4 @@
 using nbiz;
-using nbiz.db;
 using nbiz.provider;
 
 namespace prilalix.Data

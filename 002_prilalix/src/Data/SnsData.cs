@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using prilalix.Common;
+using prilalix.Common.Utilities;
 using nbiz.provider;
 using Windows.Devices.Geolocation;
-using nnxb;
 using Windows.Foundation;
-using prilalix.Sns;
 
 namespace prilalix.Data
 {
@@ -62,6 +61,11 @@ namespace prilalix.Data
         {
             return uid + "_" + (int)type;
         }
+
+        /// <summary>
+        /// The notices (comments and likes on feeds) loaded for this user, newest first.
+        /// </summary>
+        public IList<SnsComment> Snses { get; set; }
     }
 
     public class SnsFeedMedia : NotificationObject
@@ -269,6 +273,17 @@ namespace prilalix.Data
                 return IsForward ? IsForwardValid : IsContentExist;
             }
         }
+
+        /// <summary>
+        /// This content as a post request: text, kind, the whole content serialized, and place.
+        /// </summary>
+        public SnsFeedContentInfo Content
+        {
+            get
+            {
+                return new SnsFeedContentInfo(this);
+            }
+        }
     }
 
     public class SnsFeedComment
@@ -349,6 +364,17 @@ namespace prilalix.Data
     {
         public SnsFeed SnsFeed { get; set; }
         public SnsFeedComment SnsFeedComment { get; set; }
+
+        /// <summary>
+        /// The notice this entry stands for: who commented, when, and the comment's id.
+        /// </summary>
+        public SnsNotice Notice
+        {
+            get
+            {
+                return SnsFeedComment == null ? null : new SnsNotice(SnsFeedComment);
+            }
+        }
     }
     public class SnsFeed : NotificationObject
     {
@@ -401,7 +427,7 @@ namespace prilalix.Data
             {
                 // Needs Snser to be non-null, and matches only the current user's own account of
                 // the Prilalix type.
-                return Snser.SnserType == SnserType.SNSER_TYPE_PRILALIX && PrilalixCoreProvider.GetUid() == Snser.Uid;
+                return Snser.SnserType == SnserType.kSNSerTYpeUser && PrilalixCoreProvider.GetUid() == Snser.Uid;
             }
         }
 
@@ -465,6 +491,23 @@ namespace prilalix.Data
 
                 is_my_like_ = value;
                 RaisePropertyChanged(() => IsMyLike);
+            }
+        }
+
+        /// <summary>
+        /// Set on a feed shown only to friends of its author; such a feed is dropped from the
+        /// local cache once its author is no longer a friend on both sides.
+        /// </summary>
+        public bool RestrictRelation { get; set; }
+
+        /// <summary>
+        /// Timetag in unix seconds, the form the server pages by.
+        /// </summary>
+        public int CreateTime
+        {
+            get
+            {
+                return Utils.ToTicks(Timetag);
             }
         }
 
@@ -594,6 +637,18 @@ namespace prilalix.Data
         public long ShareFid { set; get; }
 
         /// <summary>
+        /// The post as it is queued: its text and kind, the whole content serialized (Value), the
+        /// time it was queued (DateTime ticks) and its place.
+        /// </summary>
+        public string Text { get; set; }
+        public FeedType Type { get; set; }
+        public string Value { get; set; }
+        public long TimeStamp { get; set; }
+        public double GeoLat { get; set; }
+        public double GeoLng { get; set; }
+        public string GeoAddress { get; set; }
+
+        /// <summary>
         /// Setting State to its current value sends no notification, while Progress and the other
         /// draft fields never notify.
         /// </summary>
@@ -719,6 +774,37 @@ namespace prilalix.Data
                 RaisePropertyChanged(() => UnreadCommentsCount);
             }
         }
+
+        Snser selected_snser_;
+        /// <summary>
+        /// The user whose notice list is loaded (Snser.Snses).
+        /// </summary>
+        public Snser SelectedSnser
+        {
+            get
+            {
+                if (selected_snser_ == null)
+                    selected_snser_ = new Snser();
+                return selected_snser_;
+            }
+            set
+            {
+                selected_snser_ = value;
+            }
+        }
+
+        /// <summary>
+        /// The notice chosen in the list (time in unix seconds and id), and how many of my notices
+        /// are newer than it.
+        /// </summary>
+        public int SelectedCommentTime { get; set; }
+        public long SelectedCommentFid { get; set; }
+        public int SelectedCommentCount { get; set; }
+
+        /// <summary>
+        /// Unread comment counts the server reported, by user id.
+        /// </summary>
+        public IDictionary<string, int> FeedCommentCounts { get; set; }
 
         private ObservableCollection<SnsComment> sns_comments_ = new ObservableCollection<SnsComment>();
         public ObservableCollection<SnsComment> SnsComments

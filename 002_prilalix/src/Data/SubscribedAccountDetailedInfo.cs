@@ -1,7 +1,6 @@
 using System.Reflection;
 using nbiz.provider;
 using prilalix.Common;
-using prilalix.Common.Utilities.Json;
 
 namespace prilalix.Data {
   /// <summary>

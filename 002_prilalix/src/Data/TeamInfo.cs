@@ -1,4 +1,3 @@
-using IM;
 using System;
 using System.Collections.Generic;
 using System.Linq;

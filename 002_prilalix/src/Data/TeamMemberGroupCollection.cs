@@ -6,8 +6,6 @@ using System.Linq;
 using Windows.Globalization.Collation;
 using prilalix.Common;
 using prilalix.Service.Helpers;
-using prilalix.Storage;
-using prilalix.Utility;
 
 #endregion --Using declare--
 

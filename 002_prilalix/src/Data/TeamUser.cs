@@ -9,7 +9,6 @@ using prilalix.Common.Controls;
 using prilalix.Resources;
 using prilalix.Service.Helpers;
 using nbiz.provider;
-using prilalix.ViewModel;
 
 namespace prilalix.Data
 {

@@ -1,7 +1,6 @@
 using nbiz.provider;
 using System.Collections.ObjectModel;
 using prilalix.Common;
-using prilalix.Annotations;
 
 namespace prilalix.Data
 {

@@ -1,8 +1,6 @@
 using nbiz.provider;
 using System;
 using prilalix.Common;
-using prilalix.Annotations;
-using prilalix.Service.Utilities;
 using Newtonsoft.Json;
 using ICSharpCode.SharpZipLib.Zip;
 

@@ -54,7 +54,7 @@ namespace prilalix.Http
         public delegate void ParseResponseStringDelegate(String responseString);
         public delegate void ResponseDelegate(HttpStatusCode error_code, Stream responseStream);
 
-        public ParseResponseStringDelegate ParseResponseStringMethod { private get; set; }
+        public ParseResponseStringDelegate ParseResponseStringMethod { get; set; }
         public ParseResponseStreamDelegate ParseResponseStreamMethod { private get; set; }
         public ResponseDelegate Response { private get; set; }
 

@@ -403,9 +403,9 @@ namespace prilalix.Http
             try 
             {
                 // The chunk size is 4 KB, times 32 (128 KB) when the net state compares at or
-                // above NETWORK_2G, or times 48 (192 KB) on WIFI.
+                // above C2G, or times 48 (192 KB) on WIFI.
                 long chunk = 4 * 1024;
-                if (DeviceUtil.GetDeviceNetDetailState() >= NetDetailState.NETWORK_2G)
+                if (DeviceUtil.GetDeviceNetDetailState() >= NetDetailState.C2G)
                 {
                     chunk *= 32;
                 }

@@ -4,7 +4,7 @@ using Windows.ApplicationModel.Resources;
 
 namespace prilalix.Resources
 {
-    class AppResources
+    public class AppResources
     {
         private static AppResources current_;
         /// <summary>

@@ -48,6 +48,14 @@ namespace prilalix.Service
     public static class DataCenter
     {
         /// <summary>
+        /// Path of the signed-in user's feed database file.
+        /// </summary>
+        public static string SnsDB
+        {
+            get { return prilalix.Service.Helpers.SnsHelper.SnsDBFilePath(); }
+        }
+
+        /// <summary>
         /// 注册service服务
         /// </summary>
         /// <param name="service">继承自IService的服务</param>

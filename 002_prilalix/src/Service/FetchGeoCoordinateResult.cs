@@ -5,6 +5,7 @@ using prilalix.Data;
 using prilalix.Http;
 using Newtonsoft.Json;
 using Windows.Services.Maps;
+using MapLocation = prilalix.Data.MapLocation;
 using Windows.System;
 using prilalix.Service.Helpers;
 

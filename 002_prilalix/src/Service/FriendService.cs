@@ -1,13 +1,8 @@
 using System;
 using prilalix.Da;
 using nbiz.provider;
-using prilalix.Common.Diagnostics;
 using prilalix.Resources;
-using prilalix.Model;
-using prilalix.Model.Dao;
 using prilalix.Common.Utilities;
-using prilalix.Model.SocketData;
-using prilalix.Util;
 
 namespace prilalix.Service
 {

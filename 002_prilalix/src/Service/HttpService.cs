@@ -7,7 +7,6 @@ using prilalix.Common.Utilities;
 using prilalix.Http;
 using prilalix.Service.Helpers;
 using prilalix.Service.Sns.Protocol;
-using prilalix.Service.Prilalix.Protocol;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

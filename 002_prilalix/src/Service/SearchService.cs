@@ -8,11 +8,6 @@ using prilalix.Service.Helpers;
 using prilalix.Data;
 using prilalix.Common;
 using prilalix.Common.Utilities;
-using prilalix.Controller;
-using nbiz.proxy;
-using nbiz.c2s.data;
-using nbiz.c2s.data.type;
-using prilalix.Common.Io;
 using Newtonsoft.Json;
 using prilalix.Resources;
 

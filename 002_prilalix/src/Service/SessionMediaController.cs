@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using prilalix.Data;
 using prilalix.Common.Utilities;
 using Windows.Media.Playback;
-using nbiz.c2s.data.type;
 
 namespace prilalix.Service
 {

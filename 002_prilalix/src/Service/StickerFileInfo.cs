@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Windows.Storage;
 using Newtonsoft.Json;
 using System.Net.Http;
-using prilalix.Provider;
 using prilalix.Data;
 
 namespace prilalix.Service

@@ -18,12 +18,9 @@ using System.IO;
 using nbiz;
 using prilalix.Service.Helpers;
 using prilalix.Common.Utilities;
-using prilalix.Common.User;
 using Windows.UI.Core;
 using Windows.ApplicationModel.Core;
 
-using prilalix.Common.Event;
-using prilalix.Common.Message;
 using Logger = nbiz.provider.PrilalixCoreProvider;
 namespace prilalix.Service
 {

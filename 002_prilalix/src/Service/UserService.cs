@@ -4,12 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices.WindowsRuntime;
 using prilalix.Common.Utilities;
-using prilalix.Common.Utilities.Log;
 using prilalix.Data;
 using prilalix.Service.Helpers;
 using nbiz.provider;
 using Windows.Storage.Streams;
-using prilalix.Common.Service.Helpers;
 using Windows.UI.Core;
 using Windows.ApplicationModel.Core;
 

@@ -3,8 +3,6 @@ using Windows.ApplicationModel.Activation;
 using Windows.ApplicationModel.Core;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
-using prilalix.Common.Media;
-using prilalix.Controls;
 using prilalix.Da;
 using System.Collections.Generic;
 using prilalix.Common.Controls;

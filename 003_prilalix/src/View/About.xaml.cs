@@ -2,9 +2,7 @@ using System;
 
 using nbiz.provider;
 using prilalix.Service;
-using prilalix.Contacts;
 using prilalix.Resources;
-using prilalix.Avatar;
 using prilalix.Common.Controls;
 using Windows.System;
 using prilalix.Da;
@@ -85,7 +83,7 @@ namespace prilalix.View
             GotoUpdate();
             // GotoUpdate is async void and is not awaited, so the event is reported without
             // waiting for the store to open.
-            EventStatistics.ReportEvent(InteractionEvent.Upgrade, null);
+            EventStatistics.ReportEvent(InteractionEvent.Upgrade.UpgraderNotifyOk, null);
         }
 
         private async void GotoUpdate()

@@ -9,6 +9,7 @@ namespace prilalix.View
         public AccountProtection()
         {
             InitializeComponent();
+            this.DataContext = new TrustedDeviceManagerVM();
         }
 
         protected async override void OnNavigatedTo(NavigationEventArgs e)

@@ -4,9 +4,7 @@ using prilalix.Common.Controls;
 using prilalix.Common;
 using prilalix.Service.Helpers;
 using prilalix.Data;
-using nbiz.provider.DataHandlers.Json;
 using prilalix.ViewModel;
-using prilalix.Common.DataHandlers;
 using prilalix.Common.Utilities;
 
 namespace prilalix.View

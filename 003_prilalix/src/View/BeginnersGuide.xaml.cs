@@ -1,4 +1,3 @@
-using nbiz.MRDV10;
 using System;
 using System.Collections.Generic;
 using System.Linq;

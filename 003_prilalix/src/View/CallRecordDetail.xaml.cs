@@ -14,7 +14,6 @@ using Windows.UI.Xaml.Media.Imaging;
 using Windows.UI.Xaml.Navigation;
 using prilalix.Common;
 using prilalix.Common.Controls;
-using prilalix.Common.DB;
 using prilalix.Resources;
 using prilalix.ViewModel;
 
@@ -23,12 +22,13 @@ namespace prilalix.View
     public sealed partial class CallRecordDetail : AwarePage
     {
         /// <summary>
-        /// The page holds no logic of its own; its content is set up entirely by the page's markup
-        /// in InitializeComponent.
+        /// The page holds no logic of its own; its content is set up by the page's markup in
+        /// InitializeComponent and bound to the view model created here.
         /// </summary>
         public CallRecordDetail()
         {
             this.InitializeComponent();
+            this.DataContext = new CallRecordDetailVM();
         }
     }
 }

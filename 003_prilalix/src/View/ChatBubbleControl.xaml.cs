@@ -1,14 +1,13 @@
 using System.Windows;
-using nmbiz.MessageHandlers;
 
 namespace prilalix.View
 {
     /// <summary>
-    /// kCreating is 0 and is the default for an unassigned field.
+    /// kWaiting is 0 and is the default for an unassigned field.
     /// </summary>
     public enum DialBackState
     {
-        kCreating,
+        kWaiting,
         kDialing,
         kCanceled,
         kFailed,

@@ -7,7 +7,6 @@ using prilalix.Common.Controls;
 using prilalix.Resources;
 using prilalix.Service;
 using prilalix.Service.Helpers;
-using nbiz.logic;
 using prilalix.ViewModel;
 using nbiz.provider;
 using Windows.Phone.UI.Input;

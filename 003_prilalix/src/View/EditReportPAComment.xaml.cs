@@ -8,6 +8,12 @@ namespace prilalix.View
 {
     public partial class EditReportPAComment : AwarePage
     {
+        public EditReportPAComment()
+        {
+            this.InitializeComponent();
+            this.Loaded += EditReportPAComment_Loaded;
+        }
+
         private void EditReportPAComment_Loaded(object sender, RoutedEventArgs e)
         {
             ReportPaCommentTextBox.SetCaretToEnd();

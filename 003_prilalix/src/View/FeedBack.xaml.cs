@@ -16,6 +16,12 @@ namespace prilalix.View
 {
     public partial class FeedBack : AwarePage
     {
+        public FeedBack()
+        {
+            this.InitializeComponent();
+            this.Loaded += FeedBack_Loaded;
+        }
+
 
         #region event
         private void FeedBack_Loaded(object sender, RoutedEventArgs e)
@@ -51,7 +57,7 @@ namespace prilalix.View
                 else
                 {
                     CommonMessageBox box = new CommonMessageBox();
-                    box.Show(prilalix.Resources.AppResources.Current["SendFeedbackFailed"], "", prilalix.Common.Controls.CustomMessageBoxButton.OK);
+                    box.Show(prilalix.Resources.AppResources.Current["SendFeedbackFailed"], "", prilalix.Common.Controls.CustomMessageBoxButton.Ok);
 
                 }
             });

@@ -66,7 +66,7 @@ namespace prilalix.View
             this.MsgData = data;
 
             string QRFilepath = null;
-            FileTransferProvider.GetFilepathByMD5(this.FileData.MD5, ref QRFilepath);
+            FileTransferProvider.GetFilepathByMD5(this.FileData.MD5, out QRFilepath);
 
             // When a file for this MD5 is already recorded and on disk, no download is looked up
             // or attached.

@@ -1,7 +1,5 @@
 using prilalix.Common;
-using prilalix.Storage;
 using prilalix.ViewModel;
-using Nbiz.LocalStorage;
 using Windows.UI.Popups;
 using prilalix.Service;
 using prilalix.Common.Controls;
@@ -14,6 +12,10 @@ namespace prilalix.View
         public FriendAddFromPhone()
         {
             InitializeComponent();
+            var vm = new FriendAddFromPhoneVM();
+            this.DataContext = vm;
+            this.Loaded += (s, e) => vm.OnLoad();
+            this.Unloaded += (s, e) => vm.OnUnload();
         }
 
         /// <summary>

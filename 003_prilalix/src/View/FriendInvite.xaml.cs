@@ -15,6 +15,7 @@ namespace prilalix.View
         public FriendInvite()
         {
             this.InitializeComponent();
+            this.DataContext = new FriendInviteVM();
         }
 
 

@@ -13,6 +13,14 @@ namespace prilalix.View
 {
     public partial class LookForPublicAccounts : AwarePage
     {
+        public LookForPublicAccounts()
+        {
+            this.InitializeComponent();
+            _lookforPAVM = new LookForPAVM();
+            this.DataContext = _lookforPAVM;
+            this.KeyUp += LookForPublicAccounts_KeyUp;
+        }
+
         private LookForPAVM _lookforPAVM;
 
         private void LookForPublicAccounts_KeyUp(object sender, KeyRoutedEventArgs e)

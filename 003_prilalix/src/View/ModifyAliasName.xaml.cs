@@ -17,6 +17,9 @@ namespace prilalix.View
     public ModifyAliasName()
     {
       this.InitializeComponent();
+      this.Loaded += ModifyAliasName_Loaded;
+      this.AliasNameTxtbox.TextChanged += AliasNameTxtbox_TextChanged;
+      this.AliasNameTxtbox.LostFocus += AliasNameTxtbox_LostFocus;
     }
 
     private void AliasNameTxtbox_LostFocus(object sender, RoutedEventArgs e)

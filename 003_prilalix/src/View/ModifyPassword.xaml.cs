@@ -1,4 +1,3 @@
-using Microsoft.Xaml.Interactions.Media;
 using nbiz.provider;
 using System;
 using System.Diagnostics;
@@ -8,16 +7,11 @@ using Windows.UI.Popups;
 using Windows.UI.ViewManagement;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
-using prilalix.App;
 using prilalix.Common.Controls;
-using prilalix.Common.Extensions;
 using prilalix.Common.Utilities;
-using prilalix.Constant;
 using prilalix.Resources;
 using prilalix.Service.Helpers;
-using prilalix.Service.Managers;
 using prilalix.ViewModel;
-using Contacts = prilalix.Constant.Contacts;
 using Utils = prilalix.Common.Utilities.Utils;
 
 namespace prilalix.View

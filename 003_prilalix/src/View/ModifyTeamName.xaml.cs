@@ -2,7 +2,6 @@ using System;
 using Windows.ApplicationModel;
 using Windows.UI.Xaml;
 using prilalix.ViewModel;
-using prilalix.Service.Model;
 using nbiz.provider;
 using Windows.UI.Core;
 using Windows.UI.Xaml.Controls;
@@ -18,6 +17,12 @@ namespace prilalix.View
 {
     public partial class ModifyTeamName : AwarePage
     {
+        public ModifyTeamName()
+        {
+            this.InitializeComponent();
+            this.Loaded += ModifyTeamName_Loaded;
+        }
+
         private String _tid;
         private String _oldTeamName;
 

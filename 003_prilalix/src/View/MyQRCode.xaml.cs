@@ -16,11 +16,15 @@ using Windows.ApplicationModel.Activation;
 
 namespace prilalix.View
 {
-    public partial class MyQRCode : AwarePage
+    public partial class MyQRCode : AwarePage, IFileSavePickerContinuable
     {
         public MyQRCode()
         {
             InitializeComponent();
+            var vm = new prilalix.ViewModel.MyQRCodeVM();
+            this.DataContext = vm;
+            this.Loaded += vm.OnLoaded;
+            this.Unloaded += vm.OnUnload;
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using Windows.ApplicationModel;
 using Windows.UI.Xaml;
 using prilalix.ViewModel;
-using prilalix.Service.Model;
 using nbiz.provider;
 using Windows.UI.Core;
 using Windows.UI.Xaml.Controls;
@@ -19,6 +18,12 @@ namespace prilalix.View
 {
     public partial class PublishTeamBoard : AwarePage
     {
+        public PublishTeamBoard()
+        {
+            this.InitializeComponent();
+            this.Loaded += PublishTeamBoard_Loaded;
+        }
+
         private String _tid;
         private TeamBoardVM _teamBoardVM;
 

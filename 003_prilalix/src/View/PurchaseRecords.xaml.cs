@@ -8,7 +8,7 @@ using Windows.UI.Xaml.Data;
 using Windows.UI.Xaml.Input;
 using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Navigation;
-using prilalix.ViewModel.PurchaseRecords;
+using prilalix.ViewModel;
 using Windows.UI.Xaml.Media.Animation;
 using prilalix.Service.Helpers;
 
@@ -27,6 +27,7 @@ namespace prilalix.View
         public PurchaseRecords()
         {
             InitializeComponent();
+            this.DataContext = new PurchaseRecordsVM();
 
         }
 

@@ -12,6 +12,12 @@ namespace prilalix.View
 
 	public partial class ResetPassword : AwarePage
 	{
+		public ResetPassword()
+		{
+			this.InitializeComponent();
+			this.Loaded += ResetPassword_Loaded;
+		}
+
 		#region 事件处理
 
 		private void ResetPassword_Loaded(object sender, RoutedEventArgs e)

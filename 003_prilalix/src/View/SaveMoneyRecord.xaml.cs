@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices.WindowsRuntime;
 using Windows.Foundation;
 using Windows.Graphics.Display;
 using Windows.Graphics.Imaging;
@@ -12,7 +13,6 @@ using Windows.UI.Xaml.Media.Animation;
 using Windows.UI.Xaml.Media.Imaging;
 using prilalix.Common;
 using prilalix.Common.Controls;
-using prilalix.Common.DB;
 using prilalix.Http;
 using prilalix.Resources;
 using prilalix.ViewModel;
@@ -21,6 +21,11 @@ namespace prilalix.View
 {
     public sealed partial class SaveMoneyRecord : UserControl
     {
+        public SaveMoneyRecord()
+        {
+            this.InitializeComponent();
+        }
+
         /// <summary>
         /// Set when sharing starts and cleared only when the share dialog is dismissed, so repeated
         /// taps cannot render and encode a second picture while one is in progress.

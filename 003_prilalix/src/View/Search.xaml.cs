@@ -10,6 +10,19 @@ namespace prilalix.View
 
     public partial class Search : AwarePage
     {
+        public Search()
+        {
+            this.InitializeComponent();
+            var vm = new SearchVM();
+            this.DataContext = vm;
+            this.Loaded += vm.OnLoaded;
+            this.Unloaded += vm.OnUnload;
+            this.Loaded += Search_Loaded;
+            this.lls_search.Stretching += lls_search_Stretching;
+            this.lls_search.ManipulationStarted += lls_search_ManipulationStarted;
+            this.lls_search.ManipulationInertiaStarting += lls_search_ManipulationStarting;
+        }
+
         /// <summary>
         /// While the list is stretching, focus is moved off a focused text box to the next element.
         /// </summary>

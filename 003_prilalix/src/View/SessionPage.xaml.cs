@@ -8,8 +8,6 @@ using Windows.UI.Xaml.Navigation;
 using Windows.UI.Xaml.Shapes;
 using nbiz.provider;
 using prilalix.Common;
-using prilalix.Common.Log;
-using prilalix.Common.Helpers;
 using prilalix.Data;
 using prilalix.Service;
 using prilalix.ViewModel;
@@ -26,6 +24,7 @@ namespace prilalix.View
         public SessionPage()
         {
             this.InitializeComponent();
+            this.DataContext = new SessionPageVM();
             // The page stays cached so returning to it keeps its state; OnNavigatedFrom can turn
             // this off.
             NavigationCacheMode = NavigationCacheMode.Required;

@@ -8,10 +8,8 @@ using prilalix.Resources;
 using nbiz.provider;
 using Windows.UI.Popups;
 using Windows.UI.ViewManagement;
-using prilalix.App;
 using prilalix.Common.Utilities;
 using prilalix.Service.Helpers;
-using prilalix.Common.Extensions;
 
 namespace prilalix.View
 {

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Navigation;
 using prilalix.ViewModel;
-using prilalix.Service.Model;
 using prilalix.Common.Controls;
 using Windows.Phone.UI.Input;
 using Windows.UI.Popups;
@@ -16,6 +15,10 @@ namespace prilalix.View
         public StartChat()
         {
             InitializeComponent();
+            var vm = new StartChatVM();
+            this.DataContext = vm;
+            this.Loaded += (s, e) => vm.OnLoad();
+            this.Unloaded += (s, e) => vm.OnUnload();
         }
 
         private void start_chat_ManipulationStarted(object sender, Windows.UI.Xaml.Input.ManipulationStartedRoutedEventArgs e)

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Navigation;
 using prilalix.ViewModel;
-using prilalix.Service.Model;
 using prilalix.Common.Controls;
 using Windows.Phone.UI.Input;
 using Windows.UI.Popups;
@@ -16,6 +15,7 @@ namespace prilalix.View
         public StartChatOthers()
         {
             InitializeComponent();
+            this.DataContext = new StartChatOthersVM();
         }
 
         private void start_chat_ManipulationStarted(object sender, Windows.UI.Xaml.Input.ManipulationStartedRoutedEventArgs e)

@@ -18,7 +18,6 @@ using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Media.Animation;
 using prilalix.Common;
 using prilalix.Common.Controls;
-using prilalix.Common.Services;
 using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Service;

@@ -68,7 +68,7 @@ namespace prilalix.View
             StickerService Service = DataCenter.GetService<StickerService>();
             string stickeUrl = null;
 
-            Service.QueryStickerUrl(stickerFullName, ref stickeUrl);
+            Service.QueryStickerUrl(stickerFullName, out stickeUrl);
 
             this.StickerUrl = stickeUrl;
 

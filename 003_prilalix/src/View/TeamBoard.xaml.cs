@@ -2,7 +2,6 @@ using System;
 using Windows.ApplicationModel;
 using Windows.UI.Xaml;
 using prilalix.ViewModel;
-using prilalix.Service.Model;
 using prilalix.Service.Helpers;
 using nbiz.provider;
 using Windows.UI.Core;

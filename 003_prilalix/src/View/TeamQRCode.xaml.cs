@@ -18,7 +18,7 @@ using prilalix.Resources;
 
 namespace prilalix.View
 {
-    public partial class TeamQRCode : AwarePage
+    public partial class TeamQRCode : AwarePage, IFileSavePickerContinuable
     {
         private TeamQRCodeVM _teamQRCodeVM;
         private string _teamID;

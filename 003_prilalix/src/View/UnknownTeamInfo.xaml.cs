@@ -6,7 +6,6 @@ using prilalix.Common.Controls;
 using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Resources;
-using prilalix.Utilities;
 using prilalix.ViewModel;
 
 namespace prilalix.View

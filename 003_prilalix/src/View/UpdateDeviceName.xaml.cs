@@ -9,15 +9,12 @@ using Windows.UI.Xaml.Documents;
 using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Media.Imaging;
 using Windows.UI.Xaml.Navigation;
-using prilalix.App;
 using prilalix.ViewModel;
-using prilalix.Service.Managers;
 using prilalix.Common.Controls;
 using prilalix.Service.Helpers;
 using prilalix.Resources;
 using Windows.Networking.PushNotifications;
 using prilalix.Common.Utilities;
-using prilalix.Common.Extensions;
 namespace prilalix.View
 {
     public partial class UpdateDeviceName : AwarePage

@@ -16,6 +16,12 @@ namespace prilalix.View
 
 	public partial class UpdatePassword : AwarePage
 	{
+		public UpdatePassword()
+		{
+			this.InitializeComponent();
+			this.Loaded += UpdatePassword_Loaded;
+		}
+
 		private string _mobileNumber = null;
 		private string _password = null;
 		private string _verifyCode = null;
@@ -86,7 +92,7 @@ namespace prilalix.View
 				LoginProvider.UpdatePassword(_mobileNumber, _verifyCode, _password);
 			}).Start();
 
-			WaitingSplash.Show();
+			WaitingSplash.Show(string.Empty);
 		}
 		#endregion
 	}

@@ -16,6 +16,12 @@ namespace prilalix.View
 
     public partial class VerifyReceivedCode : AwarePage
     {
+        public VerifyReceivedCode()
+        {
+            this.InitializeComponent();
+            this.Loaded += VerifyReceivedCode_Loaded;
+        }
+
         private DispatcherTimer _refetchVerifyCodeTimer;
         private int _reFetchVerifyCodeSpan;
         private void VerifyReceivedCode_Loaded(object sender, RoutedEventArgs e)

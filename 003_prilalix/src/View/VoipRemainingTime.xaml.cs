@@ -16,6 +16,11 @@ namespace prilalix.View
 {
     public sealed partial class VoipRemainingTime : UserControl
     {
+        public VoipRemainingTime()
+        {
+            this.InitializeComponent();
+        }
+
         private readonly string DetailUrlJsonKey = "url";
 
         /// <summary>

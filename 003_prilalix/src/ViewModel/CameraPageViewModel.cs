@@ -1,6 +1,5 @@
 using System.Windows;
 using Windows.Media.Capture;
-using PrilaLix.AppData;
 using Windows.Phone.UI.Input;
 using Windows.Media.MediaProperties;
 using ncore;

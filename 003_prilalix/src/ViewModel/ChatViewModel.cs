@@ -1,7 +1,6 @@
 using System.Windows;
 using nbiz.provider;
 using prilalix.Core.dispatch;
-using PrilaLix.AppData;
 using nbiz.misc;
 using ncore;
 using nbiz;

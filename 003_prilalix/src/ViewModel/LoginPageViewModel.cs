@@ -2,7 +2,6 @@ using System.Windows;
 using prilalix.ViewModel.Commands;
 using prilalix.Resources;
 using ncore;
-using PrilaLix.AppData;
 using nbiz.logic;
 using nbiz;
 using nbiz.dal;

@@ -4,7 +4,6 @@ using prilalix.ViewModel.Commands;
 using nmbiz.MessageHandlers;
 using nbiz.viewmodel;
 using nbiz;
-using PrilaLix.AppData;
 using prilalix.Core.dispatch;
 using prilalix.View;
 using nmbiz;

@@ -7,7 +7,6 @@ using prilalix.Service;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using prilalix.Resources;
-using Staff.Utility;
 using System;
 
 namespace prilalix.ViewModel

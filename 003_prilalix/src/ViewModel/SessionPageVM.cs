@@ -37,7 +37,6 @@ namespace prilalix.ViewModel {
     using Windows.ApplicationModel.Core;
     using Windows.UI.Core;
     using prilalix.Common.Utilities;
-    using Windows.Phone.Media.	Devices;
     using Windows.Phone.UI.Input;
     using ZXing;
     using prilalix.View.BeginnerGuidePrompt;

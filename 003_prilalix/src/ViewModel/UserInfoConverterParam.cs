@@ -1,5 +1,4 @@
 using prilalix.ViewModel.Commands;
-using PrilaLix.AppData;
 using prilalix.Resources;
 using System.Windows;
 using prilalix.Core.dispatch;

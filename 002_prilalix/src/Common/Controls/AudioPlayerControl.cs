@@ -84,7 +84,7 @@ namespace prilalix.Common.Controls
                         var str = e.NewValue as string;
                         if (!str.IsUrl())
                         {
-                            if (FileUtil.IsFileExist(str))
+                            if (FileUtil.IsFileExist(str, false))
                             {
                                 control.AudioLocalPath = str;
                             }
@@ -96,7 +96,7 @@ namespace prilalix.Common.Controls
                         // only if the file exists. In both misses, AudioLocalPath is left as it
                         // was.
                         var localFile = FileUtil.CalcFilePath(UserCacheDirectoryType.AudioCacheDir, str);
-                        if (FileUtil.IsFileExist(localFile))
+                        if (FileUtil.IsFileExist(localFile, false))
                         {
                             control.AudioLocalPath = localFile;
                         }
@@ -270,7 +270,7 @@ namespace prilalix.Common.Controls
                 {
                     var url = this.AudioUri;
                     var filePath = FileUtil.CalcFilePath(UserCacheDirectoryType.AudioCacheDir, url);
-                    if (!FileUtil.IsFileExist(filePath))
+                    if (!FileUtil.IsFileExist(filePath, false))
                     {
                         RefreshAudio(url).ConfigureAwait(true);
                     }

@@ -14,7 +14,6 @@ using Windows.UI.Core;
 using Windows.UI.Xaml.Media.Animation;
 using Windows.System.Threading;
 
-using prilalix.Common.Command;
 
 namespace prilalix.Common.Controls
 {

@@ -17,6 +17,14 @@ namespace prilalix.Common.Controls
 {
 	public sealed partial class AudioRecordPanel : UserControl
 	{
+        public AudioRecordPanel()
+        {
+            this.InitializeComponent();
+            this.DataContext = new AudioRecordPanelVM { HostUserControl = this };
+            this.Loaded += AudioRecordPanel_Loaded;
+            this.Unloaded += AudioRecordPanel_Unloaded;
+        }
+
         /// <summary>
         /// 录音音量
         /// </summary>

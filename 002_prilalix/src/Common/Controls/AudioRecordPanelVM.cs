@@ -17,7 +17,6 @@ using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Media.Imaging;
 using Newtonsoft.Json.Linq;
 using prilalix.Da;
-using prilalix.Common.Model;
 using prilalix.Resources;
 using prilalix.Service.Helpers;
 using System.IO;
@@ -379,7 +378,7 @@ namespace prilalix.Common.Controls
 
         private async Task InitAudioDeviceAsync(AudioRecordFormat audioRecordFormat)
         {
-            if (audioRecordFormat == AudioRecordFormat.Unknow)
+            if (audioRecordFormat == AudioRecordFormat.None)
             {
                 return;
             }

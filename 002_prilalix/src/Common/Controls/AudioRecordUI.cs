@@ -1,6 +1,5 @@
 using System;
 
-using prilalix.Common.Command;
 
 namespace prilalix.Common.Controls
 {

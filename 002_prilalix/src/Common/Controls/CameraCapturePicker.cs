@@ -10,6 +10,7 @@ using Windows.UI.Xaml.Media;
 using Windows.Media.Capture;
 using System.ComponentModel;
 using Windows.Storage;
+using Panel = Windows.Devices.Enumeration.Panel;
 
 namespace prilalix.Common.Controls
 {

@@ -40,7 +40,7 @@ namespace prilalix.Common.Controls
                 {
                     Friend friend = kvp.Value.Object as Friend;
                     info.ID = friend.Uid;
-                    info.UserType = ContactType.User;
+                    info.UserType = ContactType.Friend;
                     info.Name = friend.Name;
                     info.InnerObject = friend;
                 }

@@ -103,7 +103,7 @@ namespace prilalix.Common.Controls
         private void selector_ContactSelected(object sender, ContactSelectedEventArgs e)
         {
             // 选择的是好友
-            if (e.SelectedCantactType == ContactType.Friends)
+            if (e.SelectedCantactType == ContactType.Friend)
             {
                 var frds = e.SelectedObject as List<Friend>;
 

@@ -84,6 +84,26 @@ namespace prilalix.Common.Controls
         /// Only sets the mode and the muted-team flag; the parent container stays null, so Show,
         /// the OK button and a single pick all need one supplied elsewhere before use.
         /// </summary>
+        public ContactsSelector(bool hideMutedTeams)
+        {
+            this.InitializeComponent();
+            _mode = ContactSelectorMode.Multi;
+            _hideMutedTeams = hideMutedTeams;
+            _parentContainer = new SelectorUIBase();
+            ExcludedFriends = new List<string>();
+            SelectedFriends = new ObservableCollection<FriendSelect>();
+            SearchResult = new ObservableCollection<FriendSelect>();
+            _selectionModePraser = new Dictionary<ContactSelectorMode, Action>
+            {
+                { ContactSelectorMode.Single, SetSingleModeUILayout },
+                { ContactSelectorMode.Multi, SetMultyModeUILayout },
+            };
+            SearchTextBox.TextChanged += SearchTextBox_TextChanged;
+            this.Loaded += ContactsSelectorControl_Loaded;
+            SetDataBinding();
+            InitSearchObserver();
+        }
+
         public ContactsSelector(ContactSelectorMode mode, bool hideMutedTeams = false) : this(false)
         {
             _mode = mode;
@@ -246,7 +266,7 @@ namespace prilalix.Common.Controls
                     {
                         if (ContactSelected != null)
                         {
-                            ContactSelectedEventArgs args = new ContactSelectedEventArgs(ContactType.User, item.Friend);
+                            ContactSelectedEventArgs args = new ContactSelectedEventArgs(ContactType.Friend, item.Friend);
                             this.ContactSelected(this, args);
                         }
                         // Any pick closes all popups at once, whether or not a ContactSelected
@@ -326,7 +346,7 @@ namespace prilalix.Common.Controls
                 }
 
                 UserService us = DataCenter.GetService<UserService>();
-                ContactSelectedEventArgs args = new ContactSelectedEventArgs(ContactType.User, friends);
+                ContactSelectedEventArgs args = new ContactSelectedEventArgs(ContactType.Friend, friends);
                 this.ContactSelected(this, args);
             }
             _parentContainer.Close();

@@ -1,3 +1,4 @@
+using System;
 using Windows.UI.Core;
 using Windows.UI.Xaml;
  using Windows.UI.Xaml.Controls;

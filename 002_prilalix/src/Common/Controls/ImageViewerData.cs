@@ -13,13 +13,9 @@ using Windows.ApplicationModel.Activation;
 using prilalix.Resources;
 using nbiz.provider;
 using prilalix.Data;
-using prilalix.Common.Media;
 using prilalix.Da;
 using prilalix.Common.Utilities;
-using prilalix.Common.Utilities.Image;
-using prilalix.Common.Instance;
 using prilalix.View;
-using prilalix.Common.Constants;
 
 namespace prilalix.Common.Controls
 {

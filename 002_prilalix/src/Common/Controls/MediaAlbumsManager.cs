@@ -1,4 +1,3 @@
-using ExtensionMethods;
 using Windows.Storage;
 using Windows.Storage.BulkAccess;
 using Windows.Storage.FileProperties;

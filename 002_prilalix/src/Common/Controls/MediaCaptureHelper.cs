@@ -13,7 +13,6 @@ using Windows.Storage.FileProperties;
 using Windows.Storage.Streams;
 using Windows.UI.Core;
 using Windows.UI.Xaml;
-using prilalix.Common.Message;
 using prilalix.Service.Helpers;
 
 namespace prilalix.Common.Controls

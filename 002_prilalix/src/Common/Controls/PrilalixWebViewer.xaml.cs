@@ -7,13 +7,11 @@ using Windows.UI.Xaml.Media;
 using prilalix.Common.Controls;
 using Windows.Storage.Streams;
 using prilalix.Da;
-using prilalix.DataCenter;
 using Windows.Graphics.Imaging;
 using Windows.Storage;
 using Windows.Storage.Provider;
 using System.Runtime.InteropServices.WindowsRuntime;
 using prilalix.Data;
-using prilalix.Tools;
 using prilalix.Resources;
 
 namespace prilalix.Common.Controls

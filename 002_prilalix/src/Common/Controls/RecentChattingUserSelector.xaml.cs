@@ -19,6 +19,13 @@ namespace prilalix.Common.Controls
             this.Loaded += RecentChattingUserSelector_Loaded;
         }
 
+        public RecentChattingUserSelector(bool hideMutedTeams) : this()
+        {
+            this._hideMutedTeams = hideMutedTeams;
+            this._parentContainer = new SelectorUIBase();
+            this.ExcludedFriends = new List<String>();
+        }
+
         void RecentChattingUserSelector_Loaded(object sender, RoutedEventArgs e)
         {
             // The list is fetched again on every Loaded, so reopening the selector shows the
@@ -90,7 +97,7 @@ namespace prilalix.Common.Controls
                     ContactSelectedEventArgs args = null;
                     // A user raises the event only if it is still in the friend collection;
                     // otherwise nothing is reported, but the popup still closes.
-                    if (userInfo.UserType == ContactType.User)
+                    if (userInfo.UserType == ContactType.Friend)
                     {
                         prilalix.Service.UserService userService = prilalix.Service.DataCenter.GetService<prilalix.Service.UserService>();
                         prilalix.Data.Friend item = null;
@@ -99,7 +106,7 @@ namespace prilalix.Common.Controls
                         {
                             List<Friend> friendList = new List<Friend>();
                             friendList.Add(item);
-                            args = new ContactSelectedEventArgs(ContactType.User, friendList);
+                            args = new ContactSelectedEventArgs(ContactType.Friend, friendList);
                         }
                     }
                     else if (userInfo.UserType == ContactType.Team)
@@ -116,7 +123,7 @@ namespace prilalix.Common.Controls
                         item.Name = userInfo.Name;
                         List<Friend> friendList = new List<Friend>();
                         friendList.Add(item);
-                        args = new ContactSelectedEventArgs(ContactType.User, friendList);
+                        args = new ContactSelectedEventArgs(ContactType.Friend, friendList);
 
                     }
 

@@ -10,8 +10,6 @@ using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Documents;
 using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Media.Animation;
-using prilalix.Common.ChatRuntime.TouchProcessor;
-using prilalix.Common.Helpers;
 
 namespace prilalix.Common.Controls
 {

@@ -11,7 +11,6 @@ using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Input;
 using prilalix.Data;
 using prilalix.Service.Helpers;
-using prilalix.Service.ViewModels;
 
 namespace prilalix.Common.Controls
 {
@@ -38,7 +37,7 @@ namespace prilalix.Common.Controls
                     if (string.IsNullOrWhiteSpace(link))
                         return;
 
-                    PrilalixWebViewHelper.NavigateToWebView(link);
+                    new WebViewerController().Navigate(link);
                 });
             }
         }

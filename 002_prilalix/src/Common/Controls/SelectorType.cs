@@ -10,7 +10,7 @@ namespace prilalix.Common.Controls
     public enum ContactType
     {
         //好友
-        User,
+        Friend,
 
         //讨论组
         Team,

@@ -7,7 +7,6 @@ using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Resources;
 using prilalix.Service;
-using prilalix.Common.Utilities.Image;
 
 namespace prilalix.Common.Controls
 {

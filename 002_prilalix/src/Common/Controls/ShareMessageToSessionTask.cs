@@ -9,6 +9,7 @@ using prilalix.View;
 using prilalix.Resources;
 using prilalix.Da;
 using Windows.UI.Xaml.Controls;
+using prilalix.Common.Utilities;
 
 namespace prilalix.Common.Controls
 {

@@ -20,6 +20,12 @@ namespace prilalix.Common.Controls
             
         }
 
+        public TeamSelector(bool hideMutedTeams) : this()
+        {
+            this._hideMutedTeams = hideMutedTeams;
+            this._container = new SelectorUIBase();
+        }
+
         private void TeamSelector_Loaded(object sender, RoutedEventArgs e)
         {
             // Teams are loaded again on every Loaded, so each opening lists the current groups.

@@ -23,7 +23,6 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Windows.UI.ViewManagement;
 using Windows.Networking.Connectivity;
-using prilalix.Extensions.DataTransfer;
 
 namespace prilalix.Common.Controls
 {

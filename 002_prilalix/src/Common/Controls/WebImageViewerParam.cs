@@ -5,7 +5,6 @@ namespace prilalix.Common.Controls
 	using Windows.UI.Xaml;
 	using Windows.UI.Xaml.Controls;
 	using Windows.UI.Xaml.Media.Imaging;
-	using prilalix.ViewModel;
 	using prilalix.Common;
 
 	/// <summary>

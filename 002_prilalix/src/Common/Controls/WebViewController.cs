@@ -1,4 +1,4 @@
-using System;using System.Collections.Generic;using System.Linq;using System.Runtime.Serialization;using System.Text;using System.Threading.Tasks;using Windows.UI.Xaml.Controls;using prilalix.Data;using prilalix.Service.AppAPI.Protocol;using prilalix.Service.Core.Notify;using prilalix.Service.Sns.Protocol;
+using System;using System.Collections.Generic;using System.Linq;using System.Runtime.Serialization;using System.Text;using System.Threading.Tasks;using Windows.UI.Xaml.Controls;using prilalix.Data;using prilalix.Service.Sns.Protocol;
 namespace prilalix.Common.Controls
 {
     /// <summary>

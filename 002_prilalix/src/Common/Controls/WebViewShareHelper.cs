@@ -1,4 +1,4 @@
-using System;using System.Collections.Generic;using System.Linq;using System.Text;using System.Threading.Tasks;using Windows.UI.Xaml;using prilalix.Data;using prilalix.Resources;using prilalix.Service.Core;using prilalix.Service.Core.Notify;using prilalix.Service.Helpers;using prilalix.Service.Helpers.Http;using prilalix.Service.Sns.Protocol;using PrilaLix;using prilalix.Common.Utilities;
+using System;using System.Collections.Generic;using System.Linq;using System.Text;using System.Threading.Tasks;using Windows.UI.Xaml;using prilalix.Data;using prilalix.Resources;using prilalix.Service.Helpers;using prilalix.Service.Sns.Protocol;using prilalix.Common.Utilities;
 
 namespace prilalix.Common.Controls
 {

@@ -1,5 +1,4 @@
 using prilalix.Common.Controls;
-using prilalix.Data.Utility;
 using nbiz.provider;
 using System;
 using System.Collections.Generic;
@@ -14,18 +13,11 @@ using prilalix.Service.Helpers;
 using System.Net;
 using Windows.UI.Xaml;
 using prilalix.Common.Utilities;
-using prilalix.Settings.YxApplicationSettings;
-using prilalix.Data.Facade;
-using prilalix.Library;
 using System.Diagnostics;
 using Windows.UI.Xaml.Media;
-using prilalix.Native;
 using Windows.Globalization;
 using System.IO;
-using prilalix.ShareData;
-using prilalix.Log;
 using ICSharpCode.SharpZipLib.Zip;
-using prilalix.Common.Base.Compress;
 using System.Net.Http;
 
 namespace prilalix.Common.JsBridge

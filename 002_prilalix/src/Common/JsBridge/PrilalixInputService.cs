@@ -1,12 +1,8 @@
-using nbiz.Core.Pal;
 using System;
 using System.Collections.Generic;
 using Windows.ApplicationModel.Core;
 using Windows.UI.Core;
 using prilalix.Common.Controls;
-using prilalix.Common.HTTP;
-using prilalix.Common.LocalLogger;
-using prilalix.Common.Soap;
 using prilalix.Common.Utilities;
 
 

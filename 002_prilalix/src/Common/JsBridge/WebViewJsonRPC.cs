@@ -5,7 +5,6 @@ using Windows.UI.Xaml.Controls;
 using Windows.Storage;
 using prilalix.Service.Helpers;
 using prilalix.Common.Utilities;
-using prilalix.Model;
 using System.Reflection;
 using System.Text;
 using Json;

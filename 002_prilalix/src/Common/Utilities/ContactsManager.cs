@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using Windows.ApplicationModel.Contacts;
 using Windows.Data.Xml.Dom;
 using Windows.Phone.PersonalInformation;
+using ContactStore = Windows.Phone.PersonalInformation.ContactStore;
 using Windows.Storage;
 using prilalix.Service.Helpers;
 using System.Collections.Generic;
@@ -136,7 +137,7 @@ namespace prilalix.Common.Utilities
             // is missing, a null node throws here or below, and the caller catches it.
             var groupNode = document.SelectSingleNode("PrilalixCallContacts/Group");
             var displayNameNode = groupNode.SelectSingleNode("@DisplayName");
-            IXmlNodeList numberNodes = groupNode.SelectNodes("List/Contact");
+            XmlNodeList numberNodes = groupNode.SelectNodes("List/Contact");
             var notesNode = groupNode.SelectSingleNode("Notes");
 
             PrilalixCallerInfo info = new PrilalixCallerInfo();

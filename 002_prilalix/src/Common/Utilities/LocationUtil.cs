@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Windows.Devices.Geolocation;
 using Windows.Services.Maps;
 using prilalix.Data;
+using MapLocation = prilalix.Data.MapLocation;
 
 namespace prilalix.Common.Utilities
 {

@@ -11,9 +11,8 @@ using Windows.UI.Core;
 using Windows.UI.Notifications;
 using Windows.UI.ViewManagement;
 using Windows.UI.Xaml.Media.Imaging;
-using prilalix.Common.Constants;
 using prilalix.Common.Controls;
-using prilalix.Common.Json;
+using Json;
 using prilalix.Resources;
 using prilalix.Service.Helpers;
 using Windows.Data.Xml.Dom;
@@ -111,7 +110,7 @@ namespace prilalix.Common.Utilities
             return mregex.IsMatch(input);
         }
 
-        public static bool IsUrl(string input)
+        public static bool IsUrl(this string input)
         {
             if (string.IsNullOrWhiteSpace(input))
             {
@@ -154,7 +153,7 @@ namespace prilalix.Common.Utilities
             return obj;
         }
 
-        public static DateTime ToDateTime(uint timetag)
+        public static DateTime ToDateTime(this uint timetag)
         {
             // Seconds times 10,000,000 gives ticks; the result is taken as UTC from 1970 and
             // turned into local time.
@@ -164,7 +163,7 @@ namespace prilalix.Common.Utilities
             return dt;
         }
 
-        public static int ToTicks(DateTime dt)
+        public static int ToTicks(this DateTime dt)
         {
             TimeSpan ts = dt.ToUniversalTime() - new DateTime(1970, 1, 1);
             // Convert.ToInt32 rounds to the nearest second and throws OverflowException past the

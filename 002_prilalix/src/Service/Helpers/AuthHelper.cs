@@ -40,7 +40,7 @@ namespace prilalix.Service.Helpers
 			account_service.DataSet.LoginOtherClient = login_client;
 
 			// A PC client also refreshes file transfer.
-			if (login_client.ClientType == (uint)prilalix.SessionType.kClientPc)
+			if (login_client.ClientType == (uint)LoginedClientType.kClientPc)
 			{
 				SessionHelper.RefreshFiletrans();
 			}

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using nbiz.provider;
-using prilalix.Service.Settings;
 
 namespace prilalix.Service.Helpers
 {

@@ -32,5 +32,18 @@ namespace prilalix.Service.Helpers
         {
             return PrilalixCoreProvider.CheckPassword(password);
         }
+
+        /// <summary>
+        /// How the signed-in user and the author of feeds are related: Both for myself and for a
+        /// friend, None for anyone else and for public accounts.
+        /// </summary>
+        public static FriendLevel MyFriendLevel(Snser snser)
+        {
+            if (snser == null || snser.SnserType != SnserType.kSNSerTYpeUser || string.IsNullOrEmpty(snser.Uid))
+                return FriendLevel.None;
+            if (snser.Uid == CurrentUserId() || UsersHelper.IsFriend(snser.Uid))
+                return FriendLevel.Both;
+            return FriendLevel.None;
+        }
     }
 }

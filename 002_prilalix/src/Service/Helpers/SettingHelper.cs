@@ -4,7 +4,6 @@ using prilalix.Common;
 using Windows.Storage;
 using prilalix.Data;
 using prilalix.Service;
-using prilalix.Control;
 
 namespace prilalix.Service.Helpers
 {

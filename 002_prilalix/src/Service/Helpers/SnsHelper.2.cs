@@ -214,12 +214,12 @@ namespace prilalix.Service.Helpers
             return like;
         }
 
-        public static Data.Snser CreateSnser(string uid, Data.SnserType type, string nick, string icon)
+        public static Data.Snser CreateSnser(string uid, Data.SnserType type = Data.SnserType.kSNSerTYpeUser, string nick = null, string icon = null)
         {
             if (string.IsNullOrWhiteSpace(uid)) return null;
             // The friend with uid "0" maps to the shared kSnserZero instance instead of a cached
             // entry.
-            if (uid == "0" && type == Data.SnserType.Friend) return Data.Constant.kSnserZero;
+            if (uid == "0" && type == Data.SnserType.kSNSerTYpeUser) return Data.Constant.kSnserZero;
             var sns = DC.GetService<SnsService>();
             if (sns == null) return null;
             // Snsers are cached by the sid built from uid and type, so the same user with another
@@ -258,7 +258,7 @@ namespace prilalix.Service.Helpers
 
         public static bool IsSelf(string uid, Data.SnserType type)
         {
-            return type == Data.SnserType.Friend && uid == PrilalixCoreProvider.GetUid();
+            return type == Data.SnserType.kSNSerTYpeUser && uid == PrilalixCoreProvider.GetUid();
         }
 
         /// <summary>
@@ -333,6 +333,7 @@ namespace prilalix.Service.Helpers
                 return;
             var db = await sns.GetDB();
             var likes = db.GetLocalLikes();
+            if (sns.DataSet.SnsFeedLikeDictionry == null) sns.DataSet.SnsFeedLikeDictionry = new SnsFeedLikeDictionry();
             foreach (var like in likes)
             {
                 // Local likes overwrite in-memory entries with the same fid.
@@ -367,12 +368,12 @@ namespace prilalix.Service.Helpers
                 // runs when there are none and no feed list has been loaded yet.
                 if (result.TotalCount > 0)
                 {
-                    sns.DataSet.NotificationCount += result.TotalCount;
+                    sns.DataSet.UnreadCommentsCount += result.TotalCount;
                     if (result.FeedCommentCounts != null)
                         sns.DataSet.FeedCommentCounts = result.FeedCommentCounts;
                     return;
                 }
-                else if (sns.DataSet.FeedsList.Count == 0)
+                else if (sns.DataSet.SnsFeedDictionary.Count == 0)
                 {
                     await CheckSnsFeedUnread();
                     return;
@@ -453,10 +454,10 @@ namespace prilalix.Service.Helpers
             return await sns.RefreshFeeds(snser);
         }
 
-        public static async Task<SnsResult> GetFeeds(Snser snser, long min_fid, int min_time, long max_fid, int max_time, int limit)
+        public static async Task<SnsResult> GetFeeds(Snser snser, long min_fid = 0, int min_time = 0, long max_fid = 0, int max_time = 0, int limit = -1)
         {
             var sns = DC.GetService<SnsService>();
-            return await sns.FeedQueryAsync(snser, min_fid, min_time, max_fid, max_time, limit, -1);
+            return await sns.FeedQueryAsync(snser, min_fid, min_time, max_fid, max_time, 0, limit);
         }
 
         #endregion
@@ -510,9 +511,9 @@ namespace prilalix.Service.Helpers
             {
                 if (draft.Type == Data.FeedType.kImage)
                 {
-                    // Image drafts keep the image source in Text, and the loaded images are
-                    // disposed only after the upload call returns.
-                    var images = await LoadFeedImage(draft.Text);
+                    // Image drafts keep their images in the serialized content (Value), and the
+                    // loaded images are disposed only after the upload call returns.
+                    var images = await LoadFeedImage(draft.Value);
                     result = await sns.FeedAddAsync(draft.Text, SnsHelper.CreateFeedImages(images), draft.ShareFid,
                         draft.GeoLat, draft.GeoLng, draft.GeoAddress,
                         true, recent_fid, recent_time, limit, -1);
@@ -669,18 +670,6 @@ namespace prilalix.Service.Helpers
             return result;
         }
 
-        /// <summary>
-        /// 获取新评论
-        /// </summary>
-        /// <returns></returns>
-        private static async Task<SnsResult> GetFeedComments(long fid, long recent_cid, int recent_time, int limit, FeedCommentType type)
-        {
-            if (SnsHelper.GetFeed(fid) == null)
-                return new SnsResult { Success = false };
-            var sns = DC.GetService<SnsService>();
-            // The comment type maps to the query's type argument: comments use -1 and likes use 1.
-            return await sns.FeedCommentsQueryAsync(fid, recent_cid, recent_time, limit, type == FeedCommentType.kCommentTypeComment ? -1 : 1);
-        }
 
         #endregion
 
@@ -706,9 +695,9 @@ namespace prilalix.Service.Helpers
             {
                 Snser = snser,
                 FeedCommentType = type,
-                Content = feed_content,
+                Text = feed_content,
                 Audio = audio,
-                ReplyToSnser = replyto,
+                SnserReplyTo = replyto,
                 Fid = fid
             };
             // The comment is stored as a draft before sending, and it is only removed after the
@@ -717,40 +706,6 @@ namespace prilalix.Service.Helpers
             return await DoAddFeedCommentDraft(feed_comment, snser);
         }
 
-        public static async Task<SnsResult> DoAddFeedCommentDraft(Data.SnsFeedComment comment_draft, Snser snser)
-        {
-            if (comment_draft == null || snser == null)
-            {
-                return new SnsResult { Success = false };
-            }
-            var sns = DC.GetService<SnsService>();
-            if (sns == null)
-            {
-                return new SnsResult { Success = false };
-            }
-            var result = await sns.FeedCommentAddAsync(comment_draft.FeedCommentType, comment_draft.Content, MapUtil.CreateFeedAudio(comment_draft.Audio), comment_draft.Fid);
-            if (result != null && result.Success)
-            {
-                // A successful reply with no comment in it is reported as failure. The draft is
-                // then kept.
-                var feed_comment = result.FeedComments.FirstOrDefault();
-                if (feed_comment == null)
-                {
-                    return new SnsResult { Success = false };
-                }
-                var feed = GetFeed(comment_draft.Fid);
-                if (feed != null)
-                {
-                    // The server comment is given the local author and reply target before it is
-                    // added to the feed.
-                    feed_comment.Snser = snser;
-                    feed_comment.ReplyToSnser = comment_draft.ReplyToSnser;
-                    feed.AddComment(feed_comment);
-                }
-                sns.SnsDraftManager.RemoveFeedCommentDraft(comment_draft);
-            }
-            return result;
-        }
 
         /// <summary>
         /// 删除评论/赞

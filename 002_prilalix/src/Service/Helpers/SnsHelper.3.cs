@@ -4,11 +4,9 @@ using System.Linq;
 using prilalix.Data;
 using System.Threading.Tasks;
 using prilalix.Resources;
-using prilalix.Common.Logger;
 using prilalix.Service;
 using prilalix.Service.Sns.DB;
 using prilalix.Common.Utilities;
-using prilalix.General.Base;
 using prilalix.Common;
 
 namespace prilalix.Service.Helpers {
@@ -96,76 +94,6 @@ namespace prilalix.Service.Helpers {
 			return true;
 		}
 
-		public static async Task<bool> AddFeedDraft(SnsFeedDraft feed)
-		{
-			if (feed == null)
-				return false;
-
-			var service = DataCenter.GetService<SnsService>();
-			if (service == null)
-				return false;
-
-			var database = service.SnsDB;
-			if (database == null)
-				return false;
-
-			return await database.AddFeedDraft(feed);
-		}
-
-		public static async Task<bool> RemoveFeedDraft(long fid)
-		{
-			if (fid > 0)
-				return false;
-
-			var service = DataCenter.GetService<SnsService>();
-			if (service == null)
-				return false;
-
-			var database = service.SnsDB;
-			if (database == null)
-				return false;
-
-			return await database.RemoveFeedDraft(fid);
-		}
-
-		public static async Task<IList<SnsFeedDraft>> GetFeedDrafts()
-		{
-			var service = DataCenter.GetService<SnsService>();
-			if (service == null)
-				return null;
-
-			var database = service.SnsDB;
-			if (database == null)
-				return null;
-
-			return await database.GetFeedDrafts();
-		}
-
-		/// <summary>
-		/// Returns false without saving anything if the service or its database is missing.
-		/// </summary>
-		static async Task<bool> SaveFeeds(Snser snser, IList<SnsFeed> feeds, bool clean_cache)
-		{
-			var service = DataCenter.GetService<SnsService>();
-			if (service == null)
-				return false;
-
-			var database = service.SnsDB;
-			if (database == null)
-				return false;
-
-			if (clean_cache)
-				await CleanCacheFeeds(snser, feeds);
-
-			// Comments from all posts are collected first so they can be written in one batch
-			// after the posts.
-			var comments = GetCommentsFromFeeds(feeds);
-
-			bool result = await SaveFeeds(snser, feeds, comments);
-
-			return result;
-		}
-
 		/// <summary>
 		/// Replaces every cached post of this user from the oldest time in the new batch onward,
 		/// then stores the batch. Posts older than the batch stay cached.
@@ -215,26 +143,6 @@ namespace prilalix.Service.Helpers {
 			bool r = await SaveFeeds(snser, feeds, false);
 
 			return r;
-		}
-
-		static async Task<bool> SaveFeeds(Snser snser, IList<SnsFeed> feeds, IList<SnsFeedComment> comments)
-		{
-			var service = DataCenter.GetService<SnsService>();
-			if (service == null)
-				return false;
-
-			var database = service.SnsDB;
-			if (database == null)
-				return false;
-
-			//保存在缓存里
-			await database.AddFeedsCache(snser, feeds);
-
-			//所有的评论一次性添加进去
-			if (comments != null && comments.Count > 0)
-				await database.AddComments(comments);
-
-			return true;
 		}
 
 		#endregion

@@ -74,42 +74,7 @@ namespace prilalix.Service.Helpers
             }
         }
 
-        public static async Task<bool> RemoveFeed(long fid, Snser snser , bool remove_comment_draft)
-        {
-            var sns = DataCenter.GetService<SnsService>();
-            if (sns == null)
-                return false;
-            var base_db = sns.SnsDB;
-            if (base_db == null)
-                return false;
-            var r = await base_db.RemoveFeed(fid, snser);
-            // With no snser, the removal is repeated under the current user's snser, and r then
-            // reflects only that second attempt.
-            if (snser == null)
-            {
-                r = await base_db.RemoveFeed(fid, CreateSnser(PrilalixCoreHelper.CurrentUserId(), SnserType.kSNSerTYpeUser, null, null));
-            }
-            var r1 = await base_db.RemoveCommentByFid(fid);
-            // Results of the draft removals do not affect the return value.
-            if (remove_comment_draft)
-            {
-                await base_db.RemoveCommentDraftByFid(fid);
-                await base_db.RemoveDeletedCommentDraftByFid(fid);
-            }
-            // True only when both the feed and its comments were removed.
-            return r && r1;
-        }
 
-        public static async Task<bool> AddComment(SnsFeedComment comment)
-        {
-            var sns = DataCenter.GetService<SnsService>();
-            if (sns == null)
-                return false;
-            var base_db = sns.SnsDB;
-            if (base_db == null)
-                return false;
-            return await base_db.AddComment(comment);
-        }
 
         public static async Task<bool> DeleteComment(long cid)
         {
@@ -133,27 +98,7 @@ namespace prilalix.Service.Helpers
             return await base_db.RemoveCommentByFid(fid);
         }
 
-        public static async Task<bool> AddComments(IList<SnsFeedComment> comments)
-        {
-            var sns = DataCenter.GetService<SnsService>();
-            if (sns == null)
-                return false;
-            var base_db = sns.SnsDB;
-            if (base_db == null)
-                return false;
-            return await base_db.AddComments(comments);
-        }
 
-        public static async Task<bool> AddCommentDraft(SnsFeedComment comment)
-        {
-            var sns = DataCenter.GetService<SnsService>();
-            if (sns == null)
-                return false;
-            var base_db = sns.SnsDB;
-            if (base_db == null)
-                return false;
-            return await base_db.AddCommentDraft(comment);
-        }
 
         public static async Task<bool> DeleteCommentDraft(long cid)
         {
@@ -166,16 +111,6 @@ namespace prilalix.Service.Helpers
             return await base_db.RemoveCommentDraft(cid);
         }
 
-        public static async Task<bool> AddDeletedCommentDraft(long fid, long cid, bool is_comment)
-        {
-            var sns = DataCenter.GetService<SnsService>();
-            if (sns == null)
-                return false;
-            var base_db = sns.SnsDB;
-            if (base_db == null)
-                return false;
-            return await base_db.AddDeletedCommentDraft(fid, cid, is_comment);
-        }
 
     }
 }

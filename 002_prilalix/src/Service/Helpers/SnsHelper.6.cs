@@ -6,9 +6,7 @@ namespace prilalix.Service.Helpers
     using System.Threading.Tasks;
     using Data;
     using prilalix.Common;
-    using prilalix.Common.Database;
     using prilalix.Common.Utilities;
-    using prilalix.Service.dataLayer;
     using prilalix.Service.Sns.Protocol;
 
     public static partial class SnsHelper

@@ -1,16 +1,9 @@
 using nbiz.provider;
-using SimpleJson;
 using System;
 using System.Threading.Tasks;
 using prilalix.Common.Utilities;
 using prilalix.Data;
-using prilalix.Data.Dao;
-using prilalix.Data.Protocol;
-using prilalix.Data.Protocol.One;
-using prilalix.Service.Models;
 using prilalix.Service.Sns.Protocol;
-using prilalix.Service.Utilities;
-using prilalix.Share;
 
 namespace prilalix.Service.Helpers
 {

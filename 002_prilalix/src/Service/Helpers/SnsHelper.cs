@@ -6,14 +6,11 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows;
 using Windows.Storage;
-using prilalix.Common.Framework.Logging;
-using prilalix.Common.Framework.WindowsPhone.Collections;
 using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Data.Databases;
+using prilalix.Service.Sns.Protocol;
 using Windows.ApplicationModel;
-using nbiz.persistence.SQLite;
-using nbiz.persistence;
 using nbiz.provider;
 
 namespace prilalix.Service.Helpers
@@ -398,7 +395,7 @@ namespace prilalix.Service.Helpers
 
             // The search is bounded by max_time and a window of seven days' worth of seconds; the
             // result is a list of ids that is then resolved to full feeds.
-            IList<long> feeds = await SnsServiceProvider.SearchFeeds(snser, 0, max_time, 0, Data.SnsConstant.kSelectNoFId, limit, Constant.kDaySeconds * 7,true);
+            IList<long> feeds = await SnsServiceProvider.SearchFeeds(snser, 0, max_time, 0, SnsConstant.kSelectNoFId, limit, Constant.kDaySeconds * 7,true);
 
 
             if (feeds == null)
@@ -782,7 +779,7 @@ namespace prilalix.Service.Helpers
          
 
                 //清除缓存
-                service.DataSet.FeedEnumers.Clear();
+                service.DataSet.FeedCollectionDictionary.Clear();
 
                 service.DataSet.SnsFeedDictionary.Remove(fid);
 
@@ -1303,6 +1300,90 @@ namespace prilalix.Service.Helpers
             }
 
             return comments.Comments[0];
+        }
+
+        /// <summary>
+        /// Reads back a content serialized into a queued post's Value (SnsFeedContent.Content); an
+        /// empty or unreadable value gives an empty content.
+        /// </summary>
+        public static SnsFeedContent CreateSnsFeedContent(FeedType type, string value)
+        {
+            var content = new SnsFeedContent();
+            if (!string.IsNullOrWhiteSpace(value))
+            {
+                var dict = Json.JsonParser.FromJson(value);
+                if (dict != null)
+                {
+                    SnsSerialize.Deserialize(content, dict);
+                }
+            }
+            if (type == FeedType.kText)
+            {
+                content.Images = null;
+            }
+            return content;
+        }
+
+        /// <summary>
+        /// Opens the local files of the images of a queued post (its serialized content); images
+        /// whose file is gone are left out, images already uploaded are kept without a file.
+        /// </summary>
+        public static async Task<IList<FeedImageFile>> LoadFeedImage(string value)
+        {
+            var result = new List<FeedImageFile>();
+            var content = CreateSnsFeedContent(FeedType.kImage, value);
+            if (content.Images == null)
+            {
+                return result;
+            }
+            foreach (var media in content.Images)
+            {
+                var image = media as SnsFeedImage ?? new SnsFeedImage { Url = media.Url, LocalUploadFilePath = media.LocalUploadFilePath, Md5 = media.Md5, FileName = media.FileName, FileSize = media.FileSize };
+                if (string.IsNullOrWhiteSpace(image.LocalUploadFilePath))
+                {
+                    if (!string.IsNullOrWhiteSpace(image.Url))
+                        result.Add(new FeedImageFile(image, null));
+                    continue;
+                }
+                var stream = await FileUtil.ReadRandomAccessStreamFromPath(image.LocalUploadFilePath);
+                if (stream == null)
+                {
+                    continue;
+                }
+                image.FileSize = (int)stream.Size;
+                result.Add(new FeedImageFile(image, stream));
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// A content holding the given images, to be posted.
+        /// </summary>
+        public static SnsFeedContent CreateFeedImages(IList<FeedImageFile> images)
+        {
+            var content = new SnsFeedContent();
+            if (images != null && images.Count > 0)
+            {
+                content.Images = images.Select(i => (SnsFeedMedia)i.Image).ToList();
+            }
+            return content;
+        }
+
+        /// <summary>
+        /// Asks the server how many feeds of my friends are unread and keeps the count.
+        /// </summary>
+        private static async Task CheckSnsFeedUnread()
+        {
+            var service = DataCenter.GetService<SnsService>();
+            if (service == null)
+            {
+                return;
+            }
+            var result = await SnsProtocol.GetUnreadFeedsCount() as GetUnreadFeedsCountResult;
+            if (result != null && result.SnsError == SnsError.kSuccess)
+            {
+                service.DataSet.UnreadFeedsCount = result.UnreadCount;
+            }
         }
     }
 }

@@ -5,13 +5,10 @@ using System.Net;
 using System.Text;
 using System.Threading.Tasks;
 using nbiz.provider;
-using prilalix.Audio;
 using prilalix.Common;
 using prilalix.Common.Controls;
 using prilalix.Common.Utilities;
-using prilalix.Config;
 using prilalix.Http;
-using prilalix.Service.Models;
 
 namespace prilalix.Service.Helpers
 {

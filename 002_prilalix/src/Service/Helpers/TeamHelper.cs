@@ -255,8 +255,8 @@ namespace prilalix.Service.Helpers
         public static bool IsTeamAdmin(string uid, string tid)
         {
             uint userType = TeamProvider.GetUserType(tid, uid);
-            return userType == (uint)prilalix.Resources.TeamMemberType.TeamOwner ||
-                   userType == (uint)prilalix.Resources.TeamMemberType.TeamManager;
+            return userType == (uint)TeamUserType.kTeamUserTypeOwner ||
+                   userType == (uint)TeamUserType.kTeamUserTypeAdmin;
         }
 
         #region 群成员信息

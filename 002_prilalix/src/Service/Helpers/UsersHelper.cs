@@ -302,7 +302,7 @@ namespace prilalix.Service.Helpers
             if (snser == null) return;
             switch (snser.SnserType)
             {
-                case SnserType.kSNSerTypeFriend:
+                case SnserType.kSNSerTYpeUser:
                     {
                         snser.Object = UsersHelper.Create(snser.Uid);
                         snser.Name = UsersHelper.GetUserShowName(snser.Uid);

@@ -1,5 +1,4 @@
 using Json;
-using prilalix.Common.Communication;
 using prilalix.Data;
 using nbiz.provider;
 using System.Collections.Generic;

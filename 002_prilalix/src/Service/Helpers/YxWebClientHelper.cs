@@ -23,7 +23,7 @@ namespace prilalix.Service.Helpers
 
         public static async Task<HttpCustomResponse> YxWebRequest(String jsonParam, String url, IDictionary<Object, String> header = null)
         {
-            var encryptParams = nbiz.provider.ToolProvider.DESEncrypt(jsonParam, prilalix.Service.SnsHelper.DesKey());
+            var encryptParams = nbiz.provider.ToolProvider.DESEncrypt(jsonParam, SnsHelper.DesKey());
             //要加密数据的字节流，加密处理
             var enParams = new MemoryStream(encryptParams.ToArray());
             var response = await YxWebRequest(url, enParams, header).ConfigureAwait(false);
@@ -35,7 +35,7 @@ namespace prilalix.Service.Helpers
             var streamLength = (int)encryptedStream.Length;
             var bytes = new byte[streamLength];
             encryptedStream.Read(bytes, 0, streamLength);
-            var plainStr = nbiz.provider.ToolProvider.DESDecrypt(bytes, prilalix.Service.SnsHelper.DesKey());
+            var plainStr = nbiz.provider.ToolProvider.DESDecrypt(bytes, SnsHelper.DesKey());
             return plainStr;
         }
 

@@ -151,7 +151,7 @@ namespace prilalix.Common.Controls
                     var nav = new WebViewerNavigationParam();
                     nav.SourceID = this.OwnerAccountID;
                     nav.TargetUrl = data.Url;
-                    nav.NavigationSource = NavigateSourceType.PublicAccountMenu;
+                    nav.NavigationSource = NavigateSourceType.PublicAccount;
                     webViewer.Navigate(nav);
                     return;
                 }

@@ -4,7 +4,6 @@ using prilalix.Common;
 using prilalix.Common.Controls;
 using prilalix.Data;
 using prilalix.Service;
-using prilalix.Service.interfaces;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Input;
@@ -16,6 +15,11 @@ namespace prilalix.View.Bubbles
 {
     public partial class PAImgTextBubble : UserControl
     {
+        public PAImgTextBubble()
+        {
+            this.InitializeComponent();
+        }
+
         /// <summary>
         /// Resolved once per control from the data center and shared by every handler below.
         /// </summary>
@@ -119,7 +123,7 @@ namespace prilalix.View.Bubbles
                         {
                             // Web links open in the browser; any other type is sent as a command
                             // to the message sender in the background.
-                            if (p.Item2 == LinkCommandType.WebUrl)
+                            if (p.Item2 == LinkCommandType.Navigation)
                             {
                                 PAMessageCommandHelper.ViewDetailMsgInBrowser(p.Item1, _msgData.PAMessage.SubMessage);
                             }

@@ -19,6 +19,11 @@ namespace prilalix.View.Bubbles
 {
     public partial class TeamInvitationBubble : UserControl
     {
+        public TeamInvitationBubble()
+        {
+            this.InitializeComponent();
+        }
+
         /// <summary>
         /// 消息数据
         /// </summary>

@@ -6,7 +6,6 @@ using SQLite;
 using prilalix.Service.Sns.Protocol;
 using prilalix.Service.Helpers;
 using prilalix.Common.Utilities;
-using prilalix.Common.WeakReference;
 using prilalix.Data;
 using System.Collections.ObjectModel;
 
@@ -19,6 +18,29 @@ namespace prilalix.Service.Sns.DB
     /// </summary>
     public class SnsDataBase
     {
+        /// <summary>
+        /// Queued posts loaded at sign-in (SnsHelper.LoadFeedDrafts), and whether that load ran.
+        /// </summary>
+        public static List<SnsFeedDraft> FeedDrafts { get; } = new List<SnsFeedDraft>();
+
+        public static bool DraftLoaded { get; set; }
+
+        /// <summary>
+        /// The queued posts stored here; empty when there are none.
+        /// </summary>
+        public IList<SnsFeedDraft> GetDrafts()
+        {
+            return GetFeedDrafts().Result ?? new List<SnsFeedDraft>();
+        }
+
+        /// <summary>
+        /// My likes stored here; empty when there are none.
+        /// </summary>
+        public IList<SnsFeedLike> GetLocalLikes()
+        {
+            return GetMyLikes().Result ?? new List<SnsFeedLike>();
+        }
+
         public async Task<bool> AddLastComment(SnsFeedComment comment)
         {
             // comments_last holds at most one row. The delete runs before the insert, so each call
@@ -950,7 +972,7 @@ namespace prilalix.Service.Sns.DB
                 // The iscomment flag is the only type stored for a removed draft. True becomes a
                 // text comment and false becomes a like, so other comment types come back as one
                 // of these two.
-                item_comment.FeedCommentType = (bool)dic[SnsConstant.kDataBaseCommentIsComment] ? FeedCommentType.kCommentTypeText: FeedCommentType.kCommentTypeLike;
+                item_comment.FeedCommentType = (bool)dic[SnsConstant.kDataBaseCommentIsComment] ? FeedCommentType.kCommentTypeNormal: FeedCommentType.kCommentTypeLike;
                 comments.Add(item_comment);
             }
             return comments;

@@ -11,7 +11,7 @@ namespace prilalix.Service.Sns.Protocol
     /// </summary>
     public abstract class SnsBaseResult
     {
-        public SnsError SnsError { get; private set; }
+        public SnsError SnsError { get; protected set; }
 
         protected SnsBaseResult(SnsError error)
         {
@@ -24,6 +24,14 @@ namespace prilalix.Service.Sns.Protocol
     /// </summary>
     public class SnsResult : SnsBaseResult
     {
+        /// <summary>
+        /// A result not filled yet: it reads as failed until Success or an error is set.
+        /// </summary>
+        public SnsResult()
+            : base(SnsError.kUnknownFailed)
+        {
+        }
+
         public SnsResult(SnsError error)
             : base(error)
         {
@@ -37,6 +45,52 @@ namespace prilalix.Service.Sns.Protocol
         }
 
         public object Args { get; private set; }
+
+        /// <summary>
+        /// Whether the call succeeded (SnsError is kSuccess). Setting it false keeps an error
+        /// already set and otherwise marks the result kUnknownFailed.
+        /// </summary>
+        public bool Success
+        {
+            get { return SnsError == SnsError.kSuccess; }
+            set
+            {
+                if (value)
+                    SnsError = SnsError.kSuccess;
+                else if (SnsError == SnsError.kSuccess)
+                    SnsError = SnsError.kUnknownFailed;
+            }
+        }
+
+        /// <summary>
+        /// Args read as the comments of a feed, the notices, or my likes.
+        /// </summary>
+        public IList<SnsFeedComment> FeedComments
+        {
+            get { return Args as IList<SnsFeedComment>; }
+        }
+
+        public IList<SnsComment> SnsComments
+        {
+            get { return Args as IList<SnsComment>; }
+        }
+
+        public IList<SnsFeedLike> FeedLikes
+        {
+            get { return Args as IList<SnsFeedLike>; }
+        }
+
+        /// <summary>
+        /// Set on the result of a full reload of a list, as opposed to a page.
+        /// </summary>
+        public bool OnlyRefresh { get; set; }
+
+        /// <summary>
+        /// For an unread check: the number of unread notices, and the counts by user id.
+        /// </summary>
+        public int TotalCount { get; set; }
+
+        public IDictionary<string, int> FeedCommentCounts { get; set; }
     }
 
     /// <summary>

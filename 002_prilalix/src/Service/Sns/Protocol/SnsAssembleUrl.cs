@@ -106,7 +106,7 @@ namespace prilalix.Service.Sns.Protocol
             dict_head[SnsConstant.kRequestParamFUid] = snser.Uid;
             dict_head[SnsConstant.kRequestParamFid] = fid;
             dict_head[SnsConstant.kRequestParamType] = (int)type;
-            if (type == FeedCommentType.kCommentTypeDefault)
+            if (type == FeedCommentType.kCommentTypeNormal)
             {
                 SnsHelper.HasLongUrl(feed_comment);
             }
@@ -227,7 +227,7 @@ namespace prilalix.Service.Sns.Protocol
         }
         #endregion
 
-        public static string AssembleRequestUrl(string request_name, bool has_param)
+        public static string AssembleRequestUrl(string request_name, bool has_param = false)
         {
             return SnsHelper.SnsAddress() + request_name + (has_param ? "?" : string.Empty);
         }

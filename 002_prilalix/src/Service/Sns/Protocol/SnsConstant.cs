@@ -51,6 +51,11 @@ namespace prilalix.Service.Sns.Protocol
         /// </summary>
         public static readonly string kReqeustTypeUserExtInfo = "getUserExtInfo2";
 
+        public static readonly string kRequestParamEqual = "=";
+        public static readonly string kRequestParamConnect = "&";
+        // No feed id to start from when searching the local feeds.
+        public static readonly long kSelectNoFId = -1;
+
         /// <summary>
         /// Request parameter names. Several constants share one value: kRequestParamCommentType and
         /// kRequestParamType are both "type", so one request cannot carry both as separate fields.

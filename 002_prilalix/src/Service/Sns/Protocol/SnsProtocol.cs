@@ -291,7 +291,7 @@ namespace prilalix.Service.Sns.Protocol
                         result.TryGetValue(SnsConstant.kResponseJsonKeyComments, out obj);
                         if (null != obj)
                         {
-                            if (FeedCommentType.kCommentTypeComment == type) // a listed representing comment data
+                            if (FeedCommentType.kCommentTypeNormal == type) // a listed representing comment data
                             {
                                 comments = SnsSerialize.GetFeedComments(obj as IList<object>);
                             }
@@ -413,7 +413,7 @@ namespace prilalix.Service.Sns.Protocol
             return tcs.Task;
         }
 
-        public static Task<SnsBaseResult> GetMyFeedLikes(int time, long cid, int limit)
+        public static Task<SnsBaseResult> GetMyFeedLikes(int time = 0, long cid = 0, int limit = 0)
         {
             var param = SnsAssembleUrl.AssembleGetMyFeedLikesUrl(time, cid, limit);
             var url = SnsAssembleUrl.AssembleRequestUrl(SnsConstant.kRequestTypeGetMyLikes);

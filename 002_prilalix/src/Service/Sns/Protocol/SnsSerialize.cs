@@ -9,9 +9,7 @@ using Windows.Foundation;
 using prilalix.Resources;
 using prilalix.Common.Utilities;
 using prilalix.Data;
-using prilalix.Data.Sns;
 using prilalix.Service.Helpers;
-using prilalix.ViewModels;
 
 namespace prilalix.Service.Sns.Protocol
 {

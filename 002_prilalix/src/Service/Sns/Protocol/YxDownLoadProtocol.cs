@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using prilalix.Service.Caching;
 using prilalix.Http;
 using prilalix.Common.Utilities;
 using Windows.Storage;

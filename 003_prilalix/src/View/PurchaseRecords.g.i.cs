@@ -1,0 +1,34 @@
+#pragma warning disable 1591
+
+namespace prilalix.View
+{
+    partial class PurchaseRecords : global::prilalix.AwarePage, global::Windows.UI.Xaml.Markup.IComponentConnector
+    {
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::prilalix.AwarePage RecordsPage; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private bool _contentLoaded;
+
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+                return;
+
+            _contentLoaded = true;
+            global::Windows.UI.Xaml.Application.LoadComponent(this, new global::System.Uri("ms-appx:///View/PurchaseRecords.xaml"), global::Windows.UI.Xaml.Controls.Primitives.ComponentResourceLocation.Application);
+
+            RecordsPage = (global::prilalix.AwarePage)this.FindName("RecordsPage");
+        }
+
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void Connect(int connectionId, object target)
+        {
+            this._contentLoaded = true;
+        }
+    }
+}
+
+#pragma warning restore 1591

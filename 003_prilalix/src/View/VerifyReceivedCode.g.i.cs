@@ -1,0 +1,58 @@
+#pragma warning disable 1591
+
+namespace prilalix.View
+{
+    partial class VerifyReceivedCode : global::prilalix.AwarePage, global::Windows.UI.Xaml.Markup.IComponentConnector
+    {
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::prilalix.AwarePage phoneApplicationPage; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::Windows.UI.Xaml.Controls.Grid LayoutRoot; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::Windows.UI.Xaml.Controls.Grid ContentPanel; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::prilalix.Common.Controls.CustomTextBox CodeTexbox; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::Windows.UI.Xaml.Controls.Button ReSendRequestBtn; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::Windows.UI.Xaml.Controls.TextBlock sendtip; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private bool _contentLoaded;
+
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+                return;
+
+            _contentLoaded = true;
+            global::Windows.UI.Xaml.Application.LoadComponent(this, new global::System.Uri("ms-appx:///View/VerifyReceivedCode.xaml"), global::Windows.UI.Xaml.Controls.Primitives.ComponentResourceLocation.Application);
+
+            phoneApplicationPage = (global::prilalix.AwarePage)this.FindName("phoneApplicationPage");
+            LayoutRoot = (global::Windows.UI.Xaml.Controls.Grid)this.FindName("LayoutRoot");
+            ContentPanel = (global::Windows.UI.Xaml.Controls.Grid)this.FindName("ContentPanel");
+            CodeTexbox = (global::prilalix.Common.Controls.CustomTextBox)this.FindName("CodeTexbox");
+            ReSendRequestBtn = (global::Windows.UI.Xaml.Controls.Button)this.FindName("ReSendRequestBtn");
+            sendtip = (global::Windows.UI.Xaml.Controls.TextBlock)this.FindName("sendtip");
+        }
+
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void Connect(int connectionId, object target)
+        {
+            switch(connectionId)
+            {
+            case 1:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.ReSendRequestBtn_Click;
+                break;
+            case 2:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnNextStepAppbarClicked;
+                break;
+            }
+            this._contentLoaded = true;
+        }
+    }
+}
+
+#pragma warning restore 1591

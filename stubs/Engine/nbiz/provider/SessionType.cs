@@ -1,0 +1,70 @@
+// Stands in for the messaging engine's SessionType (the maker's native component, which can't be had).
+// The first eight members and their order are those the XAML type info lists; the other names the
+// callers use are aliases of the same kinds (values shared so a session stored under one name is
+// found under the other), or kinds of their own.
+namespace nbiz.provider
+{
+    public enum SessionType
+    {
+        kSessionTypeNoDefined = 0,
+        kSessionTypeDouble = 1,
+        kSessionTypeTeam = 2,
+        kSessionTypePhone = 3,
+        kSessionTypeYiliao = 4,
+        kSessionTypeSMS = 5,
+        kSessionTypePublic = 6,
+        kSessionTypeLocalNonPrilalix = 7,
+        kSessionTypeSys = 8,
+        SessionTypeTeamSystem = 9,
+        SessionTypeMySelfServer = 10,
+        kSessionTypeTuple = 11,
+        kSessionTypeEnterpriseDouble = 12,
+        kSessionFreeSMS = 13,
+
+        // two-person chat
+        SessionTypeP2P = kSessionTypeDouble,
+        kSessionTypeP2P = kSessionTypeDouble,
+        P2P = kSessionTypeDouble,
+        P2PSession = kSessionTypeDouble,
+        PERSON = kSessionTypeDouble,
+        SingleChat = kSessionTypeDouble,
+        kSingle = kSessionTypeDouble,
+        kSessionNormal = kSessionTypeDouble,
+        kChat = kSessionTypeDouble,
+        SESS_3RD = kSessionTypeDouble,
+        AssistantSessioin = kSessionTypeDouble,
+
+        // team (group) chat
+        SessionTypeTeam = kSessionTypeTeam,
+        kSessionTypeMultiChat = kSessionTypeTeam,
+        Group = kSessionTypeTeam,
+        GROUP = kSessionTypeTeam,
+        TEAM = kSessionTypeTeam,
+        Team = kSessionTypeTeam,
+        SESS_GROUP = kSessionTypeTeam,
+        kSessionTeam = kSessionTypeTeam,
+
+        // fixed-line (telephone) messages and calls
+        kCall = kSessionTypePhone,
+        SessionCtcPhone = kSessionTypePhone,
+        FixedLineSession = kSessionTypePhone,
+        kSessionTelMsg = kSessionTypePhone,
+        TeleCommitMessage = kSessionTypePhone,
+
+        // SMS
+        kSMS = kSessionTypeSMS,
+        SessionCtcSms = kSessionTypeSMS,
+        FixedLineSmsSession = kSessionTypeSMS,
+        kFreeSMS = kSessionFreeSMS,
+
+        // public accounts
+        SessionTypeService = kSessionTypePublic,
+        kSessionTypeSubscribe = kSessionTypePublic,
+        SESS_PA = kSessionTypePublic,
+        PaSession = kSessionTypePublic,
+        kSessionPublicAccount = kSessionTypePublic,
+
+        // system
+        SessionTypeSystem = kSessionTypeSys,
+    }
+}
