@@ -20,8 +20,6 @@ using prilalix.Service.Helpers;
 using prilalix.Da;
 using prilalix.View;
 using prilalix.ViewModel;
-using registerClient.api;
-using prilalix.Controls.ThirdPartySDKs.PhotoBrowerSDK;
 using prilalix.Common.Controls;
 using prilalix.Data;
 using nbiz.provider;
@@ -100,7 +98,7 @@ namespace prilalix
                     await Windows.ApplicationModel.Core.CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(
                     Windows.UI.Core.CoreDispatcherPriority.Normal, () =>
                     {
-                        var messgeBox = new CustomMessageBox(CustomMessageBoxButton.OK)
+                        var messgeBox = new CustomMessageBox(CustomMessageBoxButton.Ok)
                         {
                             Message = "推送服务异常",
                         };

@@ -1,4 +1,3 @@
-using nmbiz.MessageHandlers;
 
 namespace prilalix
 {

@@ -21,8 +21,9 @@ namespace prilalix.Common
             }
 
             var msg = item as SessionMsgData;
-            // None and Right share the "Normal" template, and Mid has its own.
-            if ( msg.MsgPosUI == MsgPos.kMsgPosNone || msg.MsgPosUI == MsgPos.kMsgPosRight)
+            // Right uses the "Normal" template, and Mid has its own. (MsgPos has no "none"
+            // position, so no other value takes the Normal template.)
+            if (msg.MsgPosUI == MsgPos.kMsgPosRight)
             {
                 return TryGetResources("Normal");
             }

@@ -4,7 +4,7 @@ using Windows.ApplicationModel.Core;
 using Windows.Storage;
 using Windows.UI.Core;
 using Windows.UI.Xaml.Controls;
-using dalleria.provider;
+using nbiz.provider;
 using prilalix.Service.Helpers;
 
 namespace prilalix.Common

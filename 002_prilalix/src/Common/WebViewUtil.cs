@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using Windows.Web.Http;
-using dalleria.provider;
+using nbiz.provider;
 using prilalix.Service.Helpers;
 
 namespace prilalix.Common

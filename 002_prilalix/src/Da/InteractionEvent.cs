@@ -471,6 +471,25 @@ namespace prilalix.Da
             /// EVENT_10046 视频播放
             /// </summary>
             PAVideoPlay,
+
+            /// <summary>
+            /// 公众帐号列表页面进入
+            /// </summary>
+            kPublicAccountListPageEnter,
+
+            /// <summary>
+            /// 查找公众帐号页面进入
+            /// </summary>
+            Open,
+
+            /// <summary>
+            /// 公众帐号名片页关注：PAccount 为不上报的缺省值，其余按进入名片页的来源区分
+            /// </summary>
+            PAccount,
+            SessNPAFollow,
+            SessLookPAFollow,
+            HotSearch,
+            PAHotSearch,
         }
 
         #endregion

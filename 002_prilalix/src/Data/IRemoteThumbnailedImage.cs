@@ -133,13 +133,4 @@ namespace prilalix.Data
 
         public event EventHandler<CompletedEventArgs> Completed;
     }
-
-    public interface IRemoteThumbnailedImage
-    {
-        string ImageUrl
-        {
-            get;
-            set;
-        }
-    }
 }

@@ -86,7 +86,7 @@ namespace prilalix.Data
                 // The flag is set only after _memoryStream holds the downloaded data, so both
                 // getters can serve from memory once it reads true.
                 _downloadCompleted = true;
-                NotifyCompleted();
+                NotifyCompleted(null);
                 NotifyDownloadCompleted(true);
             }
             else

@@ -9,7 +9,9 @@ namespace prilalix.Resources
         public const string CancelTeamAdminTipFormat = "CancelTeamAdminTipFormat";
         public const string CloseTeamMuting = "CloseTeamMuting";
         public const string GroupTipIInvitedOne = "GroupTipIInvitedOne";
-        public const string GroupTipJoinQrcode = "GroupTipJoinQrcode";
+        public const string GroupTipJoinQrcode0 = "GroupTipJoinQrcode0";
+        public const string GroupTipJoinQrcode1 = "GroupTipJoinQrcode1";
+        public const string GroupTipJoinQrcode2 = "GroupTipJoinQrcode2";
         public const string GroupTipJoinTeam = "GroupTipJoinTeam";
         public const string GroupTipLeaved = "GroupTipLeaved";
         public const string GroupTipOneInvitedMe = "GroupTipOneInvitedMe";

@@ -1375,7 +1375,7 @@ namespace prilalix.Service
             yxHttpResourceInfo info = new yxHttpResourceInfo();
             info.ParentID = sessionID;
             info.ResourceID = msgID;
-            info.ParentType = sessionType;
+            info.ParentType = (yxHttpResourceParentType)sessionType;
             yxHttpRequest request = new yxHttpRequest(filePath);
             request.ResourceInfo = info;
             request.UploadResponseCallback = UploadResultCallback;
@@ -1448,7 +1448,7 @@ namespace prilalix.Service
                         MsgLogProvider.SetMsglogParam2(response.ResourceID, temp);
                         // The url is persisted before sending, so a later resend can skip the
                         // upload.
-                        this.DoInvokeSendMsg(temp, response.ResourceID, temp.get_string((uint)MsgLogKeyTypes.EReceiverID), response.ParentType);
+                        this.DoInvokeSendMsg(temp, response.ResourceID, temp.get_string((uint)MsgLogKeyTypes.EReceiverID), (SessionType)response.ParentType);
                     }
                 }
                 if (!success)
@@ -1878,7 +1878,7 @@ namespace prilalix.Service
             SessionMsgDataEx ex = new SessionMsgDataEx();
             // The message is saved and shown before sending. Media without a valid url is uploaded
             // first, and the send happens in UploadResultCallback.
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -1914,7 +1914,7 @@ namespace prilalix.Service
 
             //add msg into db and session list   
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -2013,7 +2013,7 @@ namespace prilalix.Service
 
             //add msg into db and session list   
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -2464,7 +2464,7 @@ namespace prilalix.Service
 
             //add msg into db and session list   
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -2501,7 +2501,7 @@ namespace prilalix.Service
 
             //add msg into db and session list   
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -2510,7 +2510,7 @@ namespace prilalix.Service
 
         public void SendShareContentMsg(ShareContent content, string receiveId, SessionType sessionType, ThumbInfo thumb)
         {
-            uint timeStamp = TimeUtil.GetCurrentTimeStamp();
+            uint timeStamp = (uint)TimeUtil.GetCurrentTimeStamp();
             string localGuid = ToolProvider.GetGuid();
             string curUid = PrilalixCoreProvider.GetUid();
 
@@ -2533,7 +2533,7 @@ namespace prilalix.Service
 
             //add msg into db and session list
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = sessionType;
+            ex.msglog_type_ = (MsgLogType)sessionType;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receiveId, sessionType, true);
@@ -2556,7 +2556,7 @@ namespace prilalix.Service
 
             //add msg into db and session list   
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -2586,7 +2586,7 @@ namespace prilalix.Service
 
             //add msg into db and session list   
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             ex.local_media_file_ = local_path;
@@ -2627,7 +2627,7 @@ namespace prilalix.Service
             }
             //add msg into db and session list   
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -2665,7 +2665,7 @@ namespace prilalix.Service
 
             //add msg into db and session list   
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -2702,7 +2702,7 @@ namespace prilalix.Service
             }
             //add msg into db and session list   
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -2732,7 +2732,7 @@ namespace prilalix.Service
             prop.put_string((uint)MsgLogKeyTypes.EMsgID, local_guid);
 
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -2758,7 +2758,7 @@ namespace prilalix.Service
             prop.put_string((uint)MsgLogKeyTypes.EMediaHttpContentType, "audio/mpeg");
             //add msg into db and session list   
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -2783,7 +2783,7 @@ namespace prilalix.Service
 
             //add msg into db and session list   
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -2814,7 +2814,7 @@ namespace prilalix.Service
             prop.put_string((uint)MsgLogKeyTypes.EMsgID, local_guid);
 
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);
@@ -2849,7 +2849,7 @@ namespace prilalix.Service
 
             //add msg into db and session list   
             SessionMsgDataEx ex = new SessionMsgDataEx();
-            ex.msglog_type_ = session_type;
+            ex.msglog_type_ = (MsgLogType)session_type;
             ex.is_sync_ = false;
             ex.is_roaming_ = false;
             DoCreateLocalMsg(prop, ex, receive_id, session_type, true);

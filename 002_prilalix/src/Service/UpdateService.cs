@@ -122,7 +122,7 @@ namespace prilalix.Service
                                    // the next reminder and the cancel event.
                                    msg.Dismissed += async delegate(object ss, DismissedEventArgs arg)
                                     {
-                                        if (arg.Result == CommonMessageBoxResult.LeftButtonClick)
+                                        if (arg.Result == CustomMessageBoxResult.LeftButton)
                                        {                                           
                                       await CurrentApp.RequestAppPurchaseAsync(false);
                                       EventStatistics.ReportEvent(Da.InteractionEvent.Upgrade.UpgraderNotifyOk);

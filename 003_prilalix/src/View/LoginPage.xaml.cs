@@ -33,16 +33,16 @@ namespace prilalix.View
         {
             switch (_vm.AppbarState)
             {
-                case "Login":
+                case nameof(LoginPageOperationStep.Login):
                     _vm.LoginPivotVM.DoLogin();
                     break;
-                case "FetchCode":
+                case nameof(LoginPageOperationStep.FetchCode):
                     _vm.UserRegisterPivotVM.DoFetchRegisterVCode();
                     break;
-                case "Verify":
+                case nameof(LoginPageOperationStep.Verify):
                     _vm.UserRegisterPivotVM.DoVerifyTheRecievedCode();
                     break;
-                case "SetAccount":
+                case nameof(LoginPageOperationStep.SetAccount):
                     _vm.UserRegisterPivotVM.DoSetAccountInfoAferVerified();
                     break;
             }

@@ -1,17 +1,38 @@
+using Windows.UI.Xaml;
 using prilalix.ViewModel;
 
 namespace prilalix
 {
     /// <summary>
     /// The home page: one pivot item per feature (chats, contacts, calls, discover, me), each
-    /// showing the control its feature holds, all bound to the HomePivotVM.
+    /// showing the control its feature holds.
     /// </summary>
     public sealed partial class MainPage : AwarePage
     {
+        private readonly HomePivotVM _vm;
+
         public MainPage()
         {
             this.InitializeComponent();
-            this.DataContext = new HomePivotVM();
+            _vm = new HomePivotVM();
+            this.DataContext = _vm;
+            this.Loaded += MainPage_Loaded;
+        }
+
+        /// <summary>
+        /// A feature's control would otherwise take the feature as its DataContext from the pivot item;
+        /// the controls that bring no view model of their own bind to the home page's.
+        /// </summary>
+        private void MainPage_Loaded(object sender, RoutedEventArgs e)
+        {
+            foreach (var feature in _vm.Features)
+            {
+                if (feature.UserControl != null
+                    && feature.UserControl.ReadLocalValue(FrameworkElement.DataContextProperty) == DependencyProperty.UnsetValue)
+                {
+                    feature.UserControl.DataContext = _vm;
+                }
+            }
         }
     }
 }

@@ -4,7 +4,6 @@ using prilalix.Common;
 using prilalix.Data;
 using prilalix.Service;
 using Windows.UI.Xaml.Data;
-using prilalix.Model;
 using prilalix.View;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;

@@ -11,8 +11,6 @@ using prilalix.Data;
 using prilalix.Resources;
 using prilalix.Service;
 using prilalix.Service.Helpers;
-using prilalix.View.Team;
-using prilalix.View.UC;
 
 namespace prilalix.ViewModel
 {

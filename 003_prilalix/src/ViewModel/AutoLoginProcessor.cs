@@ -1,4 +1,5 @@
 using nbiz.provider;
+using System;
 using System.Threading.Tasks;
 using Windows.ApplicationModel.Core;
 using Windows.UI.Core;
@@ -46,7 +47,7 @@ namespace prilalix.ViewModel
                         await CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
                         {
                             authSrv.DataSet.IsDisconnected = true;
-                            authSrv.DataSet.AuthStatus = Data.AuthStatus.Offline;
+                            authSrv.DataSet.AuthStatus = Data.AuthStatus.kDisconnected;
                         });
                 });
             }

@@ -7,9 +7,7 @@ using prilalix.Common.Controls;
 using prilalix.Data;
 using prilalix.Resources;
 using prilalix.Service;
-using prilalix.Service.DataSet;
 using prilalix.Service.Helpers;
-using prilalix.Service.Logs;
 
 
 namespace prilalix.ViewModel

@@ -2,11 +2,9 @@ using System.Windows;
 using Windows.Media.Capture;
 using Windows.Phone.UI.Input;
 using Windows.Media.MediaProperties;
-using ncore;
 using Windows.Devices.Enumeration;
 using Windows.Foundation;
 using Windows.Storage.Streams;
-using nmbiz.MessageHandlers;
 
 namespace prilalix.ViewModel
 {

@@ -73,11 +73,11 @@ namespace prilalix.ViewModel
                         return;
                     switch (p.UserState)
                     {
-                        case UserState.Friend:
+                        case UserState.kPrilalixStranger:
                             string userName = p.Name;
                             // Always true inside this case, so the verify branch below never runs
                             // from here.
-                            if (p.UserState == UserState.Friend)
+                            if (p.UserState == UserState.kPrilalixStranger)
                             {
                                 // Prefers the name saved in the phone book over the profile name
                                 // when one exists.
@@ -94,7 +94,7 @@ namespace prilalix.ViewModel
                                 UsersProvider.InvokeAddFriendNewWithVerify(p.Uid, p.FriendSource, userName);
                             break;
                         // Accepts an incoming request. Other states do nothing.
-                        case UserState.ReceivedAddRequest:
+                        case UserState.kRecieveVerification:
                             UsersProvider.InvokeAccept(p.Uid, true, p.FriendSource);
                             break;
                     }

@@ -1,6 +1,5 @@
 using System.Windows;
 using prilalix.Resources;
-using nmbiz.MessageHandlers;
 
 namespace prilalix.ViewModel
 {

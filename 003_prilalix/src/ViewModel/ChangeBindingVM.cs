@@ -2,14 +2,12 @@ using nbiz.provider;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
-using prilalix.ApplicationMethod;
 using prilalix.Common;
 using prilalix.Common.Controls;
 using prilalix.Data;
 using prilalix.Resources;
 using prilalix.Service;
 using prilalix.Service.Helpers;
-using prilalix.ViewModel.Data;
 using System;   
 
 namespace prilalix.ViewModel

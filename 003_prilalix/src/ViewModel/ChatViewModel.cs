@@ -1,11 +1,7 @@
 using System.Windows;
 using nbiz.provider;
-using prilalix.Core.dispatch;
-using nbiz.misc;
-using ncore;
 using nbiz;
 using Windows.UI.Core;
-using nmbiz.MessageHandlers;
 
 namespace prilalix.ViewModel
 {

@@ -1,7 +1,5 @@
 using prilalix.Common;
 using prilalix.Resources;
-using prilalix.ViewModel.Commands;
-using nmbiz.MessageHandlers;
 
 namespace prilalix.ViewModel
 {

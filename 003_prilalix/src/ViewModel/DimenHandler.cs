@@ -52,7 +52,7 @@ namespace prilalix.ViewModel
                 var parameters = new PaCardNavigationParam
                 {
                     Pid = pid,
-                    Source = PACardPageNavigateSource.kPACardPageNavigateSourceLink,
+                    Source = PACardPageNavigateSource.ScanDimen,
                     Chanel = (int)channel
                 };
                 NavigationUtil.Navigate(typeof(PublicAccountCard), parameters);
@@ -81,7 +81,7 @@ namespace prilalix.ViewModel
                     // the user is asked to approve the sign-in.
                     parameters["state"] = MultiLoginState.kLoginConfirm.ToString();
                     parameters["clienttype"] = client_type.ToString();
-                    NavigationUtil.Navigate(typeof(LoginedClient), parameters);
+                    NavigationUtil.Navigate(typeof(View.LoginedClient), parameters);
                     result = true;
                     break;
                 case (uint)MultiLoginState.kLoginExpires:
@@ -99,7 +99,7 @@ namespace prilalix.ViewModel
             // it.
             CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal, () =>
             {
-                PrilalixWebViewHelper.NavigateToWebView(url);
+                new WebViewerController().Navigate(url);
             });
 
             return true;
@@ -137,7 +137,7 @@ namespace prilalix.ViewModel
 
             Windows.ApplicationModel.Core.CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal, () =>
             {
-                    PrilalixWebViewHelper.NavigateToWebView(url);
+                    new WebViewerController().Navigate(url);
             });
 
             return true;

@@ -69,7 +69,7 @@ namespace prilalix.ViewModel
 
             // Audio comments show a clip instead of text; the negative bottom margin lowers it to
             // sit on the text baseline.
-            if (comment.FeedCommentType == FeedCommentType.AudioFeed)
+            if (comment.FeedCommentType == FeedCommentType.kCommentTypeAudio)
             {
                 var inlineAudio = RichTextConverterHelper.CreateAudio(comment.Audio, 80, 30, new Thickness(10, 0, 0, -6));
                 inlines.Add(inlineAudio);

@@ -174,13 +174,13 @@ namespace prilalix.ViewModel
             {
                 return new DelegateCommand<Stranger>(p =>
                  {
-                     // OnlyMobile sends a request, KeepCount re-accepts, and Recommand or NotAdd
-                     // fall back to an SMS invite. Other states do nothing.
+                     // A stranger gets a request, a received request is accepted, and an unchecked contact or a non-user
+                     // falls back to an SMS invite. Other states do nothing.
                      switch (p.UserState)
                      {
-                         case UserState.OnlyMobile:
+                         case UserState.kPrilalixStranger:
                              string name = p.Name;
-                             if (p.UserState == UserState.OnlyMobile)
+                             if (p.UserState == UserState.kPrilalixStranger)
                              {
                                  // For a contact in the address book, the phone-book name replaces
                                  // the display name when it is not blank. Otherwise the request is
@@ -202,11 +202,11 @@ namespace prilalix.ViewModel
                                  }
                              }
                              break;
-                         case UserState.KeepCount:
+                         case UserState.kRecieveVerification:
                              UsersProvider.InvokeAccept(p.Sid, true, FriendSource.SourceVerifyMeRecoverCause);
                              break;
-                         case UserState.Recommand:
-                         case UserState.NotAdd:
+                         case UserState.kUnDefined:
+                         case UserState.kNotPrilalixUser:
                              InviteFriend(p);
                              break;
                          default:
@@ -224,9 +224,9 @@ namespace prilalix.ViewModel
             {
                 return new DelegateCommand<Stranger>(p =>
                 {
-                    // NotAdd contacts have no account to show, so they open the contact by phone
+                    // Contacts who are not users have no account to show, so they open the contact by phone
                     // number. Every other state opens the user card by Sid.
-                    if (p.UserState == UserState.NotAdd)
+                    if (p.UserState == UserState.kNotPrilalixUser)
                     {
                         NavigationUtil.Navigate(typeof(View.PhoneContacts), p.PhoneNumber);
                     }
@@ -252,15 +252,15 @@ namespace prilalix.ViewModel
             var key = string.Empty;
             switch (s.UserState)
             {
-                case UserState.Added:
+                case UserState.kPrilalixFriend:
                     key = AppResources.Current["Added"];
                     break;
-                case UserState.IdNotExit:
-                case UserState.NoIdentity:
-                case UserState.OnlyMobile:
-                case UserState.Refused:
-                case UserState.IdBan:
-                case UserState.KeepCount:
+                case UserState.kInvokingAddUser:
+                case UserState.kSendingVerification:
+                case UserState.kPrilalixStranger:
+                case UserState.kWaitingVerification:
+                case UserState.kAcceptingVerification:
+                case UserState.kRecieveVerification:
                     key = AppResources.Current["NotAdd"];
                     break;
                 default:
@@ -332,7 +332,7 @@ namespace prilalix.ViewModel
             {
                 switch (e1.Result)
                 {
-                    case CustomMessageBoxResult.Left:
+                    case CustomMessageBoxResult.LeftButton:
                         var verifyContent = AppResources.Current["FriendAddRequestDefualtTip"];
                         // A blank entry still sends a request, using the default localized tip as
                         // the message.

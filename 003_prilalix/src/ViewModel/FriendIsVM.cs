@@ -185,7 +185,7 @@ namespace prilalix.ViewModel
             if (list == null) return groups;
             var items = sort ?
                 from f in list
-                where f.UserState == (UserState)NumberRelationStatus.StrangerFriend &&
+                where f.UserState == UserState.kNotPrilalixUser &&
                 Utils.IsMobileNumber(f.PhoneNumber)
                 let a = new
                 {
@@ -202,7 +202,7 @@ namespace prilalix.ViewModel
                select new AlphaKeyGroup<StrangerSelect>(g)
                :
                 from f in list
-                where f.UserState == (UserState)NumberRelationStatus.StrangerFriend &&
+                where f.UserState == UserState.kNotPrilalixUser &&
                 Utils.IsMobileNumber(f.PhoneNumber)
                 let a = new
                 {

@@ -9,19 +9,15 @@ using nbiz.provider;
 using prilalix.Data;
 using prilalix.Resources;
 using Windows.UI.Popups;
-using prilalix.ViewService;
-using nbiz.provider.feature;
 using Windows.ApplicationModel.Core;
 using Windows.UI.Core;
 using Windows.UI.Xaml.Media.Animation;
 using prilalix.Service;
 using Windows.UI.Xaml.Controls.Primitives;
-using prilalix.Service.Service;
 using prilalix.View;
 using BeginnerGuideModule = prilalix.View.BeginnerGuidePrompt.BeginnerGuideModule;
 using Windows.UI.Popups;
 using Windows.UI.ViewManagement;
-using prilalix.ViewService.Toast;
 namespace prilalix.ViewModel
 {
     /// <summary>
@@ -196,7 +192,7 @@ namespace prilalix.ViewModel
                         // session.
                         if (pa.DetailInfo.PAccountStatus == PaStatus.kStatusPrivate)
                         {
-                            var param = new PaCardNavigationParam() { Pid = id, Source = PACardPageNavigateSource.kSession };
+                            var param = new PaCardNavigationParam() { Pid = id, Source = PACardPageNavigateSource.SessionList };
                             return param;
                         }
                         else

@@ -1,12 +1,7 @@
 using System.Windows;
-using prilalix.ViewModel.Commands;
 using prilalix.Resources;
-using ncore;
-using nbiz.logic;
 using nbiz;
-using nbiz.dal;
 using prilalix.Common;
-using nmbiz.MessageHandlers;
 
 namespace prilalix.ViewModel
 {
@@ -19,14 +14,5 @@ namespace prilalix.ViewModel
         FetchCode,
         Verify,
         SetAccount
-    }
-    /// <summary>
-    /// kLoginConfirm is 0, so an unassigned value reads as a confirmation state.
-    /// </summary>
-    public enum MultiLoginState
-    {
-        kLoginConfirm,
-        kLogined,
-        kLoginFailed
     }
 }

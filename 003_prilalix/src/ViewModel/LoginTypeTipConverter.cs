@@ -1,6 +1,5 @@
 using Windows.UI.Xaml.Data;
 using prilalix.Resources;
-using prilalix.Resources.LanguageConvert;
 
 namespace prilalix.ViewModel
 {

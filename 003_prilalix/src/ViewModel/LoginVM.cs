@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Windows.UI.Xaml.Navigation;
-using prilalix.Service.Service;
 using prilalix.View;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml;
@@ -56,7 +55,7 @@ namespace prilalix.ViewModel
                 return;
             }
             AppbarState = this.UserRegisterPivotVM.Step.ToString();
-            Da.EventStatistics.ReportEvent(Da.InteractionEvent.Register.kRegisterClick, null);
+            Da.EventStatistics.ReportEvent(Da.InteractionEvent.Register.ClickRegister, null);
 
             // The lock is set through the dispatcher so that it applies after the current
             // selection change has finished.

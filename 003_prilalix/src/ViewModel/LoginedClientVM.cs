@@ -27,6 +27,16 @@ namespace prilalix.ViewModel
         /// 失败
         /// </summary>
         kLoginFailed = 2,
+        /// <summary>
+        /// kLoginConfirm is 0, so an unassigned value reads as a confirmation state: the name
+        /// under which a scanned sign-in code opens the page (the same state as kLoginingClickOut).
+        /// </summary>
+        kLoginConfirm = kLoginingClickOut,
+        // the state a scanned sign-in code of another client reports (QueryDimenPram.state_):
+        // still waiting to be confirmed, expired, or refused
+        kLoginExpires = 0,
+        kLoginRequest = 1,
+        kLoginForbidden = 2,
     };
 
     public class LoginedClientVM : BaseViewModel

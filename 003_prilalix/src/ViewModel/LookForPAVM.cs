@@ -270,7 +270,7 @@ namespace prilalix.ViewModel
                     httpHelper.ParseResponseStringMethod = this.ParseSearchResults;
                     httpHelper.HttpGet(url);
 
-                    EventStatistics.ReportEvent(InteractionEvent.PublicAccount.SearchAccount);
+                    EventStatistics.ReportEvent(InteractionEvent.PublicAccount.SearchPublic);
                 }
             }
         }
@@ -445,7 +445,7 @@ namespace prilalix.ViewModel
 
                     PaCardNavigationParam param = new PaCardNavigationParam();
                     param.Pid = account.Pid;
-                    param.Source = PACardPageNavigateSource.PASearch;
+                    param.Source = PACardPageNavigateSource.PublicAccountSearch;
                     var frame = Window.Current.Content as Frame;
                     frame.Navigate(typeof(PublicAccountCard), param);
                 });
@@ -495,11 +495,11 @@ namespace prilalix.ViewModel
                     // search, and it is reported as such.
                     if (string.IsNullOrEmpty(SearchKeyword.RealValue))
                     {
-                        EventStatistics.ReportEvent(InteractionEvent.PublicAccount.CategreyPaSubscribeAccount);
+                        EventStatistics.ReportEvent(InteractionEvent.PublicAccount.PATagFollow);
                     }
                     else
                     {
-                        EventStatistics.ReportEvent(InteractionEvent.PublicAccount.SearchPaSubscribeAccount);
+                        EventStatistics.ReportEvent(InteractionEvent.PublicAccount.PASearchFollow);
                     }
                 });
             }

@@ -224,9 +224,9 @@ namespace prilalix.ViewModel
 
             IsFetching = true;
             SnsResult result = await SnsHelper.RefreshSnsComments();
-            if (result.SnsError == 200)
+            if (result.SnsError == SnsError.kSuccess)
             {
-                // The unread count and recent commenter are reset only on status 200, so a failed
+                // The unread count and recent commenter are reset only on success, so a failed
                 // refresh leaves the badge in place.
                 SnsDataSet.UnreadCommentsCount = 0;
                 SnsDataSet.RecentCommentSnser = null;
@@ -267,7 +267,7 @@ namespace prilalix.ViewModel
                 cid = last_comment.SnsFeedComment.Cid;
             }
             SnsResult result = await SnsHelper.LoadSnsOldComments(cid_timetag, cid);
-            if (result.SnsError == 200)
+            if (result.SnsError == SnsError.kSuccess)
             {
                 var source = result.Args as IList<SnsComment>;
 

@@ -21,7 +21,6 @@ using prilalix.ViewModel;
 using prilalix.Common.Controls;
 using prilalix.Common.Utilities;
 using prilalix.Data;
-using prilalix.Protocol;
 using prilalix.Resources;
 using prilalix.View;
 using MessageBox = prilalix.Common.Controls.YxMessageBox;
@@ -31,7 +30,6 @@ using Windows.System;
 using System.Threading.Tasks;
 using prilalix.Service.Sns.Protocol;
 using System.ComponentModel;
-using prilalix.Service.Stickers.Protocol;
 using Windows.ApplicationModel.Core;
 
 namespace prilalix.ViewModel {
@@ -192,7 +190,7 @@ namespace prilalix.ViewModel {
                     if (args.Confirm)
                     {
 
-                        EventStatistics.ReportEvent(InteractionEvent.SNS.AudioComment, null);
+                        EventStatistics.ReportEvent(InteractionEvent.SNS.SNSCommentAudioCreated, null);
                         SnsFeedAudio audio = new SnsFeedAudio();
                         audio.FileName = args.FileName;
                         audio.FileSize = (int)args.FileLength;
@@ -204,7 +202,7 @@ namespace prilalix.ViewModel {
                         IsCommentting = false;
                         IsAudioSwitch = false;
                         IsEmotSwitch = false;
-                        SnsHelper.AddFeedComment(FeedCommentType.kFeedCommentTypeVocal, null, audio, SnsFeed.Snser, SnsFeedComment == null ? null : SnsFeedComment.Snser, SnsFeed.Fid).ConfigureAwait(true);
+                        SnsHelper.AddFeedComment(FeedCommentType.kCommentTypeAudio, null, audio, SnsFeed.Snser, SnsFeedComment == null ? null : SnsFeedComment.Snser, SnsFeed.Fid).ConfigureAwait(true);
                         SetSnsFocus();
                     }
                 });
@@ -220,16 +218,16 @@ namespace prilalix.ViewModel {
             {
                 return new DelegateCommand<CommandParameterEx>((p) =>
                 {
-                    EventStatistics.ReportEvent(InteractionEvent.SNS.CommentText, null);
+                    EventStatistics.ReportEvent(InteractionEvent.SNS.SNSCommentEntry, null);
                     SnsFeedComment comment = p.Parameter as SnsFeedComment;
                     if (comment != null)
                     {
                         CommentText = string.Empty;
-                        // A comment gets a reply when its author is a stranger, or a normal user
+                        // A comment gets a reply when its author is a public account, or a user
                         // other than the current user; && binds tighter than ||, so the self check
                         // only applies to normal users. Any other comment is treated as one's own
                         // and offers deletion instead.
-                        bool isreply = comment.Snser.SnserType == SnserType.kSnserStranger || comment.Snser.SnserType == SnserType.kSnserNormal && !UsersHelper.IsSelf(comment.Snser.Uid);
+                        bool isreply = comment.Snser.SnserType == SnserType.kSNSerTypePA || comment.Snser.SnserType == SnserType.kSNSerTYpeUser && !UsersHelper.IsSelf(comment.Snser.Uid);
                         if (isreply)
                         {
                             SnsFeedComment = comment;
@@ -280,7 +278,7 @@ namespace prilalix.ViewModel {
                     }
                     else
                     {
-                        SnsHelper.AddFeedComment(FeedCommentType.kFeedCommentTypeLike, string.Empty, null, feed.Snser, null, feed.Fid).ConfigureAwait(true);
+                        SnsHelper.AddFeedComment(FeedCommentType.kCommentTypeLike, string.Empty, null, feed.Snser, null, feed.Fid).ConfigureAwait(true);
                     }
                 });
             }
@@ -292,7 +290,7 @@ namespace prilalix.ViewModel {
             {
                 return new DelegateCommand<object>((p) =>
                 {
-                    EventStatistics.ReportEvent(InteractionEvent.SNS.CommentText, null);
+                    EventStatistics.ReportEvent(InteractionEvent.SNS.SNSCommentEntry, null);
                     SnsFeedComment = null;
                     CommentText = string.Empty;
                     SetTextBoxFocus();
@@ -334,7 +332,7 @@ namespace prilalix.ViewModel {
                         if (index < 0)
                             return;
                     }
-                    else if (feed.FeedContent.Share != null && feed.FeedContent.Share.SubType == SDKShareSubType.kShareSubTypeImage)
+                    else if (feed.FeedContent.Share != null && feed.FeedContent.Share.SubType == SDKShareSubType.kSDKShareTypeImage)
                     {
                         if (image != feed.FeedContent.Share.ShareData.FeedImage)
                             return;
@@ -375,7 +373,7 @@ namespace prilalix.ViewModel {
         private async void DeleteFeed(long fid)
         {
             SnsResult result = await SnsHelper.RemoveFeed(fid);
-            if (result.SnsError == SnsError.kSnsErrorSuccess)
+            if (result.SnsError == SnsError.kSuccess)
             {
                 NavigationUtil.GoPage(typeof(prilalix.View.Moment));
             }
@@ -389,13 +387,13 @@ namespace prilalix.ViewModel {
                 {
                     CommandParameterEx cp = p as CommandParameterEx;
                     SnsFeedSDKShare share = cp.Parameter as SnsFeedSDKShare;
-                    if (share.SubType == SDKShareSubType.kShareSubTypeMusic)
+                    if (share.SubType == SDKShareSubType.kSDKShareTypeMusic)
                     {
-					    prilalix.Common.Controls.PrilalixWebViewHelper.NavigateToWebView(share.ShareData.Url);
+					    new prilalix.Common.Controls.WebViewerController().Navigate(share.ShareData.Url);
                     }
                     else
                     {
-                         prilalix.Common.Controls.PrilalixWebViewHelper.NavigateToWebView(share.ShareData.Url);                    
+                         new prilalix.Common.Controls.WebViewerController().Navigate(share.ShareData.Url);                    
                     }
                 });
             }
@@ -418,7 +416,7 @@ namespace prilalix.ViewModel {
                     }
                     else
                     {
-                        EventStatistics.ReportEvent(InteractionEvent.SNS.SwitchToAudioKBMode, null);
+                        EventStatistics.ReportEvent(InteractionEvent.SNS.SNSCommentAudioEntry, null);
                         SetSnsFocus();
                     }
                 });
@@ -452,11 +450,11 @@ namespace prilalix.ViewModel {
         /// </summary>
         public void OnEmojiKBOutput(object sender, EmojiKBOutputArgs e)
         {
-            if (e.Item.Type == StickerDataType.kEmotiocon)
+            if (e.Item.Type == StickerDataType.Emoji)
             {
                 MomentHelper.EmotTap(TextBox, e.Item.Desc);
             }
-            else if (e.Item.Type == StickerDataType.kEmotiocon_Funcional)
+            else if (e.Item.Type == StickerDataType.Backspace)
             {
                 MomentHelper.EmotTap(TextBox, "Backspace");
             }
@@ -468,14 +466,14 @@ namespace prilalix.ViewModel {
         /// </summary>
         public void OnEmojiKBFunction(object sender, EmojiKBFunctionArgs e)
         {
-            if (e.FuncType == EmojiFunctionType.kEmojiFunctionSend)
+            if (e.FuncType == EmojiFunctionType.Enter)
             {
                 if (string.IsNullOrWhiteSpace(CommentText))
                 {
                     return;
                 }
 
-                SnsHelper.AddFeedComment(FeedCommentType.kFeedCommentTypeText, CommentText, null, SnsFeed.Snser, SnsFeedComment == null ? null : SnsFeedComment.Snser, SnsFeed.Fid).ConfigureAwait(true);
+                SnsHelper.AddFeedComment(FeedCommentType.kCommentTypeNormal, CommentText, null, SnsFeed.Snser, SnsFeedComment == null ? null : SnsFeedComment.Snser, SnsFeed.Fid).ConfigureAwait(true);
                 CommentText = string.Empty;
                 IsCommentting = false;
                 IsAudioSwitch = false;
@@ -521,7 +519,7 @@ namespace prilalix.ViewModel {
         /// </summary>
         public void OnStretchingCompleted(object sender, StretchingCompletedEventArgs e)
         {
-            if (e.Type == StretchingType.kOverflowing)
+            if (e.Type == StretchingType.kUp)
             {
                 if (e.MaxStretching > 100)
                 {
@@ -557,7 +555,7 @@ namespace prilalix.ViewModel {
 
             if (e.Key == VirtualKey.Enter)
             {
-                SnsHelper.AddFeedComment(FeedCommentType.kFeedCommentTypeText, text, null, SnsFeed.Snser,SnsFeedComment == null? null:SnsFeedComment.Snser, SnsFeed.Fid).ConfigureAwait(true);
+                SnsHelper.AddFeedComment(FeedCommentType.kCommentTypeNormal, text, null, SnsFeed.Snser,SnsFeedComment == null? null:SnsFeedComment.Snser, SnsFeed.Fid).ConfigureAwait(true);
                 CommentText = string.Empty;
                 SetSnsFocus();
             }
@@ -649,7 +647,7 @@ namespace prilalix.ViewModel {
         /// </summary>
         private async void RefreshFeedLikes()
         {
-            SnsResult result = await SnsHelper.RefreshFeedComments(SnsFeed.Fid, 0, FeedCommentType.kFeedCommentTypeLike);
+            SnsResult result = await SnsHelper.RefreshFeedComments(SnsFeed.Fid, 0, FeedCommentType.kCommentTypeLike);
         }
 
         /// <summary>
@@ -669,7 +667,7 @@ namespace prilalix.ViewModel {
             // exception would leave it true and block every later load.
             try
             {
-                SnsResult result = await SnsHelper.RefreshFeedComments(SnsFeed.Fid, Constant.kSnsCommentLimit,FeedCommentType.kFeedCommentTypeText);
+                SnsResult result = await SnsHelper.RefreshFeedComments(SnsFeed.Fid, Constant.kSnsCommentLimit,FeedCommentType.kCommentTypeNormal);
             }
             catch
             {
@@ -691,7 +689,7 @@ namespace prilalix.ViewModel {
             SnsFeedComment comment = this.SnsFeed.Comments.Comments[0];
             try
             {
-                SnsResult result = await SnsHelper.LoadOldFeedComments(SnsFeed.Fid, comment.Cid, comment.Timetag.ToTicks(), Constant.kSnsCommentLimit, FeedCommentType.kFeedCommentTypeText);
+                SnsResult result = await SnsHelper.LoadOldFeedComments(SnsFeed.Fid, comment.Cid, comment.Timetag.ToTicks(), Constant.kSnsCommentLimit, FeedCommentType.kCommentTypeNormal);
             }
             catch
             {
@@ -719,7 +717,7 @@ namespace prilalix.ViewModel {
             }
         }
 
-        EmojiKBType emot_type_ = EmojiKBType.kDefaultKBType;
+        EmojiKBType emot_type_ = EmojiKBType.EmojiOnly;
         public EmojiKBType EmoticonKBType
         {
             get { return this.emot_type_; }

@@ -24,7 +24,7 @@ namespace prilalix.ViewModel
                     // check below.
                     string url = p as string;
                     if (string.IsNullOrWhiteSpace(url)) return;
-                    Common.Controls.PrilalixWebViewHelper.NavigateToWebView(url);
+                    new Common.Controls.WebViewerController().Navigate(url);
                 });
 
         public static ICommand HyperLinkCommand

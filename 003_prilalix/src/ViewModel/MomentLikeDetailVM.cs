@@ -5,6 +5,7 @@ namespace prilalix.ViewModel
     using Data;
     using Service;
     using Service.Helpers;
+    using Service.Sns.Protocol;
     using System;
     using System.Collections.ObjectModel;
     using Windows.UI.Xaml.Navigation;
@@ -53,7 +54,7 @@ namespace prilalix.ViewModel
         {
             // Only a bottom pull stretched past 100 fetches data. An empty list starts a fresh
             // load, because paging needs an existing item as its anchor.
-            if (e.Type == StretchingType.BRange)
+            if (e.Type == StretchingType.kUp)
                 if (e.MaxStretching > 100d)
                 {
                     if (Likes == null || Likes.Count == 0)
@@ -77,8 +78,8 @@ namespace prilalix.ViewModel
 
             try
             {
-                var result = await SnsHelper.RefreshFeedComments(fid_, Constant.kSnsLikesLimit, FeedCommentType.Like);
-                if (result.SnsError == Common.Event.ResponseCode.RES_SUCCESS)
+                var result = await SnsHelper.RefreshFeedComments(fid_, Constant.kSnsLikesLimit, FeedCommentType.kCommentTypeLike);
+                if (result.SnsError == SnsError.kSuccess)
                     UpdateLikes();
             }
             catch
@@ -101,8 +102,8 @@ namespace prilalix.ViewModel
             
             try
             {
-                var result = await SnsHelper.LoadOldFeedComments(fid_, last.Cid, last.Timetag.ToTicks(), Constant.kSnsLikesLimit, FeedCommentType.Like);
-                if (result.SnsError == Common.Event.ResponseCode.RES_SUCCESS)
+                var result = await SnsHelper.LoadOldFeedComments(fid_, last.Cid, last.Timetag.ToTicks(), Constant.kSnsLikesLimit, FeedCommentType.kCommentTypeLike);
+                if (result.SnsError == SnsError.kSuccess)
                     UpdateLikes();
             }
             catch

@@ -256,7 +256,7 @@ namespace prilalix.ViewModel
         //上一次的状态
         private PublishAppBarState AppBarOldStates { get; set; }
 
-        private EmojiKBType emot_type_ = EmojiKBType.kMomentPamelaKB;
+        private EmojiKBType emot_type_ = EmojiKBType.EmojiSticker;
         public EmojiKBType EmoticonKBType
         {
             get
@@ -777,7 +777,7 @@ namespace prilalix.ViewModel
                         {
                             this.Location = null;
                         }
-                        SettingHelper.SetValue(System.Enum.GetName(typeof(SnsSetTag), SnsSetTag.kSnsSetTagLocation), this.IsShowLocation);
+                        SettingHelper.SetValue(System.Enum.GetName(typeof(SnsSetTag), SnsSetTag.ShowLocation), this.IsShowLocation);
                     });
             }
         }
@@ -786,7 +786,7 @@ namespace prilalix.ViewModel
         {
             if (e.Confirm)
             {
-                Da.EventStatistics.ReportEvent(Da.InteractionEvent.SNS.SNS_PUBLISH_AUDIO, null);
+                Da.EventStatistics.ReportEvent(Da.InteractionEvent.SNS.SNSComposeAudioCreated, null);
                 SnsFeedAudio audio = new SnsFeedAudio();
                 // The recorder reports seconds, and the feed stores milliseconds. For example, 12
                 // s becomes 12000.
@@ -835,7 +835,7 @@ namespace prilalix.ViewModel
                             YxMessageBox.ShowConfirmBox(prilalix.Resources.AppResources.Current["SnsPublishError"], "", null);
                             return;
                         }
-                        Da.EventStatistics.ReportEvent(Da.InteractionEvent.SNS.SNS_PUBLISH_SEND, null);
+                        Da.EventStatistics.ReportEvent(Da.InteractionEvent.SNS.SNSComposePublish, null);
                         // The list is copied before the plus tile is removed, so the bound Images
                         // collection keeps its tile if the page remains.
                         List<SnsFeedMedia> images = this.Images == null ? null : this.Images.ToList();
@@ -880,7 +880,7 @@ namespace prilalix.ViewModel
             {
                 return new DelegateCommand(() =>
                     {
-                        Da.EventStatistics.ReportEvent(Da.InteractionEvent.SNS.SNS_PUBLISH_EMOJI, null);
+                        Da.EventStatistics.ReportEvent(Da.InteractionEvent.SNS.SNSComposeEmojiEntry, null);
                         this.AppBarStates = PublishAppBarState.kPublishKeyBoard;
                         SetViewerFocus();
                     });
@@ -923,15 +923,15 @@ namespace prilalix.ViewModel
 
         public void OnEmojiKBOutput(object sender, EmojiKBOutputArgs e)
         {
-            if (e.Item.Type == StickerDataType.kEmoji)
+            if (e.Item.Type == StickerDataType.Emoji)
             {
                 MomentHelper.EmotTap(this.TextBox, e.Item.Desc);
             }
-            else if (e.Item.Type == StickerDataType.kDelete)
+            else if (e.Item.Type == StickerDataType.Backspace)
             {
                 MomentHelper.EmotTap(this.TextBox, "Backspace");
             }
-            else if (e.Item.Type == StickerDataType.kSticker)
+            else if (e.Item.Type == StickerDataType.Sticker)
             {
                 // Stickers can be chosen only for a plain moment. Camera and photo moments keep
                 // their sticker slot empty.
@@ -1010,7 +1010,7 @@ namespace prilalix.ViewModel
                 this.MomentType = type;
                 if (this.MomentType != MomentType.kMomentNone)
                 {
-                    EmoticonKBType = EmojiKBType.kMomentNone;
+                    EmoticonKBType = EmojiKBType.EmojiOnly;
                     // Photo and camera moments start with a fresh list. An optional image file is
                     // placed first, followed by the plus tile. A plain moment leaves Images null.
                     ObservableCollection<SnsFeedMedia> images = new ObservableCollection<SnsFeedMedia>();
@@ -1045,7 +1045,7 @@ namespace prilalix.ViewModel
                 }
                 // The location lookup runs only when the saved setting is on. It overwrites the
                 // switch with whether a town was found.
-                if (SettingHelper.IsSettingOpened(SnsSetTag.kSnsSetTagLocation))
+                if (SettingHelper.IsSettingOpened(SnsSetTag.ShowLocation))
                 {
                     this.IsShowLocation = await this.GetCurrentCoordinate();
                 }

@@ -2,7 +2,6 @@ using System;
 using prilalix.Common.Controls;
 using prilalix.Data;
 using prilalix.Service.Helpers;
-using prilalix.Service.Sns.Parser;
 using prilalix.Service.Sns.Protocol;
 using Windows.UI.Xaml.Navigation;
 using nbiz.provider;
@@ -15,7 +14,7 @@ namespace prilalix.ViewModel
     /// </summary>
     public class MomentSetRightsVM : BaseViewModel
     {
-        private SettingItem<SnsSetTag> snsblack_ = new SettingItem<SnsSetTag>(SnsSetTag.Black, false);
+        private SettingItem<SnsSetTag> snsblack_ = new SettingItem<SnsSetTag>(SnsSetTag.SnsBlack, false);
         public SettingItem<SnsSetTag> SnsBlack
         {
             get { return snsblack_; }
@@ -25,7 +24,7 @@ namespace prilalix.ViewModel
                 RaisePropertyChanged(() => SnsBlack);
             }
         }
-        private SettingItem<SnsSetTag> snsblock_ = new SettingItem<SnsSetTag>(SnsSetTag.Block, false);
+        private SettingItem<SnsSetTag> snsblock_ = new SettingItem<SnsSetTag>(SnsSetTag.SnsBlock, false);
         public SettingItem<SnsSetTag> SnsBlock
         {
             get { return snsblock_; }
@@ -52,8 +51,8 @@ namespace prilalix.ViewModel
 
             // Replacing the whole SettingItem, rather than its value, raises PropertyChanged so
             // bindings pick up the stored state.
-            SnsBlack = new SettingItem<SnsSetTag>(SnsSetTag.Black, UsersProvider.IsSNSInMyBlackList(uid));
-            SnsBlock = new SettingItem<SnsSetTag>(SnsSetTag.Block, UsersProvider.IsSNSBlockedByMe(uid));
+            SnsBlack = new SettingItem<SnsSetTag>(SnsSetTag.SnsBlack, UsersProvider.IsSNSInMyBlackList(uid));
+            SnsBlock = new SettingItem<SnsSetTag>(SnsSetTag.SnsBlock, UsersProvider.IsSNSBlockedByMe(uid));
         }
 
         /// <summary>
@@ -71,7 +70,7 @@ namespace prilalix.ViewModel
                     if (e != SnsBlack.Value)
                     {
                         SnsResult result = await SnsHelper.SetBlack(Snser.Uid, e);
-                        if (result.SnsError != SnsError.NoError)
+                        if (result.SnsError != SnsError.kSuccess)
                         {
                             var setting_item = s as SettingItemControl;
                             // Assumes the sender is a SettingItemControl; any other sender leaves
@@ -93,7 +92,7 @@ namespace prilalix.ViewModel
                     {
                         // SetBlock takes the whole Snser while SetBlack takes only its Uid.
                         SnsResult result = await SnsHelper.SetBlock(Snser, e);
-                        if (result.SnsError != SnsError.NoError)
+                        if (result.SnsError != SnsError.kSuccess)
                         {
                             var setting_item = s as SettingItemControl;
                             setting_item.IsChecked = !e;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Input;
 using prilalix.Common;
 using prilalix.Common.Controls;
-using prilalix.Common.Resources;
 using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Service.Helpers;
@@ -62,12 +61,12 @@ namespace prilalix.ViewModel
                     {
                         return;
                     }
-                    if (sourceData.FeedSourceType != FeedSourceType.PaShare)
+                    if (sourceData.FeedSourceType != FeedSourceType.kPAShare)
                     {
                         return;
                     }
                     var url = SnsHelper.GetPaUrl(sourceData.SourceFid);
-                    PrilalixWebViewHelper.NavigateToWebView(url);
+                    new WebViewerController().Navigate(url);
                 });
             }
         }
@@ -86,11 +85,11 @@ namespace prilalix.ViewModel
 
                     // Both sides are cast to int because SubType and SDKShareSubType are compared
                     // as numbers.
-                    if ((int)content.SubType == (int)SDKShareSubType.Weibo)
+                    if ((int)content.SubType == (int)SDKShareSubType.kSDKShareTypeURL)
                     {
-                        PrilalixWebViewHelper.NavigateToWebView(content.ShareData.Url);
+                        new WebViewerController().Navigate(content.ShareData.Url);
                     }
-                    else if ((int)content.SubType == (int)SDKShareSubType.PaArticle)
+                    else if ((int)content.SubType == (int)SDKShareSubType.kSDKShareTypePACard)
                     {
                         string publicAccountId = content.ShareData.Pid;
                         if (!string.IsNullOrEmpty(publicAccountId))
@@ -99,13 +98,13 @@ namespace prilalix.ViewModel
                             rootFrame.Navigate(typeof(PublicAccountCard), new PaCardNavigationParam
                             {
                                 Pid = publicAccountId,
-                                Source = PACardPageNavigateSource.SDKShareFeed
+                                Source = PACardPageNavigateSource.Moment
                             });
                         }
                     }
                     else
                     {
-                        PrilalixWebViewHelper.NavigateToWebView(content.ShareData.Url);
+                        new WebViewerController().Navigate(content.ShareData.Url);
                     }
                 });
             }
@@ -126,7 +125,7 @@ namespace prilalix.ViewModel
                     var richTextItem = (para.Sender as FrameworkElement).DataContext as SnsFeedRichTextItem;
                     if (!string.IsNullOrWhiteSpace(richTextItem.Url))
                     {
-                        PrilalixWebViewHelper.NavigateToWebView(richTextItem.Url);
+                        new WebViewerController().Navigate(richTextItem.Url);
                         return;
                     }
                     // Without an item URL, falls back to the same official-account forward rule as
@@ -137,12 +136,12 @@ namespace prilalix.ViewModel
                     {
                         return;
                     }
-                    if (sourceData.FeedSourceType != FeedSourceType.PaShare)
+                    if (sourceData.FeedSourceType != FeedSourceType.kPAShare)
                     {
                         return;
                     }
                     var url = SnsHelper.GetPaUrl(sourceData.SourceFid);
-                    PrilalixWebViewHelper.NavigateToWebView(url);
+                    new WebViewerController().Navigate(url);
                 });
             }
         }

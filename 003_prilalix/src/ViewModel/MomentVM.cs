@@ -35,7 +35,7 @@ namespace prilalix.ViewModel
     {
         const double MinPullDistance = 100;
         private LoadState loadstate_ = LoadState.kNone;
-        private EmojiKBType emot_type_ = EmojiKBType.kSns;
+        private EmojiKBType emot_type_ = EmojiKBType.EmojiOnly;
         private CancellationTokenSource cancellationTokenSource;
 
         #region Constructor
@@ -290,7 +290,7 @@ namespace prilalix.ViewModel
         {
             if (!SnsHelper.IsSnserZero(uid, type))
             {
-                if (type == SnserType.kSnserTypeUser && UsersHelper.IsSelf(uid))
+                if (type == SnserType.kSNSerTYpeUser && UsersHelper.IsSelf(uid))
                 {
                     return MomentAppBarState.kMomentSelf;
                 }
@@ -386,7 +386,7 @@ namespace prilalix.ViewModel
                             };
 
                             var result = await SnsUpLoader.DoUploadSnsMedia(image);
-                            if (result.SnsError == SnsError.kOK)
+                            if (result.SnsError == SnsError.kSuccess)
                             {
                                 UsersHelper.UpdateBkImage(result.Url,Utils.ToTicks(DateTime.Now));
                             }
@@ -440,7 +440,7 @@ namespace prilalix.ViewModel
             SnsResult result = await SnsHelper.LoadNewFeeds(this.SnserOriginal);
             token.ThrowIfCancellationRequested();
 
-            if (SnsError.kOK == result.SnsError)
+            if (SnsError.kSuccess == result.SnsError)
             {
                 List<SnsFeed> feeds = result.Args as List<SnsFeed>;
                 if (feeds != null)
@@ -480,7 +480,7 @@ namespace prilalix.ViewModel
             else
             {
                 token.ThrowIfCancellationRequested();
-                if (SnsError.kOK == result.SnsError)
+                if (SnsError.kSuccess == result.SnsError)
                 {
                     // check_time_tick is computed but not read below.
                     long check_time_tick = Utils.ToTicks(last_feed.Timetag);
@@ -560,7 +560,7 @@ namespace prilalix.ViewModel
             // through the dispatcher. The RunAsync call is not awaited.
             Windows.ApplicationModel.Core.CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
             {
-                if (SnsError.kOK == e.SnsError)
+                if (SnsError.kSuccess == e.SnsError)
                 {
                     if (!SnsHelper.IsSelf(Snser.Uid, Snser.SnserType))
                     {
@@ -597,7 +597,7 @@ namespace prilalix.ViewModel
                     return;
                 }
 
-                if (SnsError.kOK == e.SnsError)
+                if (SnsError.kSuccess == e.SnsError)
                 {
                     if (null != FeedCollection)
                     {
@@ -652,7 +652,7 @@ namespace prilalix.ViewModel
                 return;
             }
 
-            if (e.Type == StretchingType.kTop)
+            if (e.Type == StretchingType.kDown)
             {
                 if (e.MaxStretching >= MinPullDistance)
                 {
@@ -834,7 +834,7 @@ namespace prilalix.ViewModel
                         if (NavigationMode.Back == e.NavigationMode)
                         {
                             prilalix.Service.StickerService ss1 = DataCenter.GetService<prilalix.Service.StickerService>();
-                            ss1.UpdateData(EmojiKBType.kSns);
+                            ss1.UpdateData(EmojiKBType.EmojiOnly);
                         }
 
                         // The list is reloaded only when the target snser changes. Returning to
@@ -974,7 +974,7 @@ namespace prilalix.ViewModel
                             return;
                         }
                     }
-                    else if (null != feed.FeedContent.Share && feed.FeedContent.Share.SubType == SDKShareSubType.kShareImage)
+                    else if (null != feed.FeedContent.Share && feed.FeedContent.Share.SubType == SDKShareSubType.kSDKShareTypeImage)
                     {
                         if(image != feed.FeedContent.Share.ShareData.FeedImage)
                         {
@@ -1017,7 +1017,7 @@ namespace prilalix.ViewModel
                     }
                     else
                     {
-                        SnsHelper.AddFeedComment(FeedCommentType.kLike,string.Empty, null, feed.Snser, null, feed.Fid).ConfigureAwait(true);
+                        SnsHelper.AddFeedComment(FeedCommentType.kCommentTypeLike,string.Empty, null, feed.Snser, null, feed.Fid).ConfigureAwait(true);
                     }
                 });
             }
@@ -1029,7 +1029,7 @@ namespace prilalix.ViewModel
             {
                 return new DelegateCommand<object>((p) =>
                 {
-                    EventStatistics.ReportEvent(InteractionEvent.SNS.COMMENT_NEW);
+                    EventStatistics.ReportEvent(InteractionEvent.SNS.SNSCommentEntry);
 
                     this.SnsFeed = p as SnsFeed;
                     this.SnsFeedComment = null;
@@ -1108,10 +1108,10 @@ namespace prilalix.ViewModel
         async void DeleteFeed(long fid)
         {
             var result = await SnsHelper.RemoveFeed(fid);
-            if (result.SnsError != SnsError.kOK)
+            if (result.SnsError != SnsError.kSuccess)
             {
                 string tip = AppResources.Current["SnsDeleteFeedFailed"];
-                if (SnsError.kFeedNoFound == result.SnsError)
+                if (SnsError.kNotExist == result.SnsError)
                 {
                     tip = AppResources.Current["SnsFeedNoExist"];
                 }
@@ -1318,7 +1318,7 @@ namespace prilalix.ViewModel
             {
                 return new DelegateCommand<CommandParameterEx>(p =>
                 {
-                    EventStatistics.ReportEvent(InteractionEvent.SNS.COMMENT_NEW);
+                    EventStatistics.ReportEvent(InteractionEvent.SNS.SNSCommentEntry);
 
                     // The tap is marked handled so it does not also reach the cover or list
                     // underneath.
@@ -1352,7 +1352,7 @@ namespace prilalix.ViewModel
 
                         // Comments from others, including subscriptions, open a reply to that
                         // comment. A tap on the user's own comment asks whether to delete it.
-                        if (comment.Snser.SnserType == SnserType.kSnserTypeSubscription || (comment.Snser.SnserType == SnserType.kSnserTypeUser && !UsersHelper.IsSelf(comment.Snser.Uid)))
+                        if (comment.Snser.SnserType == SnserType.kSNSerTypePA || (comment.Snser.SnserType == SnserType.kSNSerTYpeUser && !UsersHelper.IsSelf(comment.Snser.Uid)))
                         {
                             this.SnsFeedComment = comment;
                             this.IsCommentting = true;
@@ -1395,7 +1395,7 @@ namespace prilalix.ViewModel
                         return;
                     }
 
-                    EventStatistics.ReportEvent(InteractionEvent.SNS.COMMENT_VOICE_SWITCH);
+                    EventStatistics.ReportEvent(InteractionEvent.SNS.SNSCommentAudioEntry);
                     SetSnsFocus();
                 });
             }
@@ -1434,11 +1434,11 @@ namespace prilalix.ViewModel
 
         public void OnEmojiKBOutput(object sender, EmojiKBOutputArgs e)
         {
-            if (e.Item.Type == StickerDataType.kEmj)
+            if (e.Item.Type == StickerDataType.Emoji)
             {
                 MomentHelper.EmotTap(TextBox, e.Item.Desc);
             }
-            else if (e.Item.Type == StickerDataType.kDel)
+            else if (e.Item.Type == StickerDataType.Backspace)
             {
                 MomentHelper.EmotTap(TextBox, "Backspace");
             }
@@ -1446,7 +1446,7 @@ namespace prilalix.ViewModel
 
         public void OnEmojiKBFunction(object sender, EmojiKBFunctionArgs e)
         {
-            if (e.FuncType == EmojiFunctionType.kSend)
+            if (e.FuncType == EmojiFunctionType.Enter)
             {
                 if (string.IsNullOrWhiteSpace(this.CommentText))
                 {
@@ -1454,7 +1454,7 @@ namespace prilalix.ViewModel
                 }
 
                 //发送评论。
-                SnsHelper.AddFeedComment(FeedCommentType.kComment, CommentText, null, SnsFeed.Snser, null == SnsFeedComment ? null : SnsFeedComment.Snser, SnsFeed.Fid).ConfigureAwait(true);
+                SnsHelper.AddFeedComment(FeedCommentType.kCommentTypeNormal, CommentText, null, SnsFeed.Snser, null == SnsFeedComment ? null : SnsFeedComment.Snser, SnsFeed.Fid).ConfigureAwait(true);
 
                 CommentText = string.Empty;
 
@@ -1512,7 +1512,7 @@ namespace prilalix.ViewModel
                         }
                         else
                         {
-                            EventStatistics.ReportEvent(InteractionEvent.SNS.COMMENT_VOICE);
+                            EventStatistics.ReportEvent(InteractionEvent.SNS.SNSCommentAudioCreated);
                             SnsFeedAudio media = new SnsFeedAudio();
                             media.FileName = args.FileName;
                             media.FileSize = (int)args.FileLength;
@@ -1521,8 +1521,8 @@ namespace prilalix.ViewModel
                             media.Url = args.FilePath;
                             // The duration in seconds becomes milliseconds, so 3 seconds gives
                             // 3000.
-                            media.Duration = (long)(args.Second * 1000);
-                            SnsHelper.AddFeedComment(FeedCommentType.kAudio, null, media, this.SnsFeed.Snser, null == this.SnsFeedComment ? null : this.SnsFeedComment.Snser, this.SnsFeed.Fid);
+                            media.Duration = (int)(args.Second * 1000);
+                            SnsHelper.AddFeedComment(FeedCommentType.kCommentTypeAudio, null, media, this.SnsFeed.Snser, null == this.SnsFeedComment ? null : this.SnsFeedComment.Snser, this.SnsFeed.Fid);
                         }
 
                         this.ResetComment();
@@ -1568,7 +1568,7 @@ namespace prilalix.ViewModel
             if (e.Key == VirtualKey.Enter)
             {
                 //发送评论。
-                SnsHelper.AddFeedComment(FeedCommentType.kComment, text, null, this.SnsFeed.Snser, null == this.SnsFeedComment ? null : this.SnsFeedComment.Snser, this.SnsFeed.Fid).ConfigureAwait(true);
+                SnsHelper.AddFeedComment(FeedCommentType.kCommentTypeNormal, text, null, this.SnsFeed.Snser, null == this.SnsFeedComment ? null : this.SnsFeedComment.Snser, this.SnsFeed.Fid).ConfigureAwait(true);
 
                 CommentText = string.Empty;
 

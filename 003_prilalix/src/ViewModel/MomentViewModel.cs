@@ -1,15 +1,8 @@
 using System.Windows;
 using prilalix.Common;
-using prilalix.ViewModel.Commands;
-using nmbiz.MessageHandlers;
-using nbiz.viewmodel;
 using nbiz;
-using prilalix.Core.dispatch;
 using prilalix.View;
-using nmbiz;
-using ncore;
 using Windows.Devices.Geolocation;
-using nbiz.logic;
 
 namespace prilalix.ViewModel
 {

@@ -19,7 +19,7 @@ using prilalix.Common;
 using prilalix.Common.Controls;
 using prilalix.Common.Utilities;
 using prilalix.Data;
-using prilalix.Resource;
+using prilalix.Resources;
 using prilalix.Service.Helpers;
 
 namespace prilalix.ViewModel
@@ -85,7 +85,7 @@ namespace prilalix.ViewModel
                         SnsFeedLike like = SnsHelper.GetLike(snsfeed.Fid);
                         SnsHelper.RemoveFeedComment(snsfeed.Fid, like.Cid, false).ConfigureAwait(true);
                     }
-                    else SnsHelper.AddFeedComment(FeedCommentType.kFeedCommentTypeLike, string.Empty,
+                    else SnsHelper.AddFeedComment(FeedCommentType.kCommentTypeLike, string.Empty,
                                                     null, snsfeed.Snser, null, snsfeed.Fid).ConfigureAwait(true);
                 });
             }
@@ -102,9 +102,9 @@ namespace prilalix.ViewModel
             List<IThumbnailedImage> images = new List<IThumbnailedImage>();
 
             List<SnsFeedMedia> medias = SnsFeed.FeedContent.Images != null ? SnsFeed.FeedContent.Images.ToList() : null;
-            // A shared business card replaces any image list, so the viewer shows only the card's
-            // single image.
-            if (null != SnsFeed.FeedContent.Share && SnsFeed.FeedContent.Share.SubType == SDKShareSubType.SDK_SHARE_SUBTYPE_BUSINESS_CARD)
+            // A shared image replaces any image list, so the viewer shows only the shared
+            // image.
+            if (null != SnsFeed.FeedContent.Share && SnsFeed.FeedContent.Share.SubType == SDKShareSubType.kSDKShareTypeImage)
             {
                 medias = new List<SnsFeedMedia>();
                 medias.Add(SnsFeed.FeedContent.Share.ShareData.FeedImage);
@@ -242,7 +242,7 @@ namespace prilalix.ViewModel
                             // Friend posts show the kMomentOther bar when the header appears. All
                             // other types show the kMomentLike bar. Hiding the header always
                             // resets the bar to kMomentNone.
-                            if ((this.MomentViewerType == MomentViewerType.kMomentFriend))
+                            if ((this.MomentViewerType == MomentViewerType.kMomentNone))
                             {
                                 //隐藏之前的顶部栏
                                 if (this.HeaderVisibility == Visibility.Visible)
@@ -350,7 +350,7 @@ namespace prilalix.ViewModel
         {
             // A single friend gets a one-to-one image share. Several friends are gathered by Uid
             // into a new team instead.
-            if (e.SelectedCantactType == ContactType.kContactFriend)
+            if (e.SelectedCantactType == ContactType.Friend)
             {
                 List<Friend> friends = e.SelectedObject as List<Friend>;
                 if (null != friends)
@@ -376,7 +376,7 @@ namespace prilalix.ViewModel
 
             // A team selection shares into that team's session by Tid. Other contact types are
             // ignored.
-            if (e.SelectedCantactType == ContactType.kContactTeam)
+            if (e.SelectedCantactType == ContactType.Team)
             {
                 Team team = e.SelectedObject as Team;
                 if (null != team)
@@ -407,7 +407,7 @@ namespace prilalix.ViewModel
 				this.SnsFeed = snsfeed_;
 				this.MomentViewerType = type;
 				// Friend posts start with no app bar. Other posts start with kMomentOther.
-				this.AppBarStates = (type == MomentViewerType.kMomentFriend 
+				this.AppBarStates = (type == MomentViewerType.kMomentNone 
 										? MomentViewerState.kMomentNone 
 										: MomentViewerState.kMomentOther);
 

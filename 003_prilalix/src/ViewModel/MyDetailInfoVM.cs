@@ -9,7 +9,6 @@ using prilalix.Common.Controls;
 using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Http;
-using prilalix.Model;
 using prilalix.Resources;
 using prilalix.Service;
 using prilalix.View;
@@ -127,7 +126,7 @@ namespace prilalix.ViewModel
             msgbox.OnMessageBoxDismissed += new EventHandler<EditorMsgBoxEventArgs>((s, e) =>
             { 
                 // Blank names and unchanged names are ignored, so no request is sent for them.
-                if(e.Result == CustomMessageBoxResult.OK
+                if(e.Result == CustomMessageBoxResult.LeftButton
                     && string.IsNullOrWhiteSpace(e.Text) == false && e.Text != DataSet.Self.Name)
                 {
                     this.UpdateUInfo(InfoTag.NAME, e.Text);
@@ -235,7 +234,7 @@ namespace prilalix.ViewModel
             {
                 // An unchanged signature is not sent. An empty one is sent, unlike names, so
                 // clearing the signature is allowed.
-                if (e1.Result == CustomMessageBoxResult.OK
+                if (e1.Result == CustomMessageBoxResult.LeftButton
                     && textBox.Text != DataSet.Self.UserInfo.Signature)
                 {
                     this.UpdateUInfo(InfoTag.SIGNATURE, textBox.Text);

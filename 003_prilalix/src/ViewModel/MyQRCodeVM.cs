@@ -13,7 +13,6 @@ using prilalix.Common;
 using prilalix.Data;
 using Windows.Storage;
 using prilalix.Common.Utilities;
-using prilalix.Model;
 using Windows.UI.Xaml.Navigation;
 using Windows.UI.Core;
 using Windows.UI.Xaml;
@@ -22,8 +21,7 @@ using System.Reactive.Subjects;
 using System.Reactive.Linq;
 
 using prilalix.Service;
-using prilalix.Common.MVVM;
-using dalleria.provider;
+using nbiz.provider;
 using prilalix.Common.Controls;
 
 namespace prilalix.ViewModel

@@ -23,11 +23,11 @@ namespace prilalix.ViewModel
         {
             SettingService ss = DataCenter.GetService<SettingService>();
             this.SettingDataSet = ss.DataSet;
-            _hideNotifucationContentItem = ss.DataSet.NotificationSettingList.QueryItem(NotificationTag.HideMessageContent);
+            _hideNotifucationContentItem = ss.DataSet.NotificationSettingList.QueryItem(NotificationTag.HideContent);
             SetNewMsgNotificationSetting();
             // Reads the stored do-not-disturb flag so a save without toggling still knows whether
             // it is on.
-            _isNodistributingOn = SettingDataSet.NotificationSettingList[NotificationTag.NoDistributing].Value;
+            _isNodistributingOn = SettingDataSet.NotificationSettingList[NotificationTag.NoDisturbing].Value;
             AutoGoBack = true;
         }
 
@@ -85,7 +85,7 @@ namespace prilalix.ViewModel
             get
             {
                 return new EventHandler<bool>((s, e) => 
-                    SettingDataSet.NotificationSettingList.SetItemValue(NotificationTag.Ring, e));
+                    SettingDataSet.NotificationSettingList.SetItemValue(NotificationTag.Ringing, e));
             }
         }
         public EventHandler<bool> VibratorSettingChanged

@@ -11,7 +11,7 @@ using prilalix.View;
 using prilalix.Common.Utilities;
 using prilalix.Resources;
 using Windows.ApplicationModel.Chat;
-using dalleria.provider;
+using nbiz.provider;
 
 namespace prilalix.ViewModel
 {

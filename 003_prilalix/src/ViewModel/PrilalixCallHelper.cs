@@ -1,4 +1,3 @@
-using prilalix.Util;
 using nbiz.provider;
 using System;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using Windows.ApplicationModel.Calls;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using prilalix.Resources;
-using prilalix.Service.Data;
 using prilalix.View;
 using prilalix.Service.Helpers;
 using prilalix.Common;
@@ -59,20 +57,20 @@ namespace prilalix.ViewModel {
         {
             // The key is written before the tip is awaited, so the tip appears at most once even
             // if the user leaves while it is open.
-            if (!prilalix.Service.Helpers.SettingHelper.ExistKey(VoipSetTag.kFirstDialTip.ToString()))
+            if (!prilalix.Service.Helpers.SettingHelper.ExistKey(VoipSetTag.YxPrivateFirstCall.ToString()))
             {
                 //首次拨打提示
-                prilalix.Service.Helpers.SettingHelper.SetValue(VoipSetTag.kFirstDialTip.ToString(), true);
+                prilalix.Service.Helpers.SettingHelper.SetValue(VoipSetTag.YxPrivateFirstCall.ToString(), true);
                 await prilalix.Common.Controls.YxMessageBox.ShowConfirmBoxAsync(AppResources.Current["YxCallFirstDial"], "");
             }
 
             // Only the first attempt without network stops here; later attempts without network
             // pass this check and continue.
             if (!NetworkUtil.IsNetworkAvailable() &&
-                !prilalix.Service.Helpers.SettingHelper.ExistKey(VoipSetTag.kFirstDialWithoutNetworkTip.ToString()))
+                !prilalix.Service.Helpers.SettingHelper.ExistKey(VoipSetTag.YxPrivateFirstCallWithNetUnavailable.ToString()))
             {
                 //网络不可用时的首次拨打提示
-                prilalix.Service.Helpers.SettingHelper.SetValue(VoipSetTag.kFirstDialWithoutNetworkTip.ToString(), true);
+                prilalix.Service.Helpers.SettingHelper.SetValue(VoipSetTag.YxPrivateFirstCallWithNetUnavailable.ToString(), true);
                 await prilalix.Common.Controls.YxMessageBox.ShowConfirmBoxAsync(AppResources.Current["YxCallFirstDialWithNetUnavailable"], "");
                 return false;
             }
@@ -253,7 +251,7 @@ namespace prilalix.ViewModel {
             // The negative bottom margin pulls the stacked buttons closer to the bottom edge of
             // the box.
             StackPanel panel = new StackPanel() { Orientation = Orientation.Vertical, Margin = new Thickness(0, 10, 0, -6) };
-            CustomMessageBox messageBox = new CustomMessageBox(CustomMessageBoxButton.OkClicked)
+            CustomMessageBox messageBox = new CustomMessageBox(CustomMessageBoxButton.None)
             {
                 Message = !string.IsNullOrWhiteSpace(content) ? content :
                     (isconfcall ? AppResources.Current["EcpConfCallBalanceNotEnough"] : AppResources.Current["PrivateBalanceNotEnough"]),
@@ -321,7 +319,7 @@ namespace prilalix.ViewModel {
             };
             messageBox.Dismissed += (s, e) =>
             {
-                tcs.TrySetResult(e.Result == CustomMessageBoxResult.LeftButtonClicked);
+                tcs.TrySetResult(e.Result == CustomMessageBoxResult.LeftButton);
             };
             messageBox.Show();
             return tcs.Task;

@@ -81,7 +81,7 @@ namespace prilalix.ViewModel
                         uint state = (uint)(e ? 0 : 1);
                         switch (item.Tag)
                         {
-                            case UserConfigTag.CAN_BE_SEARCHED_BY_PHONE:
+                            case UserConfigTag.PhoneSearchable:
                                 maskKey = ConfigBitsMask.PHONE_CAN_BE_SEARCHED;
                                 // Only a value that differs from the current config is stored, so
                                 // flipping a switch and back still leaves the map entry from the
@@ -93,28 +93,28 @@ namespace prilalix.ViewModel
                                     map[maskKey] = state;
                                 }
                                 break;
-                            case UserConfigTag.SEND_RECEIPT:
+                            case UserConfigTag.Receipt:
                                 maskKey = ConfigBitsMask.SEND_RECEIPT;
                                 if (e != ConfigProvider.SendReceipt())
                                 {
                                     map[maskKey] = state;
                                 }
                                 break;
-                            case UserConfigTag.RECOMMAND_FRIEND:
+                            case UserConfigTag.RecommandPhone:
                                 maskKey = ConfigBitsMask.RECOMMAND_PHONE_FRIEND;
                                 if (e != ConfigProvider.RecommandPhoneFriend())
                                 {
                                     map[maskKey] = state;
                                 }
                                 break;
-                            case UserConfigTag.CAN_BE_SEARCHED_BY_ID:
+                            case UserConfigTag.UIDSearchable:
                                 maskKey = ConfigBitsMask.ID_CAN_BE_SEARCHED;
                                 if (e != ConfigProvider.IDCanBeSearched())
                                 {
                                     map[maskKey] = state;
                                 }
                                 break;
-                            case UserConfigTag.TEAM_INVITE_SET:
+                            case UserConfigTag.TeamChatSetting:
                                 maskKey = ConfigBitsMask.NO_JOIN_TEAM_ALONE;
                                 // Team invites use the opposite polarity: switch on stores 1,
                                 // because this bit records that confirmation is required.

@@ -370,7 +370,7 @@ namespace prilalix.ViewModel
             // typed in the dialog.
             snsInputDlg.Dismissed += (s, arg) =>
             {
-                if (arg.Result == CustomMessageBoxResult.OK)
+                if (arg.Result == CustomMessageBoxResult.LeftButton)
                 {
                     this.ShareCardToFriendCircle(paCardShareData.AdditionalWords);
                 }
@@ -386,7 +386,7 @@ namespace prilalix.ViewModel
             SnsFeedContent feedContent = new SnsFeedContent();
             feedContent.Share = new SnsFeedSDKShare();
             feedContent.PostScript = comment;
-            feedContent.Share.SubType = SDKShareSubType.SUBTYPE_PA;
+            feedContent.Share.SubType = SDKShareSubType.kSDKShareTypePACard;
             feedContent.Share.ShareData = new SnsSDKShareData();
             feedContent.Share.ShareData.Pid = _pid;
             feedContent.Share.ShareData.Description = _publicAccountInfo.DetailInfo.Signature;
@@ -396,8 +396,8 @@ namespace prilalix.ViewModel
             feedContent.Share.ShareData.Title = AppResources.Current["SharePublicAccount"] + "：" + _publicAccountInfo.DetailInfo.Name;
             feedContent.Share.ShareData.FeedImage = new SnsFeedImage();
             feedContent.Share.ShareData.FeedImage.Url = PublicAccountProvider.GetPhotoURL(_pid);
-            SnsResult rsp = await SnsHelper.AddFeed(feedContent);
-            if (rsp.SnsError == 200)
+            SnsResult rsp = await SnsHelper.AddFeed(feedContent, 0, 0, 0, 0);
+            if (rsp.SnsError == SnsError.kSuccess)
             {
                 SlidePrompt.Toast(AppResources.Current["ShareComplete"]);
             }
@@ -406,7 +406,7 @@ namespace prilalix.ViewModel
                 YxMessageBox.ShowConfirmBox(AppResources.Current["ShareFailed"]);
             }
             // The share event is reported whether the post succeeded or failed.
-            EventStatistics.ReportEvent(InteractionEvent.PublicAccount.SnsOptions);
+            EventStatistics.ReportEvent(InteractionEvent.PublicAccount.PACardSendSNS);
         }
 
         public void SendPaCardToFriends()
@@ -414,7 +414,7 @@ namespace prilalix.ViewModel
             ShareMessageToSessionTask.ShareCard(new UserCardMsgInfo()
             {
                 ID = _pid,
-                CardType = UserCardType.CARD_TYPE_PA,
+                CardType = UserCardType.PublicAccount,
                 Name = _publicAccountInfo.DetailInfo.Name,
                 PhotoUrl = nbiz.provider.PublicAccountProvider.GetPhotoURL(_pid),
             });
@@ -459,7 +459,7 @@ namespace prilalix.ViewModel
             var paAuthDescBox = new CommonMessageBox();
             paAuthDescBox.Content = authoItem;
             paAuthDescBox.ContentTemplate = Application.Current.Resources["PAAuthDescTemplate"] as DataTemplate;
-            paAuthDescBox.Show(string.Empty, AppResources.Current["PAAuthDescTitle"], CustomMessageBoxButton.OK);
+            paAuthDescBox.Show(string.Empty, AppResources.Current["PAAuthDescTitle"], CustomMessageBoxButton.Ok);
         }
 
         public string SessionPageUrl
@@ -553,27 +553,27 @@ namespace prilalix.ViewModel
             var eventId = InteractionEvent.PublicAccount.PAccount;
             switch (NavigationSource)
             {
-                case PACardPageNavigateSource.SessionList_MsgLog_SearchIndex:
+                case PACardPageNavigateSource.SessionList:
                     eventId = InteractionEvent.PublicAccount.SessNPAFollow;
                     break;
-                case PACardPageNavigateSource.SearchingFromSession:
+                case PACardPageNavigateSource.PublicAccountSearch:
                     eventId = InteractionEvent.PublicAccount.SessLookPAFollow;
                     break;
-                case PACardPageNavigateSource.ListSourcingPage:
+                case PACardPageNavigateSource.PublicAccountList:
                     eventId = InteractionEvent.PublicAccount.HotSearch;
                     break;
-                case PACardPageNavigateSource.ChatSourcingPage:
+                case PACardPageNavigateSource.SessionPage:
                     eventId = InteractionEvent.PublicAccount.PAHotSearch;
                     break;
-                case PACardPageNavigateSource.Other:
+                case PACardPageNavigateSource.None:
                     break;
                 default:
-                    eventId = InteractionEvent.PublicAccount.SearchPAFollow;
+                    eventId = InteractionEvent.PublicAccount.PASearchFollow;
                     break;
             }
 
-            // Other, and any source that leaves eventId unchanged, sends no report. Unlisted enum
-            // values fall to default and report SearchPAFollow.
+            // None, and any source that leaves eventId unchanged, sends no report. Unlisted enum
+            // values fall to default and report PASearchFollow.
             if (eventId != InteractionEvent.PublicAccount.PAccount)
             {
                 EventStatistics.ReportEvent(eventId);
@@ -629,7 +629,7 @@ namespace prilalix.ViewModel
             {
                 UserCardMsgInfo content = new UserCardMsgInfo();
                 content.ID = _pid;
-                content.CardType = UserCardType.CARD_TYPE_PA;
+                content.CardType = UserCardType.PublicAccount;
                 content.Name = _publicAccountInfo.DetailInfo.Name;
                 content.PhotoUrl = PublicAccountProvider.GetPhotoURL(_pid);
                 SessionService sessSrv = DataCenter.GetService<SessionService>();

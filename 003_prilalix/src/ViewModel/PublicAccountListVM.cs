@@ -49,7 +49,7 @@ namespace prilalix.ViewModel
 
         public PublicAccountListVM()
         {
-            EventStatistics.ReportEvent(InteractionEvent.PublicAccount.List, null);
+            EventStatistics.ReportEvent(InteractionEvent.PublicAccount.PAlistfollowPublicAccount, null);
         }
 
         public ICommand ViewPaCardCommand

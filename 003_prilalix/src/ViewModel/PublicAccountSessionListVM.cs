@@ -2,7 +2,6 @@ using Windows.Foundation;
 using prilalix.Service;
 using prilalix.Data;
 using prilalix.Common;
-using prilalix.ViewService;
 using prilalix.Da;
 
 namespace prilalix.ViewModel

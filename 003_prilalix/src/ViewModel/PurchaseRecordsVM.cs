@@ -50,7 +50,7 @@ namespace prilalix.ViewModel
 
         private string GetUrl()
         {
-            string url = StickerManager.GetChartletUrl(ChartletUrl.PurchasedUrl);
+            string url = StickerManager.GetChartletUrl(ChartletUrl.MyChartletRecord);
             return url;
         }    
 

@@ -103,7 +103,7 @@ namespace prilalix.ViewModel
                 // The registered account becomes the current login data before waiting for the
                 // auth result, so the sign-in that follows uses it.
                 LoginProvider.SetCurrentLoginData(_userRegisterVM.UserRegisterData);
-                prilalix.Da.EventStatistics.ReportEvent(prilalix.Da.InteractionEvent.Register, null);
+                prilalix.Da.EventStatistics.ReportEvent(prilalix.Da.InteractionEvent.Register.Complete, null);
 
                 AuthService _authService = DataCenter.GetService<AuthService>();
                 // Subscribed per successful registration and removed in the handler, so each

@@ -47,7 +47,7 @@ namespace prilalix.ViewModel
 
             Func<string, IObservable<List<AlphaKeyGroup<object>>>> search = filter =>
             {
-                EventStatistics.ReportEvent(InteractionEvent.Search.Monitor_JumpSearch, null);
+                EventStatistics.ReportEvent(InteractionEvent.Search.MLSearchBarTextFieldChanged, null);
                 return Observable.Return(SearchService.SearchEx(filter, 255));
             };
             // Filter changes are captured from this object's own PropertyChanged, so only a real
@@ -222,7 +222,7 @@ namespace prilalix.ViewModel
                     }
                     else
                     {
-                        if (stranger.UserState == UserState.Essential)
+                        if (stranger.UserState == UserState.kPrilalixFriend)
                         {
                             ParameterDictionary p1 = new ParameterDictionary {
                                 { "id",stranger.Sid},
@@ -231,7 +231,7 @@ namespace prilalix.ViewModel
                             };
                             NavigationUtil.Navigate(typeof(SessionPage), p1);
                         }
-                        else if (stranger.UserState == UserState.Service)
+                        else if (stranger.UserState == UserState.kNotPrilalixUser)
                         {
                             var p2 = new ParameterDictionary { 
                                 {"id",stranger.Sid},

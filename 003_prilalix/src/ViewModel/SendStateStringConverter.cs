@@ -12,7 +12,7 @@ namespace prilalix.ViewModel
             string stringValue = string.Empty;
             // Only the draft state gets a label; every other state gives an empty string, not
             // null.
-            if (sendState == SendState.kSendtDraft)
+            if (sendState == SendState.kMsgStateSendDraft)
             {
                 stringValue = AppResources.Current["SessionDraft"];
             }

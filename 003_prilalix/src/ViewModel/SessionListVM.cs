@@ -62,7 +62,7 @@ namespace prilalix.ViewModel
                         {
                             page = typeof(PublicAccountCard);
                             param = new PaCardNavigationParam { Pid = pa.Pid,
-                                Source = PACardPageNavigateSource.PaSession };                           
+                                Source = PACardPageNavigateSource.SessionList };                           
                         }
                         else
                         {

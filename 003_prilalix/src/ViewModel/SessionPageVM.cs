@@ -32,18 +32,15 @@ namespace prilalix.ViewModel {
     using Windows.Storage.AccessCache ;
     using prilalix.View;
     using prilalix.Resources;
-    using prilalix.Common.Behaviors;
-    using prilalix.Common.Controls.Menu;
     using Windows.ApplicationModel.Core;
     using Windows.UI.Core;
     using prilalix.Common.Utilities;
     using Windows.Phone.UI.Input;
     using ZXing;
-    using prilalix.View.BeginnerGuidePrompt;
+    using static prilalix.View.BeginnerGuidePrompt;
     using prilalix.Service.Helpers;
     using prilalix.Da;
     using prilalix.CustomTask;
-    using prilalix.Service.UriSchema;
     using Windows.ApplicationModel.Activation;
     using Windows.ApplicationModel.DataTransfer.ShareTarget;
 
@@ -557,7 +554,7 @@ namespace prilalix.ViewModel {
             }
 
             if (_incomingSessionTypeFlag == SessionType.kSessionTypeSubscribe) {
-                EventStatistics.ReportEvent(InteractionEvent.PublicAccount.DA_PA_Chats_Key, null);
+                EventStatistics.ReportEvent(InteractionEvent.PublicAccount.BrowseSessionMessage, null);
             }
 
             InitHandlers();
@@ -838,7 +835,7 @@ namespace prilalix.ViewModel {
 
                         // Older history loads only on a top pull of more than 10 units while no
                         // load is running.
-                        if(!_msgLoading && args.Type == StretchingType.kTop && args.MaxStretching > 10) {
+                        if(!_msgLoading && args.Type == StretchingType.kDown && args.MaxStretching > 10) {
                             LoadSessionMsg(false);
                         }
 
@@ -860,7 +857,7 @@ namespace prilalix.ViewModel {
                         Frame frame = Window.Current.Content as Frame;
                         if (msg.Object is PublicAccount){
                             PaCardNavigationParam param = new PaCardNavigationParam();
-                            param.Source = PACardPageNavigateSource.kPACardNavigateSourceChat;
+                            param.Source = PACardPageNavigateSource.SessionPage;
                             param.Pid = msg.SenderID;
                             frame.Navigate(typeof(PublicAccountCard), param);
                         } else {
@@ -953,7 +950,7 @@ namespace prilalix.ViewModel {
                                     gotoPage = typeof(PublicAccountCard);
                                     PaCardNavigationParam p = new PaCardNavigationParam();
                                     p.Pid = SessionDataSet.CurrentSession.Sid;
-                                    p.Source = PACardPageNavigateSource.kPACardNavigateSourceChat;
+                                    p.Source = PACardPageNavigateSource.SessionPage;
                                     // Subscription sessions pass a PaCardNavigationParam instead
                                     // of the bare id.
                                     pid = p;
@@ -1088,14 +1085,14 @@ namespace prilalix.ViewModel {
                             return;
                         }
 
-                        if(msgdata.CustomLogStatus == MsgDataCustomLogStatus.kFailed) {
+                        if(msgdata.CustomLogStatus == MsgDataCustomLogStatus.SendError) {
 
                             prilalix.Service.SessionService sessionService = DataCenter.GetService<prilalix.Service.SessionService>();
                             if(sessionService != null) {
                                 // The failed copy is deleted before resending, so the list does
                                 // not show the message twice.
                                 sessionService.DeleteSessionMsg(msgdata.SessionID, msgdata.ClientMsgID, msgdata.MsglogContentType);
-                                sessionService.ResendMsg(msgdata, msgdata.SessionID, msgdata.MsglogType);
+                                sessionService.ResendMsg(msgdata, msgdata.SessionID, msgdata.SessionType);
                             }
                         }
                     });
@@ -1124,7 +1121,7 @@ namespace prilalix.ViewModel {
                                 autoTask.StatusChanged += AudioRecordAutoTask_StatusChanged;
                                 autoTask.Show();
 
-                                EventStatistics.ReportEvent(InteractionEvent.AudioMessage.DA_PlayVoice_Key, null);
+                                EventStatistics.ReportEvent(InteractionEvent.AudioMessage.DoubleClickAudio, null);
                             }
                         }
                     });
@@ -1143,9 +1140,9 @@ namespace prilalix.ViewModel {
         /// </summary>
         private void DoAudioRecordStatusChanged(AudioRecordStatusChangedArgs arg) {
             if(arg != null) {
-                if(arg.AudioRecordStatus == AudioRecordStatus.End) {
+                if(arg.AudioRecordStatus == AudioRecordStatus.Stopped) {
                     SendTypingType(TypingType.kTypingTypeNoText);
-                } else if(arg.AudioRecordStatus == AudioRecordStatus.Start) {
+                } else if(arg.AudioRecordStatus == AudioRecordStatus.Started) {
                     SendTypingType(TypingType.kTypingTypeVoice);
                 }
             }
@@ -1157,11 +1154,11 @@ namespace prilalix.ViewModel {
             _doubleTapToAudioRecordProcess = false;
             DoAudioRecordCompleted(e);
 
-            if(e != null && e.Format == AudioRecordFormat.kTypeText) {
+            if(e != null && e.Format == AudioRecordFormat.Aac) {
                 if(e.Confirm) {
-                    EventStatistics.ReportEvent(InteractionEvent.AudioMessage.DA_PlayVoice_Key, null);
+                    EventStatistics.ReportEvent(InteractionEvent.AudioMessage.DoubleClickAudioSend, null);
                 } else {
-                    EventStatistics.ReportEvent(InteractionEvent.AudioMessage.DA_PlayVoice_Cancel, null);
+                    EventStatistics.ReportEvent(InteractionEvent.AudioMessage.DoubleClickAudioCancel, null);
                 }
             }
         }
@@ -1174,9 +1171,9 @@ namespace prilalix.ViewModel {
             if(arg != null && arg.Confirm) {
                 SessionService sessionService = DataCenter.GetService<SessionService>();
                 string md5 = ToolProvider.GetFileMD5(arg.FilePath);
-                if(arg.Format == AudioRecordFormat.kTypeText) {
+                if(arg.Format == AudioRecordFormat.Aac) {
                     sessionService.SendAudioMsg(arg.FileName, arg.FilePath, SessionId, WorkedSessionType, arg.FileLength, md5, (int)arg.Second * 1000, false, "");
-                } else if(arg.Format == AudioRecordFormat.kTypeVoice) {
+                } else if(arg.Format == AudioRecordFormat.Amr) {
                     // Voice recordings in enterprise one-to-one sessions are sent with the tuple
                     // type.
                     SessionType realSessionType = (WorkedSessionType == SessionType.kSessionTypeEnterpriseDouble ? SessionType.kSessionTypeTuple : WorkedSessionType);
@@ -1382,14 +1379,14 @@ namespace prilalix.ViewModel {
             get {
                 if (this._emojiKBOutputCommand == null) {
                     _emojiKBOutputCommand = new DelegateCommand<EmojiKBOutputArgs>((args) => {
-                        if(args.Item.Type == StickerDataType.kStickerDataTypeEmoji) {
+                        if(args.Item.Type == StickerDataType.Emoji) {
                             // _inputSelectionStart must lie within the current text, or Substring
                             // throws. The emoji is inserted there and the caret is moved past it.
                             string leftpart = string.IsNullOrEmpty(InputBoxText) ? string.Empty : InputBoxText.Substring(0,_inputSelectionStart);
                             string rightpart = !string.IsNullOrEmpty(InputBoxText) ? InputBoxText.Substring(_inputSelectionStart, InputBoxText.Length - _inputSelectionStart) : "";
                             InputBoxText = leftpart + args.Item.Desc + rightpart;
                             _inputSelectionStart += args.Item.Desc.Length;
-                        } else if(args.Item.Type == StickerDataType.kStickerDataTypeBackspace) {
+                        } else if(args.Item.Type == StickerDataType.Backspace) {
                             if(string.IsNullOrEmpty(InputBoxText)) {
                                 return;
                             }
@@ -1401,13 +1398,13 @@ namespace prilalix.ViewModel {
 
                             int newLen = InputBoxText.Length;
                             _inputSelectionStart -= (oldLen - newLen); 
-                        } else if(args.Item.Type == StickerDataType.kStickerDataTypeChartlet) {
+                        } else if(args.Item.Type == StickerDataType.Sticker) {
                             SessionService sSessionService = DataCenter.GetService<SessionService>();
                             StickerService stickerService = DataCenter.GetService<StickerService>();
                             if(sSessionService != null && stickerService != null) {
                                 string imgUrl = null;
-                                // The URL is filled in through the ref argument and may stay null.
-                                stickerService.QueryStickerUrl(args.Item.StickerFullName, ref imgUrl);
+                                // The URL is filled in through the out argument and may stay null.
+                                stickerService.QueryStickerUrl(args.Item.StickerFullName, out imgUrl);
                                 sSessionService.SendStickerMsg(args.Item.StickerFullName, args.Item.SourceFilePath, imgUrl, SessionId, WorkedSessionType, false);
                             }
                         }
@@ -1428,7 +1425,7 @@ namespace prilalix.ViewModel {
             get {
                 if (this._emojiKBFunctionCommand == null) {
                     _emojiKBFunctionCommand = new DelegateCommand<EmojiKBFunctionArgs>((args) => {
-                        if(args.FuncType == EmojiFunctionType.Send) {
+                        if(args.FuncType == EmojiFunctionType.Enter) {
                             SendTextMsg();
                         }
 
@@ -1531,7 +1528,7 @@ namespace prilalix.ViewModel {
                         // When a custom panel is already open, focus is given without the 500 ms
                         // wait.
                         SetInputBoxFocused(SessionPageInputType.InputTypeUnPrilalixSMS, !_customInputPanelShow);
-                        EventStatistics.ReportEvent(InteractionEvent.FreeSMS.DA_Free_SMS, null);
+                        EventStatistics.ReportEvent(InteractionEvent.FreeSMS.SmsEntryMessage, null);
                     });
                 }
                 return _smsBtnCommand;
@@ -1569,11 +1566,11 @@ namespace prilalix.ViewModel {
                 if(_audioRecordCompletedCommand == null) {
                     _audioRecordCompletedCommand = new DelegateCommand<AudioRecordCompletedArgs>((arg) => {
                         DoAudioRecordCompleted(arg);
-                        if(arg != null && arg.Format == AudioRecordFormat.kTypeText) {
+                        if(arg != null && arg.Format == AudioRecordFormat.Aac) {
                             if(arg.Confirm) {
-                                EventStatistics.ReportEvent(InteractionEvent.AudioMessage.DA_VoiceMsg_50S, null);
+                                EventStatistics.ReportEvent(InteractionEvent.AudioMessage.SingleClickAudioSend, null);
                             } else {
-                               EventStatistics.ReportEvent(InteractionEvent.AudioMessage.DA_VoiceMsg_50S_Cancel, null);
+                               EventStatistics.ReportEvent(InteractionEvent.AudioMessage.SingleClickAudioCancel, null);
                             }
                         }
                     });
@@ -1603,7 +1600,7 @@ namespace prilalix.ViewModel {
 
         private void InvokeMediaFunction(MediaKBEventArgs args) {
             switch(args.FunctionID) {
-                case FunctionEnum.Album:
+                case FunctionEnum.kPhotoAlbum:
                     PhotoHubPicker photoHubPicker = new PhotoHubPicker();
                     // At most nine photos can be picked at once.
                     photoHubPicker.SelectLimit = 9;
@@ -1612,7 +1609,7 @@ namespace prilalix.ViewModel {
                     photoHubPicker.Show();
                     break;
 
-                case FunctionEnum.Camera:
+                case FunctionEnum.kPhoto:
                     CameraCapturePicker photoCapturePicker = new CameraCapturePicker();
                     photoCapturePicker.ConfirmText = "发送";
                     photoCapturePicker.CancelText = AppResources.Current["CameraRecapture"];
@@ -1620,35 +1617,35 @@ namespace prilalix.ViewModel {
                     photoCapturePicker.Show();
                     break;
 
-                case FunctionEnum.Location:
+                case FunctionEnum.kLocation:
                     MapControlTask mapControlTask = new MapControlTask();
                     mapControlTask.Completed += MapControlTask_Completed;
                     mapControlTask.Show();
 
                     break;
 
-                case FunctionEnum.Contact:
+                case FunctionEnum.kNameCard:
                     ContactsSelector selector = new ContactsSelector(ContactSelectorMode.Single, false);
                     selector.ContactSelected += ContactsSelector_ContactSelected;
                     selector.Show();
 
                     break;
 
-                case FunctionEnum.Music:
+                case FunctionEnum.kMusic:
                     MusicSearchTask musicSearchTask = new MusicSearchTask();
                     musicSearchTask.Completed += MusicSearchTask_Completed;
                     musicSearchTask.Show();
 
                     break;
 
-                case FunctionEnum.SMS:
+                case FunctionEnum.kSMS:
                     SetInputBoxFocused(SessionPageInputType.InputTypeSMS, !_customInputPanelShow);
-                    EventStatistics.ReportEvent(InteractionEvent.FreeSMS.DA_Free_SMS, null);
+                    EventStatistics.ReportEvent(InteractionEvent.FreeSMS.SmsEntryPlus, null);
                     break;
 
-                case FunctionEnum.Phone : {
+                case FunctionEnum.kTel : {
                         SetInputType(SessionPageInputType.InputTypeVoice, _leftPAMenuExist);
-                        EventStatistics.ReportEvent(InteractionEvent.TelephoneMessage.DA_TelMsg_Key, null);
+                        EventStatistics.ReportEvent(InteractionEvent.TelephoneMessage.VoiceEntryPlus, null);
                     }
                     break;
             }
@@ -1695,10 +1692,10 @@ namespace prilalix.ViewModel {
             if(e != null && e.SelectedObject != null) {
                     // Only Prilalix contacts that are Friends are sent as cards. Other selections are
                     // ignored.
-                    if(e.SelectedCantactType == ContactType.kPrilalixContact && e.SelectedObject is Friend) {
+                    if(e.SelectedCantactType == ContactType.Friend && e.SelectedObject is Friend) {
                      SessionService service = DataCenter.GetService<SessionService>();
                      UserCardMsgInfo data = new UserCardMsgInfo();
-                     data.CardType = UserCardType.kCardTypePrilalix;
+                     data.CardType = UserCardType.PrilalixUser;
                      data.ID = (e.SelectedObject as Friend).Uid;
                      service.SendCardMsg(data, SessionId, WorkedSessionType, false);
                 }
@@ -1719,7 +1716,7 @@ namespace prilalix.ViewModel {
                         await prilalix.Common.StoreFileAccess.MoveFileAsync(photoResult.FilePath, targetDir);
 
                         SessionService service = DataCenter.GetService<SessionService>();
-                        service.SendVideoMsg(Path.GetFileName(videoResult.FilePath), videoResult.FilePath, SessionId, WorkedSessionType, videoResult.FileSize, videoResult.MD5, (int)videoResult.Duration, false, "");
+                        service.SendVideoMsg(Path.GetFileName(videoResult.FilePath), videoResult.FilePath, SessionId, WorkedSessionType, (long)videoResult.FileSize, videoResult.MD5, (int)videoResult.Duration, false, "");
                     }
                 } catch(Exception) {
 
@@ -1732,7 +1729,7 @@ namespace prilalix.ViewModel {
                 PhotoFileResult result1 = result;
 
                 SessionService service = DataCenter.GetService<SessionService>();
-                service.SendImageMsg(Path.GetFileName(result1.FilePath), result1.FilePath, SessionId, WorkedSessionType, false, result1.FileSize, result1.MD5, true, false, "");
+                service.SendImageMsg(Path.GetFileName(result1.FilePath), result1.FilePath, SessionId, WorkedSessionType, false, (long)result1.FileSize, result1.MD5, true, false, "");
             }
         }
 
@@ -1753,7 +1750,7 @@ namespace prilalix.ViewModel {
                     SessionService service = DataCenter.GetService<SessionService>();
                     // The flag is true only for the last selected photo. With 3 photos, it is
                     // false, false, true.
-                    service.SendImageMsg(Path.GetFileName(result1.FilePath), result1.FilePath, SessionId, WorkedSessionType, media.IsUseOrignal, result1.FileSize, result1.MD5, count == args.SelectedItems.Count, false, "");
+                    service.SendImageMsg(Path.GetFileName(result1.FilePath), result1.FilePath, SessionId, WorkedSessionType, media.IsUseOrignal, (long)result1.FileSize, result1.MD5, count == args.SelectedItems.Count, false, "");
                 }
             }
         }
@@ -1852,10 +1849,10 @@ namespace prilalix.ViewModel {
                 case MsgLogContentType.kSessionMsgTypeContactCard:
 
                     Frame frame = Window.Current.Content as Frame;
-                    if (data.MsgbodyJsonType == (uint)UserCardType.kCardTypePublicAccount) {
+                    if (data.MsgbodyJsonType == (uint)UserCardType.PublicAccount) {
                         PaCardNavigationParam param = new PaCardNavigationParam();
                         param.Pid = data.MsgbodyJsonID;
-                        param.Source = PACardPageNavigateSource.kPACardNavigateSourceChat;
+                        param.Source = PACardPageNavigateSource.SessionPage;
                         frame.Navigate(typeof(PublicAccountCard), param);
                     } else {
                         frame.Navigate(typeof(UserCard), data.MsgbodyJsonID);
@@ -2056,7 +2053,7 @@ namespace prilalix.ViewModel {
                         
                         MenuFlyout menuFlyout = new MenuFlyout();
 
-                        if(data.CustomLogStatus == MsgDataCustomLogStatus.kFailed) {
+                        if(data.CustomLogStatus == MsgDataCustomLogStatus.SendError) {
                             MenuFlyoutItem resendItem = new MenuFlyoutItem() { Text = "重发", Command = ResendCommand, CommandParameter = data };
                             menuFlyout.Items.Add(resendItem);
                         }
@@ -2200,7 +2197,7 @@ namespace prilalix.ViewModel {
                         TeamProvider.SetUpdateTeamInfoCallback(OnModifyBoardInfoCompleted);
                         TeamProvider.InvokeUpdateTeamInfo(data.ReceiverID, property);
 
-                        EventStatistics.ReportEvent(InteractionEvent.Team.DA_Team, null);
+                        EventStatistics.ReportEvent(InteractionEvent.Team.TransTeamBoard, null);
                     });
                 }
 
@@ -2243,7 +2240,7 @@ namespace prilalix.ViewModel {
                     _smsCommand = new DelegateCommand<SessionMsgData>((data) => {
                         SessionService service = DataCenter.GetService<SessionService>();
                         if(service != null && data != null) {
-                            EventStatistics.ReportEvent(InteractionEvent.P2PMessage.DA_Free_SMS, null);
+                            EventStatistics.ReportEvent(InteractionEvent.P2PMessage.P2PTextToSMS, null);
                             service.SendSMSMsg(data.MsgBody, data.ReceiverID, data.SessionType, false);
                         }
                     });
@@ -2258,17 +2255,17 @@ namespace prilalix.ViewModel {
                 return;
             }
 
-            InteractionEvent.PublicAccount eve = InteractionEvent.PublicAccount.DA_PA_Chats_Key;
+            InteractionEvent.PublicAccount eve = InteractionEvent.PublicAccount.BrowseSessionMessage;
 
             switch(data.MsglogContentType) {
                 case MsgLogContentType.kSessionMsgTypeVideo:
 
                     if(opType == PAMsgOperateType.ViewMsg) {
-                        eve = InteractionEvent.PublicAccount.DA_PA_ViewPic;
+                        eve = InteractionEvent.PublicAccount.PAVideoPlay;
                     }
 
                     if(opType == PAMsgOperateType.Retweet) {
-                        eve = InteractionEvent.PublicAccount.DA_PA_ReplyPic;
+                        eve = InteractionEvent.PublicAccount.PAVideoSendFriend;
                     }
 
                     break;
@@ -2276,11 +2273,11 @@ namespace prilalix.ViewModel {
                 case MsgLogContentType.kSessionMsgTypeAudio:
 
                     if(opType == PAMsgOperateType.ViewMsg) {
-                        eve = InteractionEvent.PublicAccount.DA_PA_ViewContent;
+                        eve = InteractionEvent.PublicAccount.PAAudioPlay;
                     }
 
                     if(opType == PAMsgOperateType.Retweet) {
-                        eve = InteractionEvent.PublicAccount.DA_PA_ReplyContent;
+                        eve = InteractionEvent.PublicAccount.PAAudioSendFriend;
                     }
 
                     break;
@@ -2289,8 +2286,8 @@ namespace prilalix.ViewModel {
                     break;
             }
 
-            // DA_PA_Chats_Key acts as the "no event" marker, so unmatched types report nothing.
-            if(eve != InteractionEvent.PublicAccount.DA_PA_Chats_Key) {
+            // BrowseSessionMessage acts as the "no event" marker, so unmatched types report nothing.
+            if(eve != InteractionEvent.PublicAccount.BrowseSessionMessage) {
                 EventStatistics.ReportEvent(eve, null);
             }
         }
@@ -2554,7 +2551,7 @@ namespace prilalix.ViewModel {
                 _typingCheckTimer = null;
             }
 
-            if(typingStatus == TypingStatus.kTTBeTyping) {
+            if(typingStatus == TypingStatus.TTTyping) {
                 TimerToCheckTypingStatus();
             }
 
@@ -2746,33 +2743,33 @@ namespace prilalix.ViewModel {
             switch(type) {
                 case SessionPageInputType.InputTypeVoice:
                 case SessionPageInputType.InputTypeAudio:
-                    ChatViewElementVisible = ChatViewElementEnum.kBottomAudio | ChatViewElementEnum.kEmoticonButton | ChatViewElementEnum.kFunctionButtons | ChatViewElementEnum.kAudioPanel;
+                    ChatViewElementVisible = ChatViewElementEnum.kLeftKB | ChatViewElementEnum.kRightEmot | ChatViewElementEnum.kRightMedia | ChatViewElementEnum.kAudioPanel;
                     InputPanelUnFold = true;
                     break;
                 case SessionPageInputType.InputTypeEmot:
-                    ChatViewElementVisible = ChatViewElementEnum.kBottomInput | ChatViewElementEnum.kKeyboardButton | ChatViewElementEnum.kFunctionButtons | ChatViewElementEnum.kEmoticonPanel;
+                    ChatViewElementVisible = ChatViewElementEnum.kLeftAudio | ChatViewElementEnum.kRightKB | ChatViewElementEnum.kRightMedia | ChatViewElementEnum.kEmotPanel;
                     InputPanelUnFold = true;
                     break;
                 case SessionPageInputType.InputTypeMedia:
-                    ChatViewElementVisible = ChatViewElementEnum.kBottomInput | ChatViewElementEnum.kEmoticonButton | ChatViewElementEnum.kFunctionButtons | ChatViewElementEnum.kMediaPanel;
+                    ChatViewElementVisible = ChatViewElementEnum.kLeftAudio | ChatViewElementEnum.kRightEmot | ChatViewElementEnum.kRightMedia | ChatViewElementEnum.kMediaPanel;
                     InputPanelUnFold = true;
                     break;
                 case SessionPageInputType.InputTypeSMS:
-                    ChatViewElementVisible = ChatViewElementEnum.kBottomSmsSend | ChatViewElementEnum.kSmsModeBar;
+                    ChatViewElementVisible = ChatViewElementEnum.kLeftCancelSms | ChatViewElementEnum.kRightNone;
                     break;
                 case SessionPageInputType.InputTypeUnPrilalixVoice:
-                    ChatViewElementVisible = ChatViewElementEnum.kBottomUnPrilalixAudio | ChatViewElementEnum.kSmsModeBar | ChatViewElementEnum.kAudioPanel;
+                    ChatViewElementVisible = ChatViewElementEnum.kLeftSms | ChatViewElementEnum.kRightNone | ChatViewElementEnum.kAudioPanel;
                     InputPanelUnFold = true;
                     break;
                 case SessionPageInputType.InputTypeUnPrilalixSMS:
-                    ChatViewElementVisible = ChatViewElementEnum.kBottomUnPrilalixSmsSend | ChatViewElementEnum.kSmsModeBar;
+                    ChatViewElementVisible = ChatViewElementEnum.kLeftTel | ChatViewElementEnum.kRightNone;
                     break;
                 case SessionPageInputType.InputTypePAmenu:
                     ChatViewElementVisible = ChatViewElementEnum.kPAMenu;
                     break;
                 case SessionPageInputType.InputTypeNormal:
                 default:
-                    ChatViewElementVisible = ChatViewElementEnum.kBottomInput | ChatViewElementEnum.kEmoticonButton | ChatViewElementEnum.kFunctionButtons;
+                    ChatViewElementVisible = ChatViewElementEnum.kLeftAudio | ChatViewElementEnum.kRightEmot | ChatViewElementEnum.kRightMedia;
                     InputPanelUnFold = false;
                     break;
             }
@@ -2785,7 +2782,7 @@ namespace prilalix.ViewModel {
             // _customInputPanelShow is true only when an audio, emoji or media panel is visible.
             // Focus and back handling depend on it.
             if(BitUtil.IsFlagExists((uint)ChatViewElementVisible, (uint)ChatViewElementEnum.kAudioPanel) 
-                || BitUtil.IsFlagExists((uint)ChatViewElementVisible, (uint)ChatViewElementEnum.kEmoticonPanel)
+                || BitUtil.IsFlagExists((uint)ChatViewElementVisible, (uint)ChatViewElementEnum.kEmotPanel)
                 || BitUtil.IsFlagExists((uint)ChatViewElementVisible, (uint)ChatViewElementEnum.kMediaPanel)) {
                 KBPlaceHolderPanelVisible = false;
 
@@ -2817,7 +2814,7 @@ namespace prilalix.ViewModel {
             if (BitUtil.IsFlagExists((uint)ChatViewElementVisible, (uint)ChatViewElementEnum.kAudioPanel)) {
                 RestoreInputStyle(InputType);
                 return true;
-            } else if (BitUtil.IsFlagExists((uint)ChatViewElementVisible, (uint)ChatViewElementEnum.kEmoticonPanel)) {
+            } else if (BitUtil.IsFlagExists((uint)ChatViewElementVisible, (uint)ChatViewElementEnum.kEmotPanel)) {
                 RestoreInputStyle(InputType);
                 return true;
             } else if (BitUtil.IsFlagExists((uint)ChatViewElementVisible, (uint)ChatViewElementEnum.kMediaPanel)) {
@@ -2927,7 +2924,7 @@ namespace prilalix.ViewModel {
                 // Confirming removes the user from the blacklist. Any other dismissal leaves the
                 // chat.
                 message.Dismissed += (ss, args) => {
-                    if(args.Result == CustomMessageBoxResult.LeftButtonClick) {
+                    if(args.Result == CustomMessageBoxResult.LeftButton) {
                         RemoveUserFromBlackList();
                     } else {
                         NavigationUtil.GoBack();

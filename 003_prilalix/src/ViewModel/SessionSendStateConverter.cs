@@ -14,11 +14,11 @@ namespace prilalix.ViewModel
             // The cast throws on null or on a value that is not a SendState.
             SendState sendState = (SendState)value;
             string path = string.Empty;
-            if (sendState == SendState.kSending)
+            if (sendState == SendState.kMsgStateSending)
             {
                 path = "ms-appx:///Assets/Session/Msg/IconSending.gif";
             }
-            else if (sendState == SendState.kSendFail)
+            else if (sendState == SendState.kMsgStateSendFailed)
             {
                 path = "ms-appx:///Assets/Session/Msg/IconSendError.png";
             }

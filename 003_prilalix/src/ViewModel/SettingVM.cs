@@ -182,9 +182,9 @@ namespace prilalix.ViewModel
             {
                 if (e.Result == CustomMessageBoxResult.RightButton)
                 {
-                    // The continuation starts the logout after the splash is visible; the zero
-                    // delay shows the splash at once.
-                    await WaitingSplash.ShowAsync(AppResources.Current["ExitingLogin"], delegay: 0).ContinueWith(ShowSplashCallback);
+                    // The continuation starts the logout after the splash is visible; the splash
+                    // is shown with priority 0.
+                    await WaitingSplash.ShowAsync(AppResources.Current["ExitingLogin"], priority: 0).ContinueWith(ShowSplashCallback);
                 }
             };
             dlg.Show();

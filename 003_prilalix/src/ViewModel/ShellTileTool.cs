@@ -10,7 +10,6 @@ using Windows.Storage;
 using prilalix.Common;
 using Windows.Foundation;
 using prilalix.Common.Utilities;
-using prilalix.Common.Config;
 using prilalix.Service.Helpers;
 using Windows.Storage.Streams;
 using Windows.UI.Core;

@@ -17,7 +17,6 @@ using prilalix.Service;
 using prilalix.Service.Helpers;
 using prilalix.View;
 using nbiz.provider;
-using prilalix.ViewModels;
 using System.Reactive.Linq;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Media.Animation;

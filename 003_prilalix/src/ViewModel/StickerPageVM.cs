@@ -52,7 +52,7 @@ namespace prilalix.ViewModel
                     {
                         // Only normal stickers become the selection; other item types leave it as
                         // it was.
-                        if (args.Item.Type == StickerDataType.Normal)
+                        if (args.Item.Type == StickerDataType.Sticker)
                         {
                             SelectedSticker = args.Item;
                             // The pack name is stored alongside the picked sticker.

@@ -162,7 +162,7 @@ namespace prilalix.ViewModel
                     {
                         var btn = args.OriginalSource as Windows.UI.Xaml.FrameworkElement;
                         var data = btn.DataContext as StickerShopListItemData;
-                        data.Status = StickerStatus.DOWNLOADED;
+                        data.Status = StickerStatus.Possession;
                     });
                 }
                 return _freeBtnCommand;
@@ -181,7 +181,7 @@ namespace prilalix.ViewModel
                         var btn = args.OriginalSource as Windows.UI.Xaml.FrameworkElement;
                         var data = btn.DataContext as StickerShopListItemData;
 
-                        data.Status = StickerStatus.DOWNLOADING;
+                        data.Status = StickerStatus.Downloading;
                         DownloadSticker(data, true);
                     });
                 }
@@ -220,21 +220,21 @@ namespace prilalix.ViewModel
                 switch (download.Progress.Status)
                 {
                     case Windows.Networking.BackgroundTransfer.BackgroundTransferStatus.Running:
-                        data.Status = StickerStatus.DOWNLOADING;
+                        data.Status = StickerStatus.Downloading;
                         // Awaiting each running download in turn means the next operation in the
                         // list is handled only after this one finishes or fails.
                         await HandleDownloader(download, data, false);
                         break;
                     case Windows.Networking.BackgroundTransfer.BackgroundTransferStatus.Canceled:
-                        data.Status = StickerStatus.NOT_DOWNLOAD;
+                        data.Status = StickerStatus.Undownload;
                         break;
                     // A completed transfer found here was never handled by this view model, so the
-                    // pack is flagged as ERROR instead of being treated as installed.
+                    // pack is flagged as Suspend instead of being treated as installed.
                     case Windows.Networking.BackgroundTransfer.BackgroundTransferStatus.Completed:
-                        data.Status = StickerStatus.ERROR;
+                        data.Status = StickerStatus.Suspend;
                         break;
                     default:
-                        data.Status = StickerStatus.PAUSED;
+                        data.Status = StickerStatus.Pause;
                         break;
                 }
             }
@@ -337,11 +337,11 @@ namespace prilalix.ViewModel
             {
                 // A cancellation or any other failure returns the item to NOT_DOWNLOAD so the
                 // download button is shown again.
-                data.Status = StickerStatus.NOT_DOWNLOAD;
+                data.Status = StickerStatus.Undownload;
             }
             catch (Exception)
             {
-                data.Status = StickerStatus.NOT_DOWNLOAD;
+                data.Status = StickerStatus.Undownload;
             }
             finally
             {
@@ -370,7 +370,7 @@ namespace prilalix.ViewModel
                             var data = btn.DataContext as StickerShopListItemData;
                             // The status changes even when no running operation is found, so the
                             // item shows as paused regardless of the transfer's real state.
-                            data.Status = StickerStatus.PAUSED;
+                            data.Status = StickerStatus.Pause;
 
                             Windows.Networking.BackgroundTransfer.DownloadOperation d = null;
 
@@ -397,7 +397,7 @@ namespace prilalix.ViewModel
                         {
                             var btn = args.OriginalSource as Windows.UI.Xaml.FrameworkElement;
                             var data = btn.DataContext as StickerShopListItemData;
-                            data.Status = StickerStatus.DOWNLOADING;
+                            data.Status = StickerStatus.Downloading;
                             // Passing false resumes the recorded operation rather than creating a
                             // new file and download.
                             this.DownloadSticker(data, false);

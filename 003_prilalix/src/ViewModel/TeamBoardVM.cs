@@ -83,11 +83,11 @@ namespace prilalix.ViewModel
             // sent.
             if (string.IsNullOrEmpty(_teamBoardText))
             {
-                EventStatistics.ReportEvent(InteractionEvent.Team.DeleteNoticeBoard, null);
+                EventStatistics.ReportEvent(InteractionEvent.Team.DeleteTeamBoard, null);
             }
             else
             {
-                EventStatistics.ReportEvent(InteractionEvent.Team.Notice, null);
+                EventStatistics.ReportEvent(InteractionEvent.Team.PostTeamBoard, null);
             }
         }
 

@@ -496,7 +496,7 @@ namespace prilalix.ViewModel
 				{
 					Caption = AppResources.Current["InviteUserToJoinTeamFailed"],
 					LeftButtonContent = AppResources.Current["AlreadyKown"],
-					Mode = CustomMessageBoxButton.Left,
+					Mode = CustomMessageBoxButton.Ok,
 				};
 				if(uids.Count == 1)
 				{

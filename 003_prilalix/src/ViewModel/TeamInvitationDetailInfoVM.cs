@@ -1,3 +1,4 @@
+using System;
 using Windows.UI.Core;
 using nbiz.provider;
 using prilalix.Common.Controls;
@@ -45,7 +46,7 @@ namespace prilalix.ViewModel
             {
                 TeamName = TeamProvider.GetLocalTempTeamName(teamID);
             }
-            MembersCount = TeamProvider.GetLocalTempTeamCount(teamID);
+            MembersCount = (uint)TeamProvider.GetLocalTempTeamCount(teamID);
 
             InvitorName = UsersProvider.GetUserShowname(invitorID);
             InvitationDesc = string.Format(AppResources.Current["TeamInvitationDescFormat"], InvitorName);

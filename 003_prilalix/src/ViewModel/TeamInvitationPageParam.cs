@@ -1,4 +1,3 @@
-using nbiz.http;
 using nbiz.provider;
 using prilalix.Common;
 using prilalix.Common.Controls;

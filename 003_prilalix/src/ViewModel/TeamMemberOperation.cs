@@ -160,7 +160,7 @@ namespace prilalix.ViewModel
             {
                 // On the admin path the uid is not added to _removedUids, and the kick is sent
                 // only when the left button is chosen.
-                messageBox = new CustomMessageBox(CustomMessageBoxButton.YesNo);
+                messageBox = new CustomMessageBox(CustomMessageBoxButton.OkCancel);
                 var promptText = string.Format(AppResources.Current["RemoveTeamMemberTipFormat"], member.Name);
                 messageBox.Dismissed += (s, e) =>
                 {

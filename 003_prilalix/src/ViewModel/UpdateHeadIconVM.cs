@@ -4,7 +4,7 @@ using Windows.Storage;
 using System;
 using nbiz.provider;
 using prilalix.Common;
-using prilalix.Common.StoreFolderAccess;
+using static prilalix.Common.StoreFolderAccess;
 using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Resources;

@@ -17,16 +17,13 @@ using prilalix.View;
 using prilalix.Da;
 using nbiz.provider;
 using Windows.Storage;
-using prilalix.View.BeginnerGuidePrompt;
+using static prilalix.View.BeginnerGuidePrompt;
 using Windows.UI.Popups;
 using Windows.Phone.UI.Input;
 using Windows.UI.Xaml.Media.Imaging;
 using Windows.Storage.Pickers;
 using Windows.Storage.Streams;
 using System.Runtime.InteropServices.WindowsRuntime;
-using prilalix.View.Dialog;
-using prilalix.View.Controls;
-using prilalix.Util;
 
 namespace prilalix.ViewModel
 {
@@ -134,7 +131,7 @@ namespace prilalix.ViewModel
 
         /// <summary>
         /// Only touches candidate state for non-friends with a pending candidate entry; otherwise
-        /// IsCandidateUser keeps its default of false. Only the Establishing state counts as a
+        /// IsCandidateUser keeps its default of false. Only the kRecieveVerification state counts as a
         /// request awaiting acceptance.
         /// </summary>
         void CheckIsCandidateUser()
@@ -149,7 +146,7 @@ namespace prilalix.ViewModel
                 this.CandidateFriendInfo = this._candidateDataSet.Candidates[this.Uid];
                 if (this.CandidateFriendInfo != null)
                 {
-                    if (this.CandidateFriendInfo.UserState == UserState.Establishing)
+                    if (this.CandidateFriendInfo.UserState == UserState.kRecieveVerification)
                     {
                         this.IsCandidateUser = true;
                     }
@@ -262,7 +259,7 @@ namespace prilalix.ViewModel
 
         public void ShwoPersonalMainPage()
         {
-            MomentHelper.NavigateToHomePage(Uid);
+            MomentHelper.NavigateToHomePage(Uid, SnserType.kSNSerTYpeUser);
         }
 
         /// <summary>
@@ -372,7 +369,7 @@ namespace prilalix.ViewModel
             var card = new UserCardMsgInfo()
             {
                 ID = this.Uid,
-                CardType = Data.UserCardType.kUser,
+                CardType = Data.UserCardType.PrilalixUser,
                 Name = this.DisplayName,
                 PhotoUrl = UsersProvider.GetUserPhotoURL(this.Uid)
             };
@@ -470,7 +467,7 @@ namespace prilalix.ViewModel
                 parameters.Add("stype", SessionType.kFreeSMS.ToString());
                 parameters.Add("phonenumber", DataSet.CurrentUser.UserInfo.Mobile);
                 NavigationUtil.Navigate(typeof(SessionPage), parameters);
-                EventStatistics.ReportEvent(InteractionEvent.FreeSMS);
+                EventStatistics.ReportEvent(InteractionEvent.FreeSMS.SmsEntryProfile);
             });
         }
 
@@ -483,7 +480,7 @@ namespace prilalix.ViewModel
                     parameters.Add("stype", SessionType.kSMS.ToString());
                     parameters.Add("phonenumber", DataSet.CurrentUser.UserInfo.Mobile);
                     NavigationUtil.Navigate(typeof(SessionPage), parameters);
-                    EventStatistics.ReportEvent(InteractionEvent.TelephoneMessage);
+                    EventStatistics.ReportEvent(InteractionEvent.TelephoneMessage.VoiceEntryProfile);
                 });
         }
 
@@ -503,7 +500,7 @@ namespace prilalix.ViewModel
                 return new MomentRightNavigationParam()
                 {
                     Uid = this.Uid,
-                    SType = SnserType.kSelf
+                    SType = SnserType.kSNSerTYpeUser
                 };
             }
         }

@@ -1,14 +1,8 @@
-using prilalix.ViewModel.Commands;
 using prilalix.Resources;
 using System.Windows;
-using prilalix.Core.dispatch;
-using nmbiz.MessageHandlers;
 using nbiz;
 using Windows.Devices.Geolocation;
-using ncore;
-using prilalix.BaseTools;
 using Windows.Storage;
-using nbiz.misc;
 
 namespace prilalix.ViewModel
 {

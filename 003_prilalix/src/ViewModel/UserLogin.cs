@@ -12,14 +12,11 @@ using prilalix.Common.Controls;
 using prilalix.Common.Utilities;
 using prilalix.Service;
 using prilalix.Service.Helpers;
-using prilalix.Service.Managers;
-using prilalix.Logic;
 using prilalix.Resources;
 using prilalix.View;
 using System.Runtime.InteropServices.WindowsRuntime;
 using Windows.ApplicationModel.Calls;
 using Windows.UI.Core;
-using prilalix.Logic.Logic;
 using System.Windows.Input;
 
 namespace prilalix.ViewModel
@@ -278,7 +275,7 @@ namespace prilalix.ViewModel
                 {
                     message = errorcode2stringDic[error_code];
                 }
-                CustomMessageBox customMessageBox = new CustomMessageBox(CustomMessageBoxButton.OKOnly);
+                CustomMessageBox customMessageBox = new CustomMessageBox(CustomMessageBoxButton.Ok);
                 customMessageBox.Show("", "", message);
             });
             

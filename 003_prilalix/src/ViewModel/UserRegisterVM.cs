@@ -10,7 +10,6 @@ using Windows.UI.Xaml;
 using Windows.UI.Xaml.Input;
 using Windows.UI.Xaml.Controls;
 using prilalix.Da;
-using prilalix.Common.Utils;
 using prilalix.Common.Controls;
 
 namespace prilalix.ViewModel
@@ -260,7 +259,7 @@ namespace prilalix.ViewModel
                 if (confirm)
                 {
                     SetIsSendingRequest(true);
-                    EventStatistics.ReportEvent(InteractionEvent.Register.FetchCode, null);
+                    EventStatistics.ReportEvent(InteractionEvent.Register.ClickNextAfterInputMobile, null);
                     Task task = new Task(() =>
                     {
                         // The link handler must be attached before SetupLinkConnect, or a link
@@ -285,7 +284,7 @@ namespace prilalix.ViewModel
             }
 
             SetIsSendingRequest(true);
-            EventStatistics.ReportEvent(InteractionEvent.Register.VerifyCode, null);
+            EventStatistics.ReportEvent(InteractionEvent.Register.ClickNextAfterInputVerify, null);
 
             Task task = new Task(() =>
             {
@@ -334,7 +333,7 @@ namespace prilalix.ViewModel
             _registerData.password_ = _password;
             _registerData.code_ = _verifyCode;
 
-            EventStatistics.ReportEvent(InteractionEvent.Register.Verified, null);
+            EventStatistics.ReportEvent(InteractionEvent.Register.ClickNextAfterUserInfo, null);
             Task task = new Task(() =>
             {
                 LoginProvider.ResisterNewAccount(_registerData);
@@ -414,7 +413,7 @@ namespace prilalix.ViewModel
         public void ReFetchVerifyCode(object sender, RoutedEventArgs e)
         {
             RegisterLinkEventHandler();
-            EventStatistics.ReportEvent(InteractionEvent.Register.Refetch, null);
+            EventStatistics.ReportEvent(InteractionEvent.Register.ResendVerify, null);
             LoginProvider.SetupLinkConnect();
             // Counts down from FetchCodeTimeSpan (30), one step per second.
             CountDownTime = FetchCodeTimeSpan;

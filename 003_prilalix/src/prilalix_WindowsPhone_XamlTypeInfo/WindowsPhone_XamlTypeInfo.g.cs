@@ -2,8 +2,6 @@
 
 namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
 {
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     internal partial class XamlTypeInfoProvider
     {
         private void set_328_MomentDetailVM_IsFocused(object instance, object Value) {

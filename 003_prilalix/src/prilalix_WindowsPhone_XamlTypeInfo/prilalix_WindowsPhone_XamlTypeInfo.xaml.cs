@@ -131,10 +131,10 @@ namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
         private object Activate_58_BubbleBG() { return new global::prilalix.View.Bubbles.BubbleBG(); }
         private object Activate_61_RegionImageVisibilityConverter() { return new global::prilalix.View.RegionImageVisibilityConverter(); }
         /// <summary>
-        /// AwarePage is declared in the global namespace, not under prilalix, so its full type name
-        /// has no namespace prefix.
+        /// AwarePage is declared in the prilalix namespace of the core library, so its full type
+        /// name is prilalix.AwarePage.
         /// </summary>
-        private object Activate_62_AwarePage() { return new global::AwarePage(); }
+        private object Activate_62_AwarePage() { return new global::prilalix.AwarePage(); }
         /// <summary>
         /// This returns a new, empty BehaviorCollection from Microsoft.Xaml.Interactivity. Each
         /// element that declares behaviors gets its own collection instance, which the XAML loader
@@ -183,9 +183,9 @@ namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
         private object Activate_107_Dictionary() { return new global::System.Collections.Generic.Dictionary<string, string>(); }
         private object Activate_108_InvokeCommandAction() { return new global::Microsoft.Xaml.Interactions.Core.InvokeCommandAction(); }
         /// <summary>
-        /// MainPage is another type in the global namespace with no prilalix prefix on its name.
+        /// MainPage is declared in the prilalix namespace too, so its full type name is prilalix.MainPage.
         /// </summary>
-        private object Activate_110_MainPage() { return new global::MainPage(); }
+        private object Activate_110_MainPage() { return new global::prilalix.MainPage(); }
         private object Activate_111_RegisterPageContentConverter() { return new global::prilalix.ViewModel.RegisterPageContentConverter(); }
         private object Activate_112_LoginVM() { return new global::prilalix.ViewModel.LoginVM(); }
         private object Activate_113_UserLoginVM() { return new global::prilalix.ViewModel.UserLoginVM(); }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using nboxCore.Common;
 
 namespace prilalix.Common.Controls
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using nboxCore.Common;
 
 namespace prilalix.Common.Controls
 {

@@ -76,6 +76,29 @@ namespace prilalix.Common.Controls
             Hint = hint;
         }
 
+        /// <summary>
+        /// Puts a text box holding Text, with Hint as its placeholder, into the message box and
+        /// shows it with Title, Caption and Message; the entered text comes back through
+        /// OnMessageBoxDismissed.
+        /// </summary>
+        public void Show()
+        {
+            _texBox = new CustomTextBox()
+            {
+                Text = this.Text ?? string.Empty,
+                PlaceholderText = this.Hint ?? string.Empty,
+                Height = this.TextBoxHeight,
+            };
+            _texBox.Loaded += _texBox_Loaded;
+            _texBox.LostFocus += _texBox_LostFocus;
+            _texBox.TextChanged += _texBox_TextChanged;
+
+            _messageBox.Content = _texBox;
+            _messageBox.Dismissed -= _messageBox_Dismissed;
+            _messageBox.Dismissed += _messageBox_Dismissed;
+            _messageBox.Show(Title, Caption, Message);
+        }
+
         // Event Handlers
 
         //这种方式创建的textbox是随机设置焦点的

@@ -46,6 +46,8 @@ namespace prilalix.Data
 
         WebView,
         
-        ScanDimen
+        ScanDimen,
+
+        PublicAccountList
     }
 }

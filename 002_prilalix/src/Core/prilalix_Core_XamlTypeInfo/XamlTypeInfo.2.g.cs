@@ -2,8 +2,6 @@
 
 namespace prilalix.Core.prilalix_Core_XamlTypeInfo
 {
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")] 
     internal partial class XamlTypeInfoProvider
     {
         private void set_210_TabSwitchControl_Headers(object instance, object Value)

@@ -1163,8 +1163,8 @@ namespace prilalix.Core.prilalix_Core_XamlTypeInfo
                     xamlMember.Getter = new global::prilalix.Core.prilalix_Core_XamlTypeInfo.Getter(get_173_AudioPlayerControl_CurrentState);
                     xamlMember.Setter = new global::prilalix.Core.prilalix_Core_XamlTypeInfo.Setter(set_173_AudioPlayerControl_CurrentState);
                     break;
-                case "prilalix.AwareControl.ZoomFactor":
-                    _ = (global::prilalix.Core.prilalix_Core_XamlTypeInfo.XamlUserType)GetXamlTypeByName("prilalix.AwareControl");
+                case "prilalix.Common.Controls.AwareControl.ZoomFactor":
+                    _ = (global::prilalix.Core.prilalix_Core_XamlTypeInfo.XamlUserType)GetXamlTypeByName("prilalix.Common.Controls.AwareControl");
                     xamlMember = new global::prilalix.Core.prilalix_Core_XamlTypeInfo.XamlMember(this, "ZoomFactor", "Double");
                     xamlMember.SetIsDependencyProperty();
                     xamlMember.Getter = new global::prilalix.Core.prilalix_Core_XamlTypeInfo.Getter(get_174_AwareControl_ZoomFactor);

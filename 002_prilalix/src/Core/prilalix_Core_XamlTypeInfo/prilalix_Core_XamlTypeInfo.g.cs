@@ -349,11 +349,11 @@ namespace prilalix.Core.prilalix_Core_XamlTypeInfo
        	}
        	private object Activate_142_AwarePage()
        	{
-       		return new global::AwarePage();
+       		return new global::prilalix.AwarePage();
        	}
        	private object Activate_144_WebImageViewer()
        	{
-       		return new global::prilalix.Common.Controls.WebImageViewer();
+       		return new global::prilalix.View.WebImageViewer();
        	}
        	private object Activate_145_WebViewComponent()
        	{
@@ -393,7 +393,7 @@ namespace prilalix.Core.prilalix_Core_XamlTypeInfo
        	}
        	private object Activate_162_AwareControl()
        	{
-       		return new global::AwareControl();
+       		return new global::prilalix.Common.Controls.AwareControl();
        	}
        	private object Activate_163_CustomTipsControl()
        	{

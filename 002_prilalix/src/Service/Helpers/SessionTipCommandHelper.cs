@@ -2,7 +2,6 @@ using System;
 using Windows.ApplicationModel;
 
 #if WINDOWS_PHONE_APP 
-using Windows.Phone.Devices.Notification;
 
 using System.Windows.Input;
 using prilalix.Common;

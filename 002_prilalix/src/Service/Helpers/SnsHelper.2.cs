@@ -467,7 +467,7 @@ namespace prilalix.Service.Helpers
         /// <summary>
         /// 发布动态
         /// </summary>
-        public static async Task<SnsResult> AddFeed(SnsFeedContent feed_content, long recent_fid, int recent_time, int limit, long share_fid)
+        public static async Task<SnsResult> AddFeed(SnsFeedContent feed_content, long recent_fid = 0, int recent_time = 0, int limit = 0, long share_fid = 0)
         {
             if (feed_content == null || feed_content.Content == null)
                 return new SnsResult { Success = false };

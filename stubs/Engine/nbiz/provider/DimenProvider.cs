@@ -56,10 +56,10 @@ namespace nbiz.provider
             return p == null ? string.Empty : p.get_string(kUrl);
         }
 
-        /// <summary>Asks for a team's newest code (a new one each time); the team QR document's watchers are told.</summary>
+        /// <summary>Asks for the newest code of a team one is in (a new one each time); the team QR document's watchers are told.</summary>
         public static void InvokeGetTeamDimen(string tid)
         {
-            if (string.IsNullOrEmpty(tid) || Me() == null) return;
+            if (string.IsNullOrEmpty(tid) || Me() == null || !TeamProvider.IsMyTeam(tid)) return;
             string url = NewAddress("t");
             lock (sync_) team_dimen_[tid] = url;
             var p = new Property();

@@ -1,8 +1,14 @@
 // Stands in for the messaging engine's MsgLogContentType (the maker's native component, which can't be
-// had). The content kind of a message (MsgLogKeyTypes.EType). Names the callers use for the same kind
-// share its value. Known kinds lie below kMsgLogContentEntityUnknown; values between it and
-// kMsgLogContentMsgBase are kinds this client does not know (ChatMsgBubbleSeletor shows them as
-// "unknown"); 1002 is the CT call (SessionMsgData).
+// had). The content kind of a message (MsgLogKeyTypes.EType). The values are those the XAML type info
+// lists for the engine's members (0 text ... 1002 telephone message, 9000 not defined), which the
+// callers also compare as numbers (1000 a tip line, 1001 free SMS, 1002 a voice message left by phone,
+// 9000). Every name the callers use stands for one of those kinds:
+//   0 text, 1 image, 2 voice, 3 video, 4 location, 6 card, 7 sticker, 8 cloud music, 9 mail,
+//   10 share (SDK share; its subtype picks web page, image or audio), 11 file, 12 remote tip,
+//   100 rich text (shown as text), 102 public account image-text, 1000 tip line, 1001 free SMS,
+//   1002 voice message by phone (played and cached as audio, shown as "phone"), 1005 team invitation.
+// ChatMsgBubbleSeletor shows the kinds strictly between kMsgLogContentEntityUnknown and
+// kMsgLogContentMsgBase as "unknown".
 namespace nbiz.provider
 {
     public enum MsgLogContentType
@@ -12,25 +18,22 @@ namespace nbiz.provider
         kMsgContentTypeVoice = 2,
         kMsgContentTypeVideo = 3,
         kMsgContentTypeLoc = 4,
-        kMsgContentTypeCard = 5,
-        kMsgContentTypeFile = 6,
+        kMsgContentTypeCard = 6,
         kMsgContentTypeSticker = 7,
         kMsgContentTypeCloudMusic = 8,
-        kMsgContentTypeShare = 9,
-        kMsgContentTypePublic = 10,
-        kMsgContentTypeMail = 11,
-        kMsgContentTypeSMS = 12,
-        kMsgTypeTips = 13,
-        kMsgContentTypeRemoteTip = 14,
-        kMsgContentTypeTeamNotification = 15,
-        kMsgLogContentTypePhoto = 16,
-        kMsgLogContentTypeWeb = 17,
-        kMsgTypeAnsweringVoice = 18,
-        kSessionMsgTypeTeamMusicAudio = 19,
-        DrowTime = 20,
-        kMsgLogContentEntityUnknown = 100,
-        kMsgLogContentMsgBase = 1000,
+        kMsgContentTypeMail = 9,
+        kMsgContentTypeShare = 10,
+        kMsgContentTypeFile = 11,
+        kMsgContentTypeRemoteTip = 12,
+        kMsgLogContentTypeWeb = 100,
+        kMsgContentTypePublic = 102,
+        kMsgTypeTips = 1000,
+        kMsgContentTypeSMS = 1001,
         kMsgContentTypeCTCall = 1002,
+        kMsgContentTypeTeamNotification = 1005,
+
+        kMsgLogContentEntityUnknown = kMsgLogContentTypeWeb,
+        kMsgLogContentMsgBase = kMsgTypeTips,
 
         kMsgLogContentTypeText = kMsgContentTypeText,
         kMsgTypeText = kMsgContentTypeText,
@@ -62,10 +65,6 @@ namespace nbiz.provider
         kMsgTypeUserCard = kMsgContentTypeCard,
         kSessionMsgTypeContactCard = kMsgContentTypeCard,
 
-        kMsgLogContentTypeFile = kMsgContentTypeFile,
-        kMsgTypeFile = kMsgContentTypeFile,
-        kSessionMsgTypeFile = kMsgContentTypeFile,
-
         kMsgLogContentSticker = kMsgContentTypeSticker,
         kMsgLogContentTypeChartlet = kMsgContentTypeSticker,
         kMsgTypeSticker = kMsgContentTypeSticker,
@@ -75,19 +74,27 @@ namespace nbiz.provider
         kMsgTypeMusic = kMsgContentTypeCloudMusic,
         kSessionMsgTypeMusicAudio = kMsgContentTypeCloudMusic,
 
+        kMsgLogContentTypeMail = kMsgContentTypeMail,
+
         kMsgLogContentTypeSDKShare = kMsgContentTypeShare,
+        kSessionMsgTypeWebSite = kMsgContentTypeShare,
+
+        kMsgLogContentTypeFile = kMsgContentTypeFile,
+        kMsgTypeFile = kMsgContentTypeFile,
+        kSessionMsgTypeFile = kMsgContentTypeFile,
 
         kMsgLogContentTypePAImageText = kMsgContentTypePublic,
         kMsgLogContentPAImage = kMsgContentTypePublic,
         kSessionMsgTypePictureMixed = kMsgContentTypePublic,
-
-        kMsgLogContentTypeMail = kMsgContentTypeMail,
+        DrowTime = kMsgContentTypePublic,
 
         kMsgLogContentTypeSMS = kMsgContentTypeSMS,
         kMsgTypeSMS = kMsgContentTypeSMS,
 
-        kMsgLogContentTypeTeamInvitation = kMsgContentTypeTeamNotification,
+        kMsgTypeAnsweringVoice = kMsgContentTypeCTCall,
+        kMsgLogContentTypePhoto = kMsgContentTypeCTCall,
+        kSessionMsgTypeTeamMusicAudio = kMsgContentTypeCTCall,
 
-        kSessionMsgTypeWebSite = kMsgLogContentTypeWeb,
+        kMsgLogContentTypeTeamInvitation = kMsgContentTypeTeamNotification,
     }
 }

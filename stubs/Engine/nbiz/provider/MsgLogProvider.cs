@@ -1,6 +1,7 @@
 // Stands in for the messaging engine's MsgLogProvider (the maker's native component, which can't be
-// had). Keeps the message log in memory: every message saved, sent or received, per session, with its
-// status and sub-status; the queries read it back newest first.
+// had). Keeps the message log in memory: every message saved, sent or received, per signed-in account
+// and session, with its status and sub-status; the queries read the signed-in account's log back
+// newest first.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,6 +13,7 @@ namespace nbiz.provider
     {
         private sealed class Entry
         {
+            public string Owner;
             public string SessionId;
             public uint LogType;
             public Property Msg;
@@ -36,6 +38,7 @@ namespace nbiz.provider
             {
                 return false;
             }
+            string owner = PrilalixCoreProvider.GetUid();
             Property copy = msg.Clone();
             string uuid = copy.get_string((uint)MsgLogKeyTypes.EMsgID);
             if (string.IsNullOrEmpty(uuid))
@@ -58,6 +61,7 @@ namespace nbiz.provider
                     entries_.Add(e);
                     by_uuid_[uuid] = e;
                 }
+                e.Owner = owner;
                 e.SessionId = sid;
                 e.LogType = type;
                 e.Msg = copy;
@@ -249,13 +253,17 @@ namespace nbiz.provider
             }
         }
 
-        // Deletes the whole message history.
+        // Deletes the signed-in account's whole message history.
         public static void ClearMsgLog()
         {
+            string owner = PrilalixCoreProvider.GetUid();
             lock (gate_)
             {
-                entries_.Clear();
-                by_uuid_.Clear();
+                foreach (Entry e in entries_.Where(x => x.Owner == owner).ToList())
+                {
+                    entries_.Remove(e);
+                    by_uuid_.Remove(e.Uuid);
+                }
             }
             SessionProvider.ResetSessions();
         }
@@ -391,11 +399,12 @@ namespace nbiz.provider
             return 0;
         }
 
-        // The session's messages, oldest first. Caller holds gate_.
+        // The session's messages in the signed-in account's log, oldest first. Caller holds gate_.
         private static IEnumerable<Entry> Matching(string sid, uint type)
         {
             int family = Family(type);
-            return entries_.Where(e => string.Equals(e.SessionId, sid, StringComparison.Ordinal) && Family(e.LogType) == family);
+            string owner = PrilalixCoreProvider.GetUid();
+            return entries_.Where(e => e.Owner == owner && string.Equals(e.SessionId, sid, StringComparison.Ordinal) && Family(e.LogType) == family);
         }
 
         private static MsgLog ToMsgLog(Entry e)

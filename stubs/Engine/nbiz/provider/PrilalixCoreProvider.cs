@@ -70,14 +70,13 @@ namespace nbiz.provider
             return true;
         }
 
-        /// <summary>The cache folder for media of that content kind (images, voice, video, files; others: temp).</summary>
+        /// <summary>The cache folder for media of that content kind (images; voice, also left by phone; video; files; others: temp).</summary>
         public static bool GetUserCacheDirectory(MsgLogContentType content_type, out string path)
         {
             UserCacheDirectoryType type;
             switch (content_type)
             {
                 case MsgLogContentType.kMsgContentTypeImage:
-                case MsgLogContentType.kMsgLogContentTypePhoto:
                     type = UserCacheDirectoryType.kCacheImage;
                     break;
                 case MsgLogContentType.kMsgContentTypeVoice:

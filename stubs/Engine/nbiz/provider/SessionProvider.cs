@@ -64,7 +64,7 @@ namespace nbiz.provider
 
         // Sends a chat message to the peer named by EReceiverID. The message (already saved by the
         // client, or saved here) gets the send result as its status and the ack goes to the send
-        // callback: 200 when delivered, 421 when the peer is not a friend, 404 for no peer, 408 when
+        // callback: 200 when delivered, 421 when the peer does not have this user as a friend, 404 for no peer, 408 when
         // no account is signed in.
         public static void InvokeSendP2PMessage(Property msg, string client_msg_id)
         {
@@ -245,7 +245,7 @@ namespace nbiz.provider
             {
                 Property copy = msg.Clone();
                 copy.put_string((uint)MsgLogKeyTypes.EMsgID, client_msg_id);
-                MsgLogProvider.SaveMsgLog(copy, sid, session_type, (uint)MsgLogStatus.MsgLogStatus_SendPending, 0);
+                MsgLogProvider.SaveMsgLog(copy, sid, session_type, (uint)MsgLogStatus.kMsgStatusWaitSend, 0);
             }
             bool ok = code == (int)ResponseCode.kResponseCodeSuccess;
             MsgLogProvider.SetMsglogStatus(client_msg_id, ok ? MsgLogStatus.MsgLogStatus_SendSucc : MsgLogStatus.MsgLogStatus_SendFailed);
@@ -283,14 +283,18 @@ namespace nbiz.provider
         }
 
         // The servers let a chat message through to oneself, to the file-transfer helper, and to a
-        // peer who is not a stranger (friend, or on the candidate list the friend state names).
+        // peer who has this user as a friend (421 otherwise: the client asks to send a friend request).
         private static bool MayChatWith(string self, string to)
         {
             if (to == self || to == "file_trans_helper")
             {
                 return true;
             }
-            return UsersProvider.GetFriendBasicType(to) != EnumSnsFriendBasicType.kSnsFriendBasicTypeNone;
+            EngineAccount peer = EngineServer.FindByUid(to);
+            lock (EngineServer.Sync)
+            {
+                return peer != null && peer.IsFriend(self);
+            }
         }
 
         private static void RollSmsDay()

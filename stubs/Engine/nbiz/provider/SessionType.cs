@@ -1,7 +1,9 @@
 // Stands in for the messaging engine's SessionType (the maker's native component, which can't be had).
-// The first eight members and their order are those the XAML type info lists; the other names the
-// callers use are aliases of the same kinds (values shared so a session stored under one name is
-// found under the other), or kinds of their own.
+// The first eight members and their values are those the XAML type info lists (1000 a phone contact
+// who does not use the service); the other names the callers use are aliases of the same kinds (values
+// shared so a session stored under one name is found under the other), or kinds of their own. The
+// system session of SessionMsgData's forwarding rule is the subscription (public account) session
+// of the same rule in SessionPageVM.
 namespace nbiz.provider
 {
     public enum SessionType
@@ -13,8 +15,8 @@ namespace nbiz.provider
         kSessionTypeYiliao = 4,
         kSessionTypeSMS = 5,
         kSessionTypePublic = 6,
-        kSessionTypeLocalNonPrilalix = 7,
-        kSessionTypeSys = 8,
+        kSessionTypeLocalNonPrilalix = 1000,
+        SessionTypeSystem = 8,
         SessionTypeTeamSystem = 9,
         SessionTypeMySelfServer = 10,
         kSessionTypeTuple = 11,
@@ -63,8 +65,6 @@ namespace nbiz.provider
         SESS_PA = kSessionTypePublic,
         PaSession = kSessionTypePublic,
         kSessionPublicAccount = kSessionTypePublic,
-
-        // system
-        SessionTypeSystem = kSessionTypeSys,
+        kSessionTypeSys = kSessionTypePublic,
     }
 }

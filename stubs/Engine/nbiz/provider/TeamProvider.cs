@@ -2,8 +2,9 @@
 // had). Keeps the service's teams in memory (name, kind, board, mute, members with their role, card
 // name, mute deadline and own settings, invitations, barred users) and answers each team request
 // from them through the callbacks the client registered, on the calling thread, with the rules the
-// callers check: roles (owner, admins, members), team kinds, member and team limits. Every change the
-// signed-in user takes part in is also reported to the watchers of the "tinfo"/"tlist" documents.
+// callers check: roles (owner, admins, members), team kinds, member and team limits, users asked in
+// who join only after confirming (815). Every change the signed-in user takes part in is also
+// reported to the watchers of the "tinfo"/"tlist" documents.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,6 +25,9 @@ namespace nbiz.provider
         private const uint kTooManyTeams = 801;
         private const uint kTooManyMembers = 806;
         private const uint kBarred = 812;
+        // some of the users asked in join a team only after confirming (their NO_JOIN_TEAM_ALONE
+        // setting); the client then asks again with verification
+        private const uint kConfirmationNeeded = (uint)ResponseCode.res_team_memeber_exist;
         private const uint kInvitationGone = 509;
         // the member's own settings of the team (EnumTlist.TLIST_KEY_INT_TINFOMODIFY)
         private const ulong kBitNotifyOff = 1;
@@ -974,6 +978,7 @@ namespace nbiz.provider
         {
             string self = PrilalixCoreProvider.GetUid();
             var asked = (uids ?? new List<string>()).Where(u => !string.IsNullOrWhiteSpace(u) && u != self).Distinct().ToList();
+            HashSet<string> confirm_first = verification ? new HashSet<string>() : NeedingConfirmation(asked);
             uint error;
             string tid = string.Empty;
             var added = new List<string>();
@@ -994,6 +999,10 @@ namespace nbiz.provider
                 else if (asked.Count + 1 > kMaxMembers)
                 {
                     error = kTooManyMembers;
+                }
+                else if (confirm_first.Count > 0)
+                {
+                    error = kConfirmationNeeded;
                 }
                 else
                 {
@@ -1043,6 +1052,7 @@ namespace nbiz.provider
         private static void Invite(string tid, IList<string> uids, bool verification)
         {
             string self = PrilalixCoreProvider.GetUid();
+            HashSet<string> confirm_first = verification ? new HashSet<string>() : NeedingConfirmation(uids);
             uint error;
             var added = new List<string>();
             var asked = new List<string>();
@@ -1074,6 +1084,10 @@ namespace nbiz.provider
                 else if (t.Members.Count + asked.Count > kMaxMembers)
                 {
                     error = kTooManyMembers;
+                }
+                else if (asked.Any(confirm_first.Contains))
+                {
+                    error = kConfirmationNeeded;
                 }
                 else
                 {
@@ -1112,6 +1126,28 @@ namespace nbiz.provider
             {
                 Command(TeamCommand.INVITE, self, tid, added);
             }
+        }
+
+        // The users among uids who join a team only after confirming (ConfigBitsMask.NO_JOIN_TEAM_ALONE).
+        private static HashSet<string> NeedingConfirmation(IEnumerable<string> uids)
+        {
+            var result = new HashSet<string>();
+            foreach (string uid in (uids ?? new List<string>()).Where(u => !string.IsNullOrWhiteSpace(u)))
+            {
+                EngineAccount account = EngineServer.FindByUid(uid);
+                if (account == null)
+                {
+                    continue;
+                }
+                lock (EngineServer.Sync)
+                {
+                    if ((account.ConfigBits & (uint)ConfigBitsMask.NO_JOIN_TEAM_ALONE) != 0)
+                    {
+                        result.Add(uid);
+                    }
+                }
+            }
+            return result;
         }
 
         // Caller holds gate_.

@@ -197,7 +197,7 @@ namespace nbiz.provider
                 if (by_name != null && (by_name.ConfigBits & (uint)ConfigBitsMask.ID_CAN_BE_SEARCHED) == 0) found = by_name;
             }
             if (found == null) found = EngineServer.FindByUid(key);
-            var param = new FindUserParam { error_ = found == null ? EngineServer.kNotFound : EngineServer.kOk, type_ = 1 };
+            var param = new FindUserParam { error_ = found == null ? EngineServer.kNotFound : EngineServer.kOk, type_ = (uint)PA_TYPE.PA_TYPE_TOP_NORMALUSER };
             if (found != null)
             {
                 param.idn_ = found.Uid;

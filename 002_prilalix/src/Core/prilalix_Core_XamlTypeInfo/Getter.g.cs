@@ -1,0 +1,8 @@
+#pragma warning disable 1591
+
+namespace prilalix.Core.prilalix_Core_XamlTypeInfo
+{
+    internal delegate object Getter(object instance);
+}
+
+#pragma warning restore 1591

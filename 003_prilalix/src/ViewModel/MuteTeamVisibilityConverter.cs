@@ -1,0 +1,24 @@
+using System;
+using Windows.UI.Xaml;
+using Windows.UI.Xaml.Data;
+
+namespace prilalix.ViewModel
+{
+    /// <summary>
+    /// Shows the muted-team mark while the team's new-message notification is off (the value is
+    /// the team's NewMsgNotify).
+    /// </summary>
+    public class MuteTeamVisibilityConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, string language)
+        {
+            bool notify = !(value is bool) || (bool)value;
+            return notify ? Visibility.Collapsed : Visibility.Visible;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, string language)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}

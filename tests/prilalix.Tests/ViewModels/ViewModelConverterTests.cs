@@ -1,0 +1,48 @@
+using nbiz.provider;
+using prilalix.ViewModel;
+using Windows.UI.Xaml;
+using Xunit;
+
+namespace prilalix.Tests.ViewModels
+{
+    public class ViewModelConverterTests
+    {
+        [Fact]
+        public void ChatViewElement_ShownOnlyWhileItsBitIsSet()
+        {
+            object state = ChatViewElementEnum.kLeftAudio | ChatViewElementEnum.kRightEmot | ChatViewElementEnum.kEmotPanel;
+            var visible = new ChatViewElementVisibleConverter();
+            var invisible = new ChatViewElementInvisibleConverter();
+
+            Assert.Equal(Visibility.Visible, visible.Convert(state, null, "kRightEmot", null));
+            Assert.Equal(Visibility.Collapsed, visible.Convert(state, null, "kLeftTel", null));
+            Assert.Equal(Visibility.Collapsed, invisible.Convert(state, null, "kRightEmot", null));
+            Assert.Equal(Visibility.Visible, invisible.Convert(state, null, "kLeftTel", null));
+            // no state bound yet: nothing of the input area shows
+            Assert.Equal(Visibility.Collapsed, visible.Convert(null, null, "kRightEmot", null));
+        }
+
+        [Fact]
+        public void FollowedStatus_TheTwoControlsNeverShowTogether()
+        {
+            var converter = new FollowedStatusConverter();
+
+            Assert.Equal(Visibility.Visible, converter.Convert(PublicFollowStatusTag.FOLLOWED, null, "Followed", null));
+            Assert.Equal(Visibility.Collapsed, converter.Convert(PublicFollowStatusTag.FOLLOWED, null, "UnFollowed", null));
+            Assert.Equal(Visibility.Collapsed, converter.Convert(PublicFollowStatusTag.NOT_FOLLOW, null, "Followed", null));
+            Assert.Equal(Visibility.Visible, converter.Convert(PublicFollowStatusTag.NOT_FOLLOW, null, "UnFollowed", null));
+            Assert.Null(converter.Convert(PublicFollowStatusTag.FOLLOWED, null, "Other", null));
+        }
+
+        [Fact]
+        public void AliasName_ShownForFriendsOnly()
+        {
+            var converter = new AliasNameVisibilityConverter();
+
+            Assert.Equal(Visibility.Visible, converter.Convert((int)FriendBasicFlag.kStarFriend, null, null, null));
+            Assert.Equal(Visibility.Visible, converter.Convert((int)FriendBasicFlag.kNormalFriend, null, null, null));
+            Assert.Equal(Visibility.Collapsed, converter.Convert(0, null, null, null));
+            Assert.Equal(Visibility.Collapsed, converter.Convert("not a flag", null, null, null));
+        }
+    }
+}
