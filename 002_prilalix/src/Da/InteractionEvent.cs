@@ -169,6 +169,14 @@ namespace prilalix.Da
             /// EVENT_10129 删除群通知
             /// </summary>
             DeleteTeamBoard,
+            /// <summary>
+            /// Opening a team's notice board.
+            /// </summary>
+            OpenTeamBoard,
+            /// <summary>
+            /// Clearing the notice being written.
+            /// </summary>
+            ClearTeamBoard,
         }
 
         /// <summary>
@@ -490,6 +498,13 @@ namespace prilalix.Da
             SessLookPAFollow,
             HotSearch,
             PAHotSearch,
+
+            /// <summary>
+            /// In an image-text message: forwarding it, and opening its activity or ordinary link.
+            /// </summary>
+            ForWardType,
+            ActivityUrlClick,
+            CommonUrlClick,
         }
 
         #endregion

@@ -14,6 +14,9 @@ namespace prilalix.Data
         Music = 21,
 
         Vedio = 25,
+
+        // A call record shared as its picture.
+        VoiceCallRecord = Pciture,
     }
 
     public enum SDKShareSubType

@@ -38,6 +38,11 @@ namespace prilalix.Data
         Possession,
 
         Suspend,
+
+        // Names the sticker pages use: an installed pack, and one not (or no longer) installed.
+        Normal = Possession,
+
+        Locked = Undownload,
     }
 
     public enum StickerDataType

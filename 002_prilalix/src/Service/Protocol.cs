@@ -65,6 +65,14 @@ namespace prilalix.Service
         MALL_GOODS_EXPIRE = 5014,              //   商品已过期
         MALL_GOODS_TOTAL_REMAIN_FAIL = 5015,   //   商品总余量不足
 
+        // Names the redeem pages use for the same results.
+        StarCoinNoError = SUCCESS,
+        RedeemProductError_IsPurchased = MALL_USER_REDEEMED,
+        RedeemProductError_InsufficientBalance = MALL_USER_STAR_COINS_FAIL,
+        RedeemProductError_PrizeOut = MALL_GOODS_TOTAL_REMAIN_FAIL,
+        CheckProductError_ScoreIsNotEnough = MALL_USER_STAR_LEVEL_FAIL,
+        OutOfRange = MALL_GOODS_EXPIRE,
+
     }
 
     /// <summary>

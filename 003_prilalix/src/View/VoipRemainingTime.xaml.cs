@@ -52,7 +52,7 @@ namespace prilalix.View
         /// </summary>
         private void GotoRemainingDetailVCOfPrilalixCall(JsonRPCInfo callInfo)
         {
-            string prefix = ServiceAddressManager.GetProductPageUrlPrefix(ServiceAddrType.Product);
+            string prefix = ServiceAddressManager.GetProductPageUrlPrefix(ServiceAddrType.PrilalixCall);
             var callParams = callInfo.Params as IDictionary<string, object>;
             if (callParams != null && callParams.ContainsKey(DetailUrlJsonKey))
             {

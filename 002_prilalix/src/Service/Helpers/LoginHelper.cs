@@ -13,7 +13,6 @@ using prilalix.Common.Controls;
 using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Resources;
-using prilalix.View;
 
 namespace prilalix.Service.Helpers
 {

@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using prilalix.Data;
+using prilalix.Data.Databases;
+using prilalix.Data.Tables;
+using prilalix.Service.Helpers;
+using prilalix.Service.Sns.DB;
+using prilalix.Service.Sns.Protocol;
+
+namespace prilalix.Service
+{
+    /// <summary>
+    /// Searches and reads of the feeds cached in the feed database (DataCenter.SnsDB), with the
+    /// comments and likes stored for them.
+    /// </summary>
+    public static class SnsServiceProvider
+    {
+        /// <summary>
+        /// Ids of the cached feeds of snser, newest first, up to limit (all with a negative limit):
+        /// those older than max_time (or up to it, when only_older is false) and no older than
+        /// window_seconds before it; a non-zero min_fid or max_fid bounds the ids (exclusive), and
+        /// select_fid, when it is a feed id, is left out.
+        /// </summary>
+        public static Task<IList<long>> SearchFeeds(Snser snser, long min_fid, int max_time, long max_fid, long select_fid, int limit, int window_seconds, bool only_older)
+        {
+            IList<long> result = null;
+            if (snser == null)
+            {
+                return Task.FromResult(result);
+            }
+            var sql = "SELECT fid FROM sns_feed WHERE sid = ? AND timetag " + (only_older ? "<" : "<=") + " ? AND timetag >= ?";
+            var args = new List<object> { snser.Sid, max_time, (long)max_time - window_seconds };
+            if (min_fid > 0)
+            {
+                sql += " AND fid > ?";
+                args.Add(min_fid);
+            }
+            if (max_fid > 0)
+            {
+                sql += " AND fid < ?";
+                args.Add(max_fid);
+            }
+            if (select_fid != SnsConstant.kSelectNoFId)
+            {
+                sql += " AND fid <> ?";
+                args.Add(select_fid);
+            }
+            sql += " ORDER BY timetag DESC, fid DESC";
+            if (limit >= 0)
+            {
+                sql += " LIMIT ?";
+                args.Add(limit);
+            }
+            using (var db = new Database(DataCenter.SnsDB))
+            {
+                db.Execute(TableSnsFeed.kSQLCreate);
+                var rows = db.Query(sql, args.ToArray());
+                if (rows != null)
+                {
+                    result = rows.Select(r => Convert.ToInt64(r["fid"])).ToList();
+                }
+            }
+            return Task.FromResult(result);
+        }
+
+        /// <summary>
+        /// The cached feeds with these ids, in the order of the ids, each with its comments and
+        /// likes; ids not cached are skipped.
+        /// </summary>
+        public static async Task<IList<SnsFeed>> GetFeeds(IList<long> fids)
+        {
+            var result = new List<SnsFeed>();
+            if (fids == null || fids.Count == 0)
+            {
+                return result;
+            }
+            using (var db = new Database(DataCenter.SnsDB))
+            {
+                var populate = new TableSnsFeed().CreatePopulateFunc();
+                foreach (var fid in fids)
+                {
+                    var rows = db.Query("SELECT " + TableSnsFeed.kSQLCmdSelectDefault + " FROM sns_feed WHERE fid = ?", fid);
+                    if (rows == null || rows.Count == 0)
+                    {
+                        continue;
+                    }
+                    var feed = populate(rows[0]);
+                    if (feed == null)
+                    {
+                        continue;
+                    }
+                    await SnsLoadFeedRelys(feed, db);
+                    result.Add(feed);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Fills a cached feed's comments and likes from the stored ones, then the ones not sent
+        /// yet (drafts), each group by time; IsMyLike tells whether one of the likes is mine. With
+        /// no database given the feed database is opened here.
+        /// </summary>
+        public static Task SnsLoadFeedRelys(SnsFeed feed, Database db)
+        {
+            if (feed == null)
+            {
+                return Task.FromResult(0);
+            }
+            bool own = db == null;
+            if (own)
+            {
+                db = new Database(DataCenter.SnsDB);
+            }
+            try
+            {
+                var comments = new List<SnsFeedComment>();
+                var likes = new List<SnsFeedComment>();
+                Load(db, TableSnsFeedComment.kSQLCreate, "SELECT * FROM comments WHERE fid = ? ORDER BY timetag", feed.Fid, false, comments, likes);
+                Load(db, TableSnsFeedCommentDraft.kSQLCreate, "SELECT * FROM comments_draft WHERE fid = ? ORDER BY timetag", feed.Fid, true, comments, likes);
+                if (feed.Comments == null)
+                {
+                    feed.Comments = new SnsFeedCommentCollection { Count = comments.Count };
+                }
+                if (feed.Likes == null)
+                {
+                    feed.Likes = new SnsFeedCommentCollection { Count = likes.Count };
+                }
+                feed.Comments.Comments = new ObservableCollection<SnsFeedComment>(comments);
+                feed.Likes.Comments = new ObservableCollection<SnsFeedComment>(likes);
+                feed.IsMyLike = likes.Any(l => l.Snser != null && SnsHelper.IsSelf(l.Snser.Uid, l.Snser.SnserType));
+            }
+            finally
+            {
+                if (own)
+                {
+                    db.CloseDatabase();
+                }
+            }
+            return Task.FromResult(0);
+        }
+
+        private static void Load(Database db, string create, string sql, long fid, bool drafts, List<SnsFeedComment> comments, List<SnsFeedComment> likes)
+        {
+            db.Execute(create);
+            var rows = db.Query(sql, fid);
+            if (rows == null)
+            {
+                return;
+            }
+            foreach (var row in rows)
+            {
+                var comment = new SnsFeedComment();
+                comment.FromDB(row);
+                if (drafts)
+                {
+                    comment.Cid = -comment.Cid;
+                }
+                if (comment.FeedCommentType == FeedCommentType.kCommentTypeLike)
+                {
+                    likes.Add(comment);
+                }
+                else
+                {
+                    comments.Add(comment);
+                }
+            }
+        }
+    }
+}
