@@ -9,27 +9,27 @@ namespace prilalix.Common.Controls
 {
     public static class FlyoutMenuService
     {
-        // Attached property FlyoutBase which stores the flyout to display for an element  
-        public static readonly DependencyProperty FlyoutBaseProperty = DependencyProperty.RegisterAttached("FlyoutBase", typeof(FlyoutBase), typeof(FlyoutMenuService), new PropertyMetadata(null, OnFlyoutChanged));
+        // Attached property MenuFlyout which stores the flyout to display for an element  
+        public static readonly DependencyProperty MenuFlyoutProperty = DependencyProperty.RegisterAttached("MenuFlyout", typeof(FlyoutBase), typeof(FlyoutMenuService), new PropertyMetadata(null, OnFlyoutChanged));
 
         // Accessor for the attached property. This is called by the property system.  
-        public static FlyoutBase GetFlyoutBase(DependencyObject element)
+        public static FlyoutBase GetMenuFlyout(DependencyObject element)
         {
             if (element == null)
             {
                 throw new System.ArgumentNullException("element");
             }
-            return (FlyoutBase)element.GetValue(FlyoutBaseProperty);
+            return (FlyoutBase)element.GetValue(MenuFlyoutProperty);
         }
 
         // Mutator for the attached property. This is (generally) called by user code.  
-        public static void SetFlyoutBase(DependencyObject element, MenuFlyout value)
+        public static void SetMenuFlyout(DependencyObject element, MenuFlyout value)
         {
             if (element == null)
             {
                 throw new System.ArgumentNullException("element");
             }
-            element.SetValue(FlyoutBaseProperty, value);
+            element.SetValue(MenuFlyoutProperty, value);
         }
 
         /// <summary>

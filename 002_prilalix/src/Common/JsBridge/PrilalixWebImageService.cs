@@ -4,6 +4,7 @@ using System.IO;
 using prilalix.Common.Utilities;
 using prilalix.Http;
 using prilalix.Common.Controls;
+using prilalix.View;
 using Windows.ApplicationModel.Core;
 using Windows.Foundation;
 using Windows.UI.Core;
