@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using nbiz.provider;
+using Xunit;
+
+namespace prilalix.Tests.ViewModels
+{
+    /// <summary>
+    /// Accounts on the engine's replacement for the view model tests: signed up with the code the
+    /// engine "sends" to its log, and made friends by request and accept. The engine keeps one
+    /// signed-in user per process, so the tests that use it share the "Engine" collection.
+    /// </summary>
+    internal static class EngineAccounts
+    {
+        private static readonly Random random_ = new Random();
+
+        public static string NewMobile()
+        {
+            lock (random_) return "139" + random_.Next(10000000, 99999999);
+        }
+
+        /// <summary>Signs a new account up; it ends signed in. Returns its uid.</summary>
+        public static string SignUp(string mobile, string password)
+        {
+            LoginProvider.InvokeFetchCode(mobile);
+            string log = File.ReadAllText(ToolProvider.GetAppDataPath() + ToolProvider.GetLogFilePath());
+            string code = Regex.Matches(log, "verification code for " + mobile + @" \(Register\): (\d{6})").Cast<Match>().Last().Groups[1].Value;
+            LoginProvider.ResisterNewAccount(new RegisterData { mobile_ = mobile, password_ = password, code_ = code, nickname_ = "n" + mobile });
+            Assert.True(PrilalixCoreProvider.IsLogin());
+            return PrilalixCoreProvider.GetUid();
+        }
+
+        /// <summary>Two new accounts that are friends; the first ends signed in. Returns the friend's uid.</summary>
+        public static string SignUpWithFriend()
+        {
+            string me_mobile = NewMobile(), other_mobile = NewMobile();
+            string me = SignUp(me_mobile, "pw1");
+            string other = SignUp(other_mobile, "pw2");
+            UsersProvider.InvokeVerify(me, "hello", FriendSource.ManIn);
+            LoginProvider.DoLogin(me_mobile, "pw1");
+            Assert.Equal(me, PrilalixCoreProvider.GetUid());
+            UsersProvider.InvokeAccept(other, true, FriendSource.ManIn);
+            Assert.Equal((uint)FriendBasicFlag.kNormalFriend, UsersProvider.GetFriendBasicType(other));
+            return other;
+        }
+    }
+}
