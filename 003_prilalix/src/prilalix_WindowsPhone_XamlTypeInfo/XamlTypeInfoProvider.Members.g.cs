@@ -891,6 +891,7 @@ namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
                 _ = (XamlUserType)GetXamlTypeByName("prilalix.Common.Controls.FlyoutMenuService");
                 xamlMember = new XamlMember(this, "MenuFlyout", "Windows.UI.Xaml.Controls.MenuFlyout");
                 xamlMember.SetTargetTypeName("Windows.UI.Xaml.DependencyObject");
+                xamlMember.SetIsDependencyProperty();
                 xamlMember.SetIsAttachable();
                 xamlMember.Getter = get_140_FlyoutMenuService_MenuFlyout;
                 xamlMember.Setter = set_140_FlyoutMenuService_MenuFlyout;

@@ -1,0 +1,27 @@
+using System;
+using Windows.UI.Xaml;
+using Windows.UI.Xaml.Data;
+
+namespace prilalix.Common.Controls
+{
+    /// <summary>
+    /// Shows the opened indicator of a public-account menu item while its sub menu is open
+    /// (PublicAccountMenuData.SubMenuOpened); a closed sub menu or a non-bool value collapses it.
+    /// </summary>
+    public class SubMenuOpenedIndicatorConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, string language)
+        {
+            if (value is bool && (bool)value)
+            {
+                return Visibility.Visible;
+            }
+            return Visibility.Collapsed;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, string language)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}
