@@ -1,1 +1,0 @@
-namespace stubs { internal static class StubsAssembly { } }
