@@ -59,9 +59,7 @@ namespace prilalix
 				// 注册跳转信息
 				RedirectionManager.Register(new RedirectionInfo { ClassType = TypeExtensions.GetType("prilalix.View.PublicAccountCard"), Parameter = nvParam });
 
-				// The splash page is the app's (prilalix.View.ExtendedSplash), found by name as the
-				// card page is.
-				var accountSplash = (UIElement)Activator.CreateInstance(TypeExtensions.GetType("prilalix.View.ExtendedSplash"), Splash, false);
+				var accountSplash = new ExtendedSplash(Splash, false);
 				Window.Current.Content = accountSplash;
 				return;
 			}

@@ -351,21 +351,9 @@ namespace prilalix.Service
             }
             if (upload_media)
             {
-                var medias = new List<SnsFeedMedia>();
-                if (content.Audio != null)
-                    medias.Add(content.Audio);
-                if (content.Images != null)
-                    medias.AddRange(content.Images);
-                foreach (var media in medias)
-                {
-                    if (string.IsNullOrWhiteSpace(media.LocalUploadFilePath))
-                        continue;
-                    var uploaded = await SnsUpLoader.DoUploadSnsMedia(media);
-                    if (uploaded.SnsError != SnsError.kSuccess)
-                        return new SnsResult(uploaded.SnsError);
-                    media.Url = uploaded.Url;
-                    media.LocalUploadFilePath = null;
-                }
+                var uploaded = await SnsUpLoader.Upload(new SnsFeedDraft { FeedContent = content });
+                if (uploaded.SnsError != SnsError.kSuccess)
+                    return new SnsResult(uploaded.SnsError);
             }
 
             var request = SnsProtocol.AddFeed(content, recent_fid, recent_time, limit, share_fid);

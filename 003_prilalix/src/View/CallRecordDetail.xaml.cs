@@ -22,13 +22,12 @@ namespace prilalix.View
     public sealed partial class CallRecordDetail : AwarePage
     {
         /// <summary>
-        /// The page holds no logic of its own; its content is set up by the page's markup in
-        /// InitializeComponent and bound to the view model created here.
+        /// The page holds no logic of its own; its content is set up entirely by the page's markup
+        /// in InitializeComponent.
         /// </summary>
         public CallRecordDetail()
         {
             this.InitializeComponent();
-            this.DataContext = new CallRecordDetailVM();
         }
     }
 }

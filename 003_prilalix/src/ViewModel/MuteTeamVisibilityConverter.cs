@@ -1,5 +1,5 @@
 using System;
-using Windows.UI.Xaml;
+using prilalix.Data;
 using Windows.UI.Xaml.Data;
 
 namespace prilalix.ViewModel
@@ -13,7 +13,7 @@ namespace prilalix.ViewModel
         public object Convert(object value, Type targetType, object parameter, string language)
         {
             bool notify = !(value is bool) || (bool)value;
-            return notify ? Visibility.Collapsed : Visibility.Visible;
+            return new VisibilityConverter().Convert(notify, targetType, "Inverse", language);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, string language)

@@ -396,7 +396,7 @@ namespace prilalix.ViewModel
             feedContent.Share.ShareData.Title = AppResources.Current["SharePublicAccount"] + "：" + _publicAccountInfo.DetailInfo.Name;
             feedContent.Share.ShareData.FeedImage = new SnsFeedImage();
             feedContent.Share.ShareData.FeedImage.Url = PublicAccountProvider.GetPhotoURL(_pid);
-            SnsResult rsp = await SnsHelper.AddFeed(feedContent, 0, 0, 0, 0);
+            SnsResult rsp = await SnsHelper.AddFeed(feedContent);
             if (rsp.SnsError == SnsError.kSuccess)
             {
                 SlidePrompt.Toast(AppResources.Current["ShareComplete"]);

@@ -80,10 +80,6 @@ namespace prilalix.Common.Controls
 
         #region 构造函数
 
-        /// <summary>
-        /// Only sets the mode and the muted-team flag; the parent container stays null, so Show,
-        /// the OK button and a single pick all need one supplied elsewhere before use.
-        /// </summary>
         public ContactsSelector(bool hideMutedTeams)
         {
             this.InitializeComponent();
@@ -104,6 +100,10 @@ namespace prilalix.Common.Controls
             InitSearchObserver();
         }
 
+        /// <summary>
+        /// Only sets the mode and the muted-team flag; the parent container is the default one
+        /// that this(false) supplies.
+        /// </summary>
         public ContactsSelector(ContactSelectorMode mode, bool hideMutedTeams = false) : this(false)
         {
             _mode = mode;

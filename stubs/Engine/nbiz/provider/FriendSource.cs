@@ -1,5 +1,5 @@
 // Stands in for the messaging engine's FriendSource (the maker's native component, which can't be
-// had). Where a friend request came from; kept with each candidate (key 2) and each friend. The values
+// had). Where a friend request came from; kept with each candidate (key 2). The values
 // are those the XAML type info lists (0 unknown, 10 the phone's address book, 11 answering a request,
 // 12 a call); the callers' names for the same sources share them. A request typed in by hand and one
 // made from a shared card are sources of their own.

@@ -1,6 +1,7 @@
 // Stands in for the messaging engine's LogProvider (the maker's native component, which can't be
 // had). Appends each line, with time and level, to the engine log in the data folder
-// (ToolProvider.GetLogFilePath) and to the debug output.
+// (ToolProvider.GetLogFilePath) and to the debug output; a log grown past its limit has StatProvider
+// ask the app to send it.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -35,6 +36,7 @@ namespace nbiz.provider
             catch (UnauthorizedAccessException)
             {
             }
+            StatProvider.CheckLogSize();
         }
     }
 }

@@ -210,7 +210,7 @@ namespace nbiz.provider
 
         public static void InvokeAddFriend(string uid, FriendSource source, string name)
         {
-            uint code = Add(uid, source, (uint)ResponseCode.VerifyNeeded);
+            uint code = Add(uid, source, (uint)ResponseCode.VerifyNeeded, name);
             Call(add_cb_, new AddFriendParam { error_ = code, idn_ = uid });
         }
 
@@ -219,7 +219,7 @@ namespace nbiz.provider
             EngineAccount me = Me();
             uint code;
             if (me != null && IsMutualFriend(me, uid)) code = (uint)ResponseCode.ALREADY_FRIEND;
-            else code = Add(uid, source, (uint)ResponseCode.RequestForbidden);
+            else code = Add(uid, source, (uint)ResponseCode.RequestForbidden, name);
             Call(add_verify_cb_, new AddFriendParam { error_ = code, idn_ = uid });
         }
 
@@ -451,8 +451,8 @@ namespace nbiz.provider
             lock (EngineServer.Sync) return other != null && me.IsFriend(uid) && other.IsFriend(me.Uid);
         }
 
-        /// <summary>Adds uid directly when they already have this user as a friend; otherwise answers not_yet.</summary>
-        private static uint Add(string uid, FriendSource source, uint not_yet)
+        /// <summary>Adds uid directly, under the name given as alias, when they already have this user as a friend; otherwise answers not_yet.</summary>
+        private static uint Add(string uid, FriendSource source, uint not_yet, string name)
         {
             EngineAccount me = Me();
             EngineAccount other = EngineServer.FindByUid(uid);
@@ -463,19 +463,21 @@ namespace nbiz.provider
                 if (other.HasBlacklisted(me.Uid)) return (uint)ResponseCode.kResponseCodeFriendshipBan;
                 if (!other.IsFriend(me.Uid)) return not_yet;
             }
-            MakeFriend(me, uid, source);
+            MakeFriend(me, uid, source, name);
             return EngineServer.kOk;
         }
 
-        /// <summary>Makes uid a (normal) friend of account, keeping a star and clearing the blacklist bit.</summary>
-        private static void MakeFriend(EngineAccount account, string uid, FriendSource source)
+        /// <summary>Makes uid a (normal) friend of account, keeping a star and clearing the blacklist bit; a non-blank alias becomes the entry's Remark.</summary>
+        private static void MakeFriend(EngineAccount account, string uid, FriendSource source, string alias = null)
         {
             Property entry;
             lock (EngineServer.Sync)
             {
                 uint basic = account.BasicTypeOf(uid) == (uint)FriendBasicFlag.kStarFriend ? (uint)FriendBasicFlag.kStarFriend : (uint)FriendBasicFlag.kNormalFriend;
                 uint ex = account.ExTypeOf(uid) & ~(uint)FriendExFlag.kInBlackList;
-                entry = account.SetFriendType(uid, basic, ex).Clone();
+                entry = account.SetFriendType(uid, basic, ex);
+                if (!string.IsNullOrWhiteSpace(alias)) entry.put_string((uint)FriendInfoTopic.Remark, alias.Trim());
+                entry = entry.Clone();
                 account.Candidates.Remove(uid);
             }
             if (account.Uid == PrilalixCoreProvider.GetUid())

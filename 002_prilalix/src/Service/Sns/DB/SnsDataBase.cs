@@ -26,19 +26,20 @@ namespace prilalix.Service.Sns.DB
         public static bool DraftLoaded { get; set; }
 
         /// <summary>
-        /// The queued posts stored here; empty when there are none.
+        /// The queued posts as SnsHelper.AddFeedDraft stores them (sns_feed_draft); empty when
+        /// there are none.
         /// </summary>
         public IList<SnsFeedDraft> GetDrafts()
         {
-            return GetFeedDrafts().Result ?? new List<SnsFeedDraft>();
+            return SnsHelper.GetFeedDrafts().Result ?? new List<SnsFeedDraft>();
         }
 
         /// <summary>
-        /// My likes stored here; empty when there are none.
+        /// My likes as SnsHelper.SaveMyLikes stores them; empty when there are none.
         /// </summary>
         public IList<SnsFeedLike> GetLocalLikes()
         {
-            return GetMyLikes().Result ?? new List<SnsFeedLike>();
+            return SnsHelper.LoadMylikes().Result ?? new List<SnsFeedLike>();
         }
 
         public async Task<bool> AddLastComment(SnsFeedComment comment)
