@@ -91,6 +91,33 @@ namespace prilalix.CustomTask
             _mediaPlayer.AutoPlay = true;
         }
 
+        protected override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+
+            // The part names are those of the "MusicSearchControlStyle" template.
+            _uiSearchPanel = this.GetTemplateChild("SearchPanel") as Grid;
+            _uiResultPanel = this.GetTemplateChild("ResultPanel") as Grid;
+            _uiSearchTextBox = this.GetTemplateChild("SearchTextBox") as CustomTextBox;
+            _uiSearchListView = this.GetTemplateChild("SearchListView") as RefreshableListView;
+            _uiSearchNoResultTip = this.GetTemplateChild("SearchNoResultTip") as TextBlock;
+            _uiMusicCoverImage = this.GetTemplateChild("MusicCoverImage") as Image;
+            _uiMusicControlButton = this.GetTemplateChild("MusicControlButton") as Button;
+            _uiMusicName = this.GetTemplateChild("MusicName") as TextBlock;
+            _uiMusicArtist = this.GetTemplateChild("MusicArtist") as TextBlock;
+            _uiMusicSendButton = this.GetTemplateChild("MusicSendButton") as Button;
+
+            _uiSearchTextBox.KeyUp += SearchTextBox_KeyUp;
+            _uiSearchTextBox.LostFocus += SearchTextBox_LostFocus;
+            _uiSearchTextBox.GotFocus += SearchTextBox_GotFocus;
+            _uiSearchTextBox.TextChanged += SearchTextBox_TextChanged;
+            _uiSearchListView.Stretching += SearchListView_Stretching;
+            _uiSearchListView.StretchingBottom += SearchListView_StretchingBottom;
+            _uiSearchListView.SelectionChanged += SearchListView_SelectionChanged;
+            _uiMusicControlButton.Click += MusicControlButton_Click;
+            _uiMusicSendButton.Click += MusicSendButton_Click;
+        }
+
         private void SearchListView_Stretching(object sender, EventArgs e)
         {
             // Focus is moved on the dispatcher so that the call runs on the UI thread after the

@@ -6,6 +6,7 @@ using Windows.UI.Xaml.Media.Imaging;
 using Windows.UI.Popups;
 using prilalix.Common;
 using prilalix.Common.Controls;
+using prilalix.Common.JsBridge;
 using prilalix.Common.Utilities;
 using prilalix.Http;
 using prilalix.Service;
@@ -31,6 +32,7 @@ namespace prilalix.View
 
         private void VoipRemainingTime_Loaded(object sender, RoutedEventArgs e)
         {
+            WebViewJsonRPC.RegisterHandler("GotoRemainingDetailVCOfPrilalixCall", GotoRemainingDetailVCOfPrilalixCall);
             if (!_navigated)
             {
                 _navigated = true;
@@ -43,7 +45,7 @@ namespace prilalix.View
 
         private void VoipRemainingTime_Unloaded(object sender, RoutedEventArgs e)
         {
-
+            WebViewJsonRPC.UnRegisterHandler("GotoRemainingDetailVCOfPrilalixCall");
         }
 
         /// <summary>

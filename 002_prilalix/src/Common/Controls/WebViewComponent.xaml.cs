@@ -30,6 +30,15 @@ namespace prilalix.Common.Controls
         public WebViewComponent()
         {
             InitializeComponent();
+            _componentLoadedtcs = new TaskCompletionSource<bool>();
+            _webViewJsonRPC = new WebViewJsonRPC(WebViewElement);
+            _backCaptureStack = new Stack<JsonRPCInfo>();
+            SetWebviewDefaultBackcolor();
+            WebViewElement.NavigationStarting += WebViewElement_NavigationStarting;
+            WebViewElement.ContentLoading += WebViewElement_ContentLoading;
+            WebViewElement.DOMContentLoaded += WebViewElement_DOMContentLoaded;
+            WebViewElement.NavigationCompleted += WebViewElement_NavigationCompleted;
+            WebViewElement.UnviewableContentIdentified += WebViewElement_UnviewableContentIdentified;
             Loaded += WebViewComponent_Loaded;
         }
 
