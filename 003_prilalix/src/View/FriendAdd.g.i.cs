@@ -43,6 +43,9 @@ namespace prilalix.View
             case 2:
                 ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnScanClick;
                 break;
+            case 3:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnInviteClick;
+                break;
             }
             this._contentLoaded = true;
         }

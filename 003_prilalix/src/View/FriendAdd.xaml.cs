@@ -28,5 +28,10 @@ namespace prilalix.View
         {
             this.Frame.Navigate(typeof(Scan));
         }
+
+        private void OnInviteClick(object sender, RoutedEventArgs e)
+        {
+            this.Frame.Navigate(typeof(FriendInvite));
+        }
     }
 }

@@ -62,6 +62,12 @@ namespace prilalix.View
                 ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnDeleteFriendClick;
                 break;
             case 10:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnAliasClick;
+                break;
+            case 11:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnHeadIconClick;
+                break;
+            case 12:
                 ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnMomentClick;
                 break;
             }

@@ -75,6 +75,17 @@ namespace prilalix.View
             _vm.DeleteFriend();
         }
 
+        private void OnAliasClick(object sender, RoutedEventArgs e)
+        {
+            // ModifyAliasName reads the Friend shown here.
+            this.Frame.Navigate(typeof(ModifyAliasName), _vm.DataSet.CurrentUser);
+        }
+
+        private void OnHeadIconClick(object sender, RoutedEventArgs e)
+        {
+            this.Frame.Navigate(typeof(HeadIconViewer), _vm.Uid);
+        }
+
         private void OnMomentClick(object sender, RoutedEventArgs e)
         {
             _vm.ShwoPersonalMainPage();
