@@ -40,6 +40,12 @@ namespace prilalix.View
             case 1:
                 ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.SaveMyQRCodeAsPicClicked;
                 break;
+            case 2:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnChangeStyleClick;
+                break;
+            case 3:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnResetClick;
+                break;
             }
             this._contentLoaded = true;
         }

@@ -27,6 +27,16 @@ namespace prilalix.View
             this.Unloaded += vm.OnUnload;
         }
 
+        private void OnChangeStyleClick(object sender, RoutedEventArgs e)
+        {
+            (this.DataContext as prilalix.ViewModel.MyQRCodeVM).ChangeQRStyle();
+        }
+
+        private void OnResetClick(object sender, RoutedEventArgs e)
+        {
+            (this.DataContext as prilalix.ViewModel.MyQRCodeVM).ResetQRCode();
+        }
+
         /// <summary>
         /// The file name carries DateTime.Now.Ticks so each save gets a distinct name.
         /// </summary>
