@@ -35,6 +35,9 @@ namespace prilalix.View
             switch(connectionId)
             {
             case 1:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnPublishClick;
+                break;
+            case 2:
                 ((global::Windows.UI.Xaml.UIElement)(target)).Tapped += this.OnClearContentItemTapped;
                 break;
             }

@@ -43,6 +43,11 @@ namespace prilalix.View
             base.OnNavigatedTo(e);
         }
 
+        private void OnPublishClick(object sender, RoutedEventArgs e)
+        {
+            _teamBoardVM.PublishNewTeamBoardInfo();
+        }
+
         /// <summary>
         /// Clearing the text first and setting the caret in a later dispatcher pass lets the box
         /// update before the caret is placed at the end.

@@ -40,5 +40,10 @@ namespace prilalix.View
             }
             EventStatistics.ReportEvent(Da.InteractionEvent.Team.OpenTeamBoard);
         }
+
+        private void OnEditClick(object sender, RoutedEventArgs e)
+        {
+            this.Frame.Navigate(typeof(PublishTeamBoard), _tid);
+        }
     }
 }

@@ -40,6 +40,12 @@ namespace prilalix.View
             case 1:
                 ((global::Windows.UI.Xaml.UIElement)(target)).Tapped += this.OnListItemTapped;
                 break;
+            case 2:
+                ((global::Windows.UI.Xaml.UIElement)(target)).Tapped += this.OnListItemTapped;
+                break;
+            case 3:
+                ((global::Windows.UI.Xaml.UIElement)(target)).Tapped += this.OnListItemTapped;
+                break;
             }
             this._contentLoaded = true;
         }

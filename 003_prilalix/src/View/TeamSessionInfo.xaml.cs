@@ -24,7 +24,7 @@ namespace prilalix.View
             if (_vm == null)
             {
                 _tid = e.Parameter as string;
-                _vm = new TeamInfoVM(_tid);
+                _vm = new TeamInfoVM(_tid, true);
                 this.DataContext = _vm;
                 this.Loaded += (s, a) => _vm.OnLoaded();
                 this.Unloaded += (s, a) => _vm.OnUnload();
