@@ -29,6 +29,12 @@ namespace prilalix.View
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public void Connect(int connectionId, object target)
         {
+            switch(connectionId)
+            {
+            case 1:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnStartChatClick;
+                break;
+            }
             this._contentLoaded = true;
         }
     }

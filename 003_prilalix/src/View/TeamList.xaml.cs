@@ -1,3 +1,4 @@
+using Windows.UI.Xaml;
 using prilalix.ViewModel;
 
 namespace prilalix.View
@@ -11,6 +12,12 @@ namespace prilalix.View
         {
             this.InitializeComponent();
             this.DataContext = new TeamListVM();
+        }
+
+        private void OnStartChatClick(object sender, RoutedEventArgs e)
+        {
+            // StartChat creates a team from the friends picked there.
+            this.Frame.Navigate(typeof(StartChat));
         }
     }
 }

@@ -195,7 +195,8 @@ namespace prilalix.ViewModel
                     // plain chat. This branch returns before any team call is made.
                     if (Total == 2)
                     {
-                        var path = string.Format("{0}?id={1}&stype={2}", "/View/Session/SessionPage.xaml", SelectedFriends[0].Friend.Uid, SessionType.kSessionTypeP2P);
+                        var nav_param = ParameterDictionary.TryParse(string.Format("id,{0},stype,{1}", SelectedFriends[0].Friend.Uid, SessionType.kSessionTypeP2P));
+                        NavigationUtil.Navigate(typeof(SessionPage), nav_param, null);
                         return;
                     }
 
