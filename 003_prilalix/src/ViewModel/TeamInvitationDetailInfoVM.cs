@@ -60,6 +60,9 @@ namespace prilalix.ViewModel
             {
                 ContentText = AppResources.Current["AlreadyJoinTeam"];
             }
+            // The properties above raise nothing, and the page was bound before navigation
+            // brought them: one change for all refreshes its bindings.
+            RaisePropertyChangedEx(string.Empty);
         }
 
         public void AcceptJoinTeam()
