@@ -20,6 +20,8 @@ namespace prilalix.View
         {
             this.InitializeComponent();
             this.Loaded += VerifyReceivedCode_Loaded;
+            LoginProvider.SetFetchCodeForResetPasswordCallback(new FetchCodeCallbackCX(FetchVerifyCodeCallbackFunc));
+            LoginProvider.SetVerifyResetPasswordCodeCallback(VerifyCodeCallbackFunc);
         }
 
         private DispatcherTimer _refetchVerifyCodeTimer;

@@ -10,7 +10,8 @@ namespace prilalix.Tests.ViewModels
     /// <summary>
     /// Accounts on the engine's replacement for the view model tests: signed up with the code the
     /// engine "sends" to its log, and made friends by request and accept. The engine keeps one
-    /// signed-in user per process, so the tests that use it share the "Engine" collection.
+    /// signed-in user per process, so the tests that use it share the "Engine" collection. The engine
+    /// answers a round trip after each call, so what follows an answer is waited for (Until).
     /// </summary>
     internal static class EngineAccounts
     {
@@ -28,8 +29,19 @@ namespace prilalix.Tests.ViewModels
             string log = File.ReadAllText(ToolProvider.GetAppDataPath() + ToolProvider.GetLogFilePath());
             string code = Regex.Matches(log, "verification code for " + mobile + @" \(Register\): (\d{6})").Cast<Match>().Last().Groups[1].Value;
             LoginProvider.ResisterNewAccount(new RegisterData { mobile_ = mobile, password_ = password, code_ = code, nickname_ = "n" + mobile });
-            Assert.True(PrilalixCoreProvider.IsLogin());
+            Until(() => PrilalixCoreProvider.IsLogin() && LoginProvider.GetCurrentLoginData().user_name_ == mobile);
             return PrilalixCoreProvider.GetUid();
+        }
+
+        /// <summary>Waits up to five seconds for the condition (an engine answer to arrive); fails the test without it.</summary>
+        public static void Until(Func<bool> condition)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(5);
+            while (!condition())
+            {
+                Assert.True(DateTime.UtcNow < deadline, "the engine's answer did not arrive");
+                System.Threading.Thread.Sleep(10);
+            }
         }
 
         /// <summary>Two new accounts that are friends; the first ends signed in. Returns the friend's uid.</summary>

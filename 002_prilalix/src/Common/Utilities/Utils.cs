@@ -379,7 +379,7 @@ namespace prilalix.Common.Utilities
 
         public static string GetVersionSuffix()
         {
-            uint version = ToolProvider.GetAppVersionDetail().ver_num_;
+            uint version = ToolProvider.GetAppVersion();
             return string.Format("?_wpv_={0}", version);
         }
     }

@@ -31,9 +31,7 @@ namespace nbiz.provider
                     if (n.Length > 0) uploaded_.Add(n);
                 }
             }
-            Action cb;
-            lock (sync_) cb = upload_cb_;
-            if (cb != null) cb();
+            EngineQueue.Answer(() => upload_cb_);
         }
 
         /// <summary>Whether the number belongs to a user who may be found by phone, and whose.</summary>

@@ -2,7 +2,7 @@
 // had): the account side of a session. It reports the sign-in steps, answers the code requests,
 // password changes, mobile binding, trusted devices (account protection), the account's other online
 // clients (a client signed in by scanning a QR code) and sign-out at the servers, each through the
-// callback the app set, on the calling thread.
+// callback the app set, a round trip after the call (EngineQueue).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -66,7 +66,7 @@ namespace nbiz.provider
             uint code = EngineServer.FindByMobile(mobile) == null
                 ? (uint)NBizError.USER_NOT_EXIST_CODE
                 : EngineServer.IssueCode(EngineServer.CodePurpose.NewDevice, mobile);
-            Call(fetch_device_code_cb_, new FetchCodeParam { error_code_ = code, mobile_ = mobile });
+            Call(() => fetch_device_code_cb_, new FetchCodeParam { error_code_ = code, mobile_ = mobile });
         }
 
         /// <summary>Changes the signed-in account's password when the old one is right (302 otherwise).</summary>
@@ -82,7 +82,7 @@ namespace nbiz.provider
                 lock (EngineServer.Sync) account.SetPassword(new_password);
                 result = EngineServer.kOk;
             }
-            Call(modify_password_cb_, new ModifyPasswordParam { error_code_ = result });
+            Call(() => modify_password_cb_, new ModifyPasswordParam { error_code_ = result });
         }
 
         /// <summary>Sends a code to a number to bind to the account; 303 when another account has it.</summary>
@@ -94,7 +94,7 @@ namespace nbiz.provider
             if (account == null) result = EngineServer.kNotFound;
             else if (type == MobileType.MOBILE_BIND && owner != null && owner != account) result = EngineServer.kMobileAlreadyBound;
             else result = EngineServer.IssueCode(EngineServer.CodePurpose.BindMobile, mobile);
-            Call(query_bind_cb_, new QueryBindMobileCodeParam { type_ = type, error_code_ = result, mobile_ = mobile });
+            Call(() => query_bind_cb_, new QueryBindMobileCodeParam { type_ = type, error_code_ = result, mobile_ = mobile });
         }
 
         /// <summary>Binds the number (or removes it) with its code; the profile document follows.</summary>
@@ -120,12 +120,12 @@ namespace nbiz.provider
                     DocCenterProvider.Put(DocCenterProvider.UINFO, account.Uid, p);
                 }
             }
-            Call(verify_bind_cb_, new VerifyBindMobileCodeParam { type_ = type, error_code_ = result, mobile_ = mobile });
+            Call(() => verify_bind_cb_, new VerifyBindMobileCodeParam { type_ = type, error_code_ = result, mobile_ = mobile });
         }
 
         public static void InvokeGetTrustDeviceList()
         {
-            Call(device_list_cb_, new TrustedDeviceInfoParam { error_code_ = Current() == null ? EngineServer.kNotFound : NConst.ERR_SUCCESS });
+            Call(() => device_list_cb_, new TrustedDeviceInfoParam { error_code_ = Current() == null ? EngineServer.kNotFound : NConst.ERR_SUCCESS });
         }
 
         /// <summary>The signed-in account's trusted devices (TrustProp keys).</summary>
@@ -153,7 +153,7 @@ namespace nbiz.provider
                     }
                 }
             }
-            Call(device_update_cb_, new TrustedDeviceInfoParam { error_code_ = result, device_id_ = device_id });
+            Call(() => device_update_cb_, new TrustedDeviceInfoParam { error_code_ = result, device_id_ = device_id });
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace nbiz.provider
             bool removed = false;
             if (account != null && !string.IsNullOrEmpty(device_id))
                 lock (EngineServer.Sync) removed = account.TrustedDevices.Remove(device_id);
-            Call(device_delete_cb_, new TrustedDeviceInfoParam { error_code_ = removed ? NConst.ERR_SUCCESS : EngineServer.kNotFound, device_id_ = device_id });
+            Call(() => device_delete_cb_, new TrustedDeviceInfoParam { error_code_ = removed ? NConst.ERR_SUCCESS : EngineServer.kNotFound, device_id_ = device_id });
             if (removed && device_id == ToolProvider.DeviceId && ConfigProvider.IsOpenTrustDevice())
                 LogoutProvider.KickedOut(KickReason.KICK_BY_SERVER);
         }
@@ -182,7 +182,7 @@ namespace nbiz.provider
                 if (!string.IsNullOrEmpty(uid) && other_clients_.TryGetValue(uid, out list))
                     removed = list.RemoveAll(c => c.SessionId == session_id) > 0;
             }
-            Call(kick_other_cb_, new KickOtherClientParam { error_code_ = removed ? EngineServer.kOk : EngineServer.kNotFound, session_id_ = session_id });
+            Call(() => kick_other_cb_, new KickOtherClientParam { error_code_ = removed ? EngineServer.kOk : EngineServer.kNotFound, session_id_ = session_id });
             if (removed) CallOtherLoginedChanged();
         }
 
@@ -212,7 +212,7 @@ namespace nbiz.provider
                     }
                 }
             }
-            Call(bind_dimen_cb_, new BindDimenParam { error_code_ = (int)result, dimen_url_ = dimen_url });
+            Call(() => bind_dimen_cb_, new BindDimenParam { error_code_ = (int)result, dimen_url_ = dimen_url });
             if (result == EngineServer.kOk && confirm) CallOtherLoginedChanged();
         }
 
@@ -262,49 +262,47 @@ namespace nbiz.provider
         public static void InvokeLogout()
         {
             PrilalixCoreProvider.SetLogin(false);
-            Action cb;
-            lock (sync_) cb = logout_cb_;
-            if (cb != null) cb();
+            EngineQueue.Answer(() => logout_cb_);
         }
 
         // ---- engine side ----
 
         internal static void ReportStep(LoginStep step, int error_code)
         {
-            Action<LoginResultParam> cb;
-            lock (sync_) cb = login_cb_;
-            if (cb != null) cb(new LoginResultParam { step = step, error_code = error_code });
+            EngineQueue.Answer(() => login_cb_, new LoginResultParam { step = step, error_code = error_code });
         }
 
         internal static void ReportUntrustedDevice(EngineAccount account)
         {
-            Call(untrusted_cb_, new LoginTrustedDeviceErrorParam { mobile_ = account.Mobile, uid_ = account.Uid });
+            Call(() => untrusted_cb_, new LoginTrustedDeviceErrorParam { mobile_ = account.Mobile, uid_ = account.Uid });
         }
 
         internal static void AnswerFetchCode(FetchCodeParam param)
         {
-            FetchCodeCallbackCX cb;
-            lock (sync_) cb = fetch_code_cb_;
-            if (cb != null) cb(param);
+            Call(() => fetch_code_cb_, param);
         }
 
         internal static void AnswerVerifyCode(VerifyCodeParam param)
         {
-            VerifyCodeCallbackCX cb;
-            lock (sync_) cb = verify_code_cb_;
-            if (cb != null) cb(param);
+            EngineQueue.Post(() =>
+            {
+                VerifyCodeCallbackCX cb = verify_code_cb_;
+                if (cb != null) cb(param);
+            });
         }
 
         internal static void AnswerRegister(RegisterParam param)
         {
-            RegisterAccountCallbackCX cb;
-            lock (sync_) cb = register_cb_;
-            if (cb != null) cb(param);
+            EngineQueue.Post(() =>
+            {
+                RegisterAccountCallbackCX cb = register_cb_;
+                if (cb != null) cb(param);
+            });
         }
 
         internal static void AnswerUpdatePassword(UpdatePasswordParam param)
         {
-            Call(update_password_cb_, param);
+            Call(() => update_password_cb_, param);
         }
 
         /// <summary>With account protection on, only trusted devices may sign in.</summary>
@@ -355,23 +353,21 @@ namespace nbiz.provider
 
         private static void CallOtherLoginedChanged()
         {
-            Action cb;
-            lock (sync_) cb = other_logined_cb_;
-            if (cb != null) cb();
+            EngineQueue.Answer(() => other_logined_cb_);
         }
 
-        private static void Call<T>(Action<T> cb_field, T param)
+        private static void Call<T>(Func<Action<T>> callback, T param)
         {
-            Action<T> cb;
-            lock (sync_) cb = cb_field;
-            if (cb != null) cb(param);
+            EngineQueue.Answer(callback, param);
         }
 
-        private static void Call(FetchCodeCallbackCX cb_field, FetchCodeParam param)
+        private static void Call(Func<FetchCodeCallbackCX> callback, FetchCodeParam param)
         {
-            FetchCodeCallbackCX cb;
-            lock (sync_) cb = cb_field;
-            if (cb != null) cb(param);
+            EngineQueue.Post(() =>
+            {
+                FetchCodeCallbackCX cb = callback();
+                if (cb != null) cb(param);
+            });
         }
     }
 }

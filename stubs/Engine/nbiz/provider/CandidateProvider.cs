@@ -102,9 +102,7 @@ namespace nbiz.provider
 
         internal static void Changed()
         {
-            Action cb;
-            lock (sync_) cb = changed_cb_;
-            if (cb != null) cb();
+            EngineQueue.Answer(() => changed_cb_);
         }
 
         private static Property Find(string uid)

@@ -95,9 +95,7 @@ namespace nbiz.provider
                 }
                 else param.error_ = EngineServer.kNotFound;
             }
-            Action<QueryDimenPram> cb;
-            lock (sync_) cb = query_cb_;
-            if (cb != null) cb(param);
+            EngineQueue.Answer(() => query_cb_, param);
         }
 
         // ---- engine side ----

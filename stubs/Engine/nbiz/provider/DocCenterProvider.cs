@@ -1,7 +1,8 @@
 // Stands in for the messaging engine's DocCenterProvider (the maker's native component, which can't
 // be had). It keeps the signed-in user's data documents (friend list, profiles, photos, teams, QR
 // codes, public accounts, push, call quota, star coins), each a set of items keyed by item id holding
-// a Property, and tells the watchers of a document about every change, on the thread that made it.
+// a Property, and tells the watchers of a document about every change, on the engine's answer queue
+// (EngineQueue), after the call that made it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -176,14 +177,17 @@ namespace nbiz.provider
         {
             DocChangedNotification notification;
             if (!notification_of_.TryGetValue(data_id, out notification)) return;
-            List<Action<string, string, IList<uint>, DocChangeType>> list;
-            lock (sync_)
+            EngineQueue.Post(() =>
             {
-                if (!watchers_.TryGetValue(notification, out list)) return;
-                list = list.ToList();
-            }
-            foreach (var watcher in list)
-                watcher(data_id, item_id, tags, type);
+                List<Action<string, string, IList<uint>, DocChangeType>> list;
+                lock (sync_)
+                {
+                    if (!watchers_.TryGetValue(notification, out list)) return;
+                    list = list.ToList();
+                }
+                foreach (var watcher in list)
+                    watcher(data_id, item_id, tags, type);
+            });
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stands in for the messaging engine's HttpProvider (the maker's native component, which can't be
 // had). The engine has the app do its downloads: it calls the download callback the app set with what
-// to fetch, and the app reports back through NotifyDownload*Result; the report goes to the part of the
+// to fetch (on its answer queue, EngineQueue), and the app reports back through NotifyDownload*Result; the report goes to the part of the
 // engine that asked (by address and message id).
 using System;
 using System.Collections.Generic;
@@ -65,7 +65,7 @@ namespace nbiz.provider
                 if (cb == null) return false;
                 if (done != null) Wait(resource_waiting_, Key(url, msg_id), done);
             }
-            cb(new DownloadData(url, file_path, msg_id, session_id), src, timeout_ms);
+            EngineQueue.Post(() => cb(new DownloadData(url, file_path, msg_id, session_id), src, timeout_ms));
             return true;
         }
 
@@ -79,7 +79,7 @@ namespace nbiz.provider
                 if (cb == null) return false;
                 if (done != null) Wait(stream_waiting_, Key(url, msg_id), done);
             }
-            cb(new DownloadData(url, string.Empty, msg_id, session_id), src, timeout_ms);
+            EngineQueue.Post(() => cb(new DownloadData(url, string.Empty, msg_id, session_id), src, timeout_ms));
             return true;
         }
 

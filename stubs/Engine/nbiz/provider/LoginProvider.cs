@@ -15,6 +15,18 @@ namespace nbiz.provider
 
         private static readonly object sync_ = new object();
         private static LoginData login_data_ = new LoginData();
+        private static FetchCodeCallbackCX reset_fetch_code_cb_;
+        private static Action<VerifyCodeParamForFindPassword> reset_verify_code_cb_;
+
+        public static void SetFetchCodeForResetPasswordCallback(FetchCodeCallbackCX callback)
+        {
+            lock (sync_) reset_fetch_code_cb_ = callback;
+        }
+
+        public static void SetVerifyResetPasswordCodeCallback(Action<VerifyCodeParamForFindPassword> callback)
+        {
+            lock (sync_) reset_verify_code_cb_ = callback;
+        }
 
         public static LoginData GetCurrentLoginData()
         {
@@ -124,8 +136,8 @@ namespace nbiz.provider
         }
 
         /// <summary>
-        /// Creates the account when the mobile is free and the code right (register callback), then
-        /// signs it in.
+        /// Creates the account when the mobile is free and the code right (register callback), then,
+        /// once that answer is in, signs it in.
         /// </summary>
         public static void ResisterNewAccount(RegisterData data)
         {
@@ -141,20 +153,27 @@ namespace nbiz.provider
                 result = (uint)ErrorCode.Success;
             }
             AuthProvider.AnswerRegister(new RegisterParam { error_code_ = result, uid_ = account != null ? account.Uid : string.Empty });
-            if (account != null) SignIn(data.mobile_, data.password_);
+            if (account != null) EngineQueue.Post(() => SignIn(data.mobile_, data.password_));
         }
 
-        /// <summary>Sends a password-reset code to a registered mobile (fetch-code callback); 20003 when none.</summary>
+        /// <summary>Sends a password-reset code to a registered mobile (reset fetch-code callback); 20003 when none.</summary>
         public static void FetchCodeForResetPassword(string mobile)
         {
             uint code = EngineServer.FindByMobile(mobile) == null ? EngineServer.kMobileNotExist : EngineServer.IssueCode(EngineServer.CodePurpose.ResetPassword, mobile);
-            AuthProvider.AnswerFetchCode(new FetchCodeParam { error_code_ = code, mobile_ = mobile });
+            var param = new FetchCodeParam { error_code_ = code, mobile_ = mobile };
+            EngineQueue.Post(() =>
+            {
+                FetchCodeCallbackCX cb;
+                lock (sync_) cb = reset_fetch_code_cb_;
+                if (cb != null) cb(param);
+            });
         }
 
-        /// <summary>Checks a password-reset code; a right one is kept verified for UpdatePassword.</summary>
-        public static uint VerifyResetPasswordCode(string mobile, string code)
+        /// <summary>Checks a password-reset code (reset verify-code callback); a right one is kept verified for UpdatePassword.</summary>
+        public static void VerifyResetPasswordCode(string mobile, string code)
         {
-            return EngineServer.CheckCode(EngineServer.CodePurpose.ResetPassword, mobile, code);
+            uint result = EngineServer.CheckCode(EngineServer.CodePurpose.ResetPassword, mobile, code);
+            EngineQueue.Answer(() => reset_verify_code_cb_, new VerifyCodeParamForFindPassword { error_code_ = result, mobile_ = mobile, code_ = code });
         }
 
         /// <summary>Sets a new password with the reset code (update-password callback), then signs in with it.</summary>

@@ -26,9 +26,7 @@ namespace nbiz.provider
         {
             bool was_signed_in = !string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()) || PrilalixCoreProvider.IsLogin();
             EndSession();
-            Action<LogoutParam> cb;
-            lock (sync_) cb = logout_cb_;
-            if (cb != null) cb(new LogoutParam { error_code_ = was_signed_in ? EngineServer.kOk : EngineServer.kNotFound, type_ = type });
+            EngineQueue.Answer(() => logout_cb_, new LogoutParam { error_code_ = was_signed_in ? EngineServer.kOk : EngineServer.kNotFound, type_ = type });
         }
 
         // ---- engine side ----
@@ -37,9 +35,7 @@ namespace nbiz.provider
         internal static void KickedOut(KickReason reason)
         {
             EndSession();
-            Action<KickoutParam> cb;
-            lock (sync_) cb = kickout_cb_;
-            if (cb != null) cb(new KickoutParam { reason_code_ = reason });
+            EngineQueue.Answer(() => kickout_cb_, new KickoutParam { reason_code_ = reason });
         }
 
         private static void EndSession()

@@ -209,22 +209,18 @@ namespace nbiz.provider
         /// <summary>The link to the servers went away while a session was up.</summary>
         internal static void RaiseDisconnect()
         {
-            Action cb;
             lock (sync_)
             {
                 if (!is_login_) return;
                 is_login_ = false;
-                cb = disconnect_cb_;
             }
-            if (cb != null) cb();
+            EngineQueue.Answer(() => disconnect_cb_);
         }
 
         /// <summary>A sent message got no answer in time (raised by the message half).</summary>
         internal static void RaiseResendTimeout(ResendTimeoutParam param)
         {
-            Action<ResendTimeoutParam> cb;
-            lock (sync_) cb = resend_timeout_cb_;
-            if (cb != null) cb(param);
+            EngineQueue.Answer(() => resend_timeout_cb_, param);
         }
 
         private static string CacheFolderName(UserCacheDirectoryType type)

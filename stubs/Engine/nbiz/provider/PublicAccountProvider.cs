@@ -2,8 +2,8 @@
 // can't be had). Keeps, per user, the public accounts followed with the follower's own settings, and
 // the accounts' records (as the client stored them in the "public_account_info" document, kept here
 // so they outlive a sign-out); answers follow, cancel, settings, menu, report and message requests
-// from that state through the callbacks the client registered, on the calling thread, and reports
-// every change of the follow list to the watchers of the "public_account_list" document.
+// from that state through the callbacks the client registered, a round trip after the call
+// (EngineQueue), and reports every change of the follow list to the watchers of the "public_account_list" document.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -270,10 +270,9 @@ namespace nbiz.provider
         // Fetches the account's menu; the answer says it may be read (GetPublicAccountDyncMenu).
         public static void InvokeGetDyncMenu(string pid)
         {
-            Action<PublicAccountGetDyncMenuParam> cb = menu_cb_;
-            if (cb != null && !string.IsNullOrEmpty(pid))
+            if (!string.IsNullOrEmpty(pid))
             {
-                cb(new PublicAccountGetDyncMenuParam { pid_ = pid });
+                EngineQueue.Answer(() => menu_cb_, new PublicAccountGetDyncMenuParam { pid_ = pid });
             }
         }
 
@@ -351,10 +350,9 @@ namespace nbiz.provider
 
         internal static void ReportTeamsChanged(string pid)
         {
-            Action<PublicAccountTeamsChangedParam> cb = teams_changed_cb_;
-            if (cb != null && !string.IsNullOrEmpty(pid))
+            if (!string.IsNullOrEmpty(pid))
             {
-                cb(new PublicAccountTeamsChangedParam { pid_ = pid });
+                EngineQueue.Answer(() => teams_changed_cb_, new PublicAccountTeamsChangedParam { pid_ = pid });
             }
         }
 
@@ -389,11 +387,7 @@ namespace nbiz.provider
             if (error == kOk)
             {
                 DocCenterProvider.Remove(DocCenterProvider.PLIST, pid);
-                Action<PublicAccountNotifyParam> ncb = notify_cb_;
-                if (ncb != null)
-                {
-                    ncb(new PublicAccountNotifyParam { cid_ = kNotifyFollowCancelled, pid_ = pid });
-                }
+                EngineQueue.Answer(() => notify_cb_, new PublicAccountNotifyParam { cid_ = kNotifyFollowCancelled, pid_ = pid });
             }
             Answer(TagProtocolCmd.TAG_PUB_UPDATE_REQ, (uint)PaUpdateTag.CANCEL_FOLLOW, error, pid);
         }
@@ -426,11 +420,7 @@ namespace nbiz.provider
 
         private static void Answer(TagProtocolCmd cid, uint type, uint error, string pid)
         {
-            Action<PublicAccountCommonParam> cb = common_cb_;
-            if (cb != null)
-            {
-                cb(new PublicAccountCommonParam { cid_ = (uint)cid, type_ = type, error_code_ = error, pid_ = pid });
-            }
+            EngineQueue.Answer(() => common_cb_, new PublicAccountCommonParam { cid_ = (uint)cid, type_ = type, error_code_ = error, pid_ = pid });
         }
 
         private static bool IsClosed(Property record)

@@ -41,9 +41,7 @@ namespace nbiz.provider
         public static void InvokeSetMultiSpotPush(bool notify)
         {
             uint code = Update(VoipProtocal.Protocol.UI_MULTISPOT, notify ? 1 : 0, null);
-            Action<UpdatePushParam> cb;
-            lock (sync_) cb = multi_spot_cb_;
-            if (cb != null) cb(new UpdatePushParam { error_code_ = code });
+            EngineQueue.Answer(() => multi_spot_cb_, new UpdatePushParam { error_code_ = code });
         }
 
         /// <summary>Turns message text in pushes on or off.</summary>

@@ -1,6 +1,6 @@
 // Stands in for the messaging engine's SessionProvider (the maker's native component, which can't be
 // had). Sends chat messages, receipts, typing notices and SMS for the signed-in account and answers
-// through the callbacks the client registered, synchronously on the calling thread. It keeps each
+// through the callbacks the client registered, a round trip after the call (EngineQueue). It keeps each
 // session's unread count and last message, the open session, and today's free SMS allowance.
 using System;
 using System.Collections.Generic;
@@ -158,11 +158,7 @@ namespace nbiz.provider
                 p.balance_ = kFreeSmsPerDay - Math.Min(sms_used_, kFreeSmsPerDay);
             }
             p.code_ = string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()) ? (int)ResponseCode.kResponseTimeout : (int)ResponseCode.kResponseCodeSuccess;
-            Action<SMSQuotaParam> cb = sms_quota_cb_;
-            if (cb != null)
-            {
-                cb(p);
-            }
+            EngineQueue.Answer(() => sms_quota_cb_, p);
         }
 
         // Tells the peer the messages up to msg_id were read: the peer's messages in the session are
@@ -183,19 +179,14 @@ namespace nbiz.provider
                     s.Unread = 0;
                 }
             }
-            Action<SessionParam> cb = read_session_cb_;
-            if (cb != null)
-            {
-                cb(new SessionParam { uid_ = sid, session_type_ = (uint)SessionType.kSessionTypeDouble });
-            }
+            EngineQueue.Answer(() => read_session_cb_, new SessionParam { uid_ = sid, session_type_ = (uint)SessionType.kSessionTypeDouble });
             if (sid == self)
             {
                 // a chat with oneself: the receipt comes back to this client
                 string marked = MsgLogProvider.MarkReceipted(sid, (uint)SessionType.kSessionTypeDouble, self, msg_id);
-                Action<ReceiptParam> rcb = receipt_cb_;
-                if (marked != null && rcb != null)
+                if (marked != null)
                 {
-                    rcb(new ReceiptParam { uid_ = sid, msg_id_ = marked });
+                    EngineQueue.Answer(() => receipt_cb_, new ReceiptParam { uid_ = sid, msg_id_ = marked });
                 }
             }
         }
@@ -219,11 +210,7 @@ namespace nbiz.provider
             if (sid == PrilalixCoreProvider.GetUid())
             {
                 // a chat with oneself: the notice comes back to this client
-                Action<TypingParam> cb = typing_cb_;
-                if (cb != null)
-                {
-                    cb(new TypingParam { uid_ = sid, type_ = type });
-                }
+                EngineQueue.Answer(() => typing_cb_, new TypingParam { uid_ = sid, type_ = type });
             }
         }
 
@@ -267,11 +254,7 @@ namespace nbiz.provider
                 last_msg_ = last,
                 is_sms_ = is_sms,
             };
-            Action<SendMsgAckParam> cb = send_msg_ack_cb_;
-            if (cb != null)
-            {
-                cb(ack);
-            }
+            EngineQueue.Answer(() => send_msg_ack_cb_, ack);
         }
 
         internal static void ResetSessions()

@@ -22,16 +22,14 @@ namespace nbiz.provider
         /// <summary>Asks the app to send its log when the engine log grew by the limit since the last request.</summary>
         internal static void CheckLogSize()
         {
-            Action cb;
             lock (sync_)
             {
                 string path = ToolProvider.GetAppDataPath() + ToolProvider.GetLogFilePath();
                 long size = File.Exists(path) ? new FileInfo(path).Length : 0;
                 if (auto_commit_cb_ == null || size - committed_at_ < kAutoCommitBytes) return;
                 committed_at_ = size;
-                cb = auto_commit_cb_;
             }
-            cb();
+            EngineQueue.Answer(() => auto_commit_cb_);
         }
     }
 }

@@ -33,26 +33,19 @@ namespace nbiz.provider
         /// <summary>Reports a sync of the signed-in account's documents: step 0, the reload, step 1.</summary>
         internal static void RunSync(Action reload)
         {
-            Action<SyncParam> cb;
-            lock (sync_) cb = sync_cb_;
-            if (cb != null) cb(new SyncParam { step_ = 0 });
+            EngineQueue.Answer(() => sync_cb_, new SyncParam { step_ = 0 });
             if (reload != null) reload();
-            lock (sync_) cb = sync_cb_;
-            if (cb != null) cb(new SyncParam { step_ = 1 });
+            EngineQueue.Answer(() => sync_cb_, new SyncParam { step_ = 1 });
         }
 
         internal static void RaiseCallNotify(SystemCallNotifyParam param)
         {
-            Action<SystemCallNotifyParam> cb;
-            lock (sync_) cb = call_notify_cb_;
-            if (cb != null) cb(param);
+            EngineQueue.Answer(() => call_notify_cb_, param);
         }
 
         internal static void RaiseStarPresent(StarPresentNotifyParam param)
         {
-            Action<StarPresentNotifyParam> cb;
-            lock (sync_) cb = star_present_cb_;
-            if (cb != null) cb(param);
+            EngineQueue.Answer(() => star_present_cb_, param);
         }
     }
 }

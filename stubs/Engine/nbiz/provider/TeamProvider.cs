@@ -1,8 +1,8 @@
 // Stands in for the messaging engine's TeamProvider (the maker's native component, which can't be
 // had). Keeps the service's teams in memory (name, kind, board, mute, members with their role, card
 // name, mute deadline and own settings, invitations, barred users) and answers each team request
-// from them through the callbacks the client registered, on the calling thread, with the rules the
-// callers check: roles (owner, admins, members), team kinds, member and team limits, users asked in
+// from them through the callbacks the client registered, a round trip after the call (EngineQueue),
+// with the rules the callers check: roles (owner, admins, members), team kinds, member and team limits, users asked in
 // who join only after confirming (815). Every change the signed-in user takes part in is also
 // reported to the watchers of the "tinfo"/"tlist" documents.
 using System;
@@ -397,11 +397,7 @@ namespace nbiz.provider
                 ReportJoined(tid, self);
                 Command(TeamCommand.INVITE_ACCEPT, invitor, tid, new List<string> { self });
             }
-            Action<TeamCommonParam> cb = accept_invitation_cb_;
-            if (cb != null)
-            {
-                cb(new TeamCommonParam { error_ = error, tid_ = tid });
-            }
+            EngineQueue.Answer(() => accept_invitation_cb_, new TeamCommonParam { error_ = error, tid_ = tid });
         }
 
         // Joins the team a QR code link (as DimenProvider gives it out) names.
@@ -450,11 +446,7 @@ namespace nbiz.provider
                 ReportJoined(tid, self);
                 Command(TeamCommand.JOINVERIFY, self, tid, new List<string> { self });
             }
-            Action<JoinTeamParam> cb = join_team_cb_;
-            if (cb != null)
-            {
-                cb(new JoinTeamParam { error_ = error, tid_ = tid ?? string.Empty });
-            }
+            EngineQueue.Answer(() => join_team_cb_, new JoinTeamParam { error_ = error, tid_ = tid ?? string.Empty });
         }
 
         // Joins one of a public account's interaction teams.
@@ -495,11 +487,7 @@ namespace nbiz.provider
                 Command(TeamCommand.E_JOIN, self, tid, new List<string> { self });
                 PublicAccountProvider.ReportTeamsChanged(pid);
             }
-            Action<JoinPATeamParam> cb = join_pa_team_cb_;
-            if (cb != null)
-            {
-                cb(new JoinPATeamParam { error_ = error, tid_ = tid, pid_ = pid });
-            }
+            EngineQueue.Answer(() => join_pa_team_cb_, new JoinPATeamParam { error_ = error, tid_ = tid, pid_ = pid });
         }
 
         // Removes members. Only the owner and admins may, never from a private team, and an admin
@@ -556,13 +544,9 @@ namespace nbiz.provider
                 ReportInfo(tid, DocChangeType.Updated, EnumTInfo.TINFO_KEY_INT_FILLED);
                 Command(TeamCommand.REMOVE, self, tid, removed);
             }
-            Action<KickUserParam> cb = kick_user_cb_;
-            if (cb != null)
+            foreach (KickUserParam p in results)
             {
-                foreach (KickUserParam p in results)
-                {
-                    cb(p);
-                }
+                EngineQueue.Answer(() => kick_user_cb_, p);
             }
         }
 
@@ -600,11 +584,7 @@ namespace nbiz.provider
             {
                 Left(tid, self, dissolved);
             }
-            Action<LeaveTeamParam> cb = leave_team_cb_;
-            if (cb != null)
-            {
-                cb(new LeaveTeamParam { error_ = error, tid_ = tid });
-            }
+            EngineQueue.Answer(() => leave_team_cb_, new LeaveTeamParam { error_ = error, tid_ = tid });
         }
 
         // Hands the team over to another member (owner only); with leave the old owner then leaves.
@@ -652,11 +632,7 @@ namespace nbiz.provider
                     DocCenterProvider.Notify(DocCenterProvider.TLIST, tid + ":" + self, new List<uint> { (uint)EnumTlist.TLIST_KEY_INT_TYPE }, DocChangeType.Updated);
                 }
             }
-            Action<TransferTeamParam> cb = TransferTeamCallback;
-            if (cb != null)
-            {
-                cb(new TransferTeamParam { error_ = error, tid_ = tid, new_owner_ = new_owner });
-            }
+            EngineQueue.Answer(() => TransferTeamCallback, new TransferTeamParam { error_ = error, tid_ = tid, new_owner_ = new_owner });
         }
 
         // Makes members admins or plain members again (owner only; not of a discussion group).
@@ -698,11 +674,7 @@ namespace nbiz.provider
             {
                 DocCenterProvider.Notify(DocCenterProvider.TLIST, tid + ":" + uid, new List<uint> { (uint)EnumTlist.TLIST_KEY_INT_TYPE }, DocChangeType.Updated);
             }
-            Action<SetTeamAdminParam> cb = set_team_admin_cb_;
-            if (cb != null)
-            {
-                cb(new SetTeamAdminParam { error_ = error, tid_ = tid, is_admin_ = to_admin, uids_ = error == kOk ? changed : new List<string>(uids ?? new List<string>()) });
-            }
+            EngineQueue.Answer(() => set_team_admin_cb_, new SetTeamAdminParam { error_ = error, tid_ = tid, is_admin_ = to_admin, uids_ = error == kOk ? changed : new List<string>(uids ?? new List<string>()) });
         }
 
         // Mutes or unmutes the whole team (owner and admins); admins may still speak.
@@ -732,11 +704,7 @@ namespace nbiz.provider
             {
                 ReportInfo(tid, DocChangeType.Updated, EnumTInfo.TINFO_KEY_INT_MUTE);
             }
-            Action<SetTeamMuteParam> cb = set_team_mute_cb_;
-            if (cb != null)
-            {
-                cb(new SetTeamMuteParam { error_ = error, tid_ = tid, is_mute_ = mute });
-            }
+            EngineQueue.Answer(() => set_team_mute_cb_, new SetTeamMuteParam { error_ = error, tid_ = tid, is_mute_ = mute });
         }
 
         // Mutes a member for seconds (0 lifts it). The owner and admins may, over members of a lower
@@ -768,11 +736,7 @@ namespace nbiz.provider
             {
                 DocCenterProvider.Notify(DocCenterProvider.TLIST, tid + ":" + uid, new List<uint> { (uint)EnumTlist.TLIST_KEY_INT_MUTE_DEADLINE }, DocChangeType.Updated);
             }
-            Action<TeamMemberMuteParam> cb = mute_member_cb_;
-            if (cb != null)
-            {
-                cb(new TeamMemberMuteParam { error_ = error, tid_ = tid, uid_ = uid, mute_seconds_ = seconds });
-            }
+            EngineQueue.Answer(() => mute_member_cb_, new TeamMemberMuteParam { error_ = error, tid_ = tid, uid_ = uid, mute_seconds_ = seconds });
         }
 
         // Changes the team's name (key 2) and/or board (key 12). A discussion group cannot be renamed;
@@ -826,11 +790,7 @@ namespace nbiz.provider
             {
                 DocCenterProvider.Notify(DocCenterProvider.TINFO, tid, tags, DocChangeType.Updated);
             }
-            Action<UpdateTeamParam> cb = update_team_info_cb_;
-            if (cb != null)
-            {
-                cb(new UpdateTeamParam { error_ = error, tid_ = tid });
-            }
+            EngineQueue.Answer(() => update_team_info_cb_, new UpdateTeamParam { error_ = error, tid_ = tid });
             if (tags.Contains((uint)EnumTInfo.TINFO_KEY_STR_NAME))
             {
                 Command(TeamCommand.UPDATE, self, tid, new List<string>());
@@ -868,11 +828,7 @@ namespace nbiz.provider
             {
                 DocCenterProvider.Notify(DocCenterProvider.TLIST, tid + ":" + self, new List<uint> { (uint)TableTlist.kFieldProfileHotTag }, DocChangeType.Updated);
             }
-            Action<TeamCommonParam> cb = update_team_config_cb_;
-            if (cb != null)
-            {
-                cb(new TeamCommonParam { error_ = error, tid_ = tid });
-            }
+            EngineQueue.Answer(() => update_team_config_cb_, new TeamCommonParam { error_ = error, tid_ = tid });
             if (error == kOk)
             {
                 Command(TeamCommand.TEAM_COMMAND_MODIFY_MEMBERNICK, self, tid, new List<string> { self });
@@ -1038,11 +994,7 @@ namespace nbiz.provider
             {
                 ReportJoined(tid, self);
             }
-            Action<CreateTeamParam> cb = create_team_cb_;
-            if (cb != null)
-            {
-                cb(new CreateTeamParam(error, tid, error == kOk ? (verification ? asked : added) : asked, verification));
-            }
+            EngineQueue.Answer(() => create_team_cb_, new CreateTeamParam(error, tid, error == kOk ? (verification ? asked : added) : asked, verification));
             if (added.Count > 0)
             {
                 Command(TeamCommand.INVITE, self, tid, added);
@@ -1117,11 +1069,7 @@ namespace nbiz.provider
             {
                 ReportInfo(tid, DocChangeType.Updated, EnumTInfo.TINFO_KEY_INT_FILLED);
             }
-            Action<InviteUserParam> cb = invite_user_cb_;
-            if (cb != null)
-            {
-                cb(new InviteUserParam(error, tid, error == kOk && !verification ? added : asked));
-            }
+            EngineQueue.Answer(() => invite_user_cb_, new InviteUserParam(error, tid, error == kOk && !verification ? added : asked));
             if (added.Count > 0)
             {
                 Command(TeamCommand.INVITE, self, tid, added);
@@ -1186,11 +1134,7 @@ namespace nbiz.provider
 
         private static void Command(TeamCommand command, string sender, string tid, IList<string> uids)
         {
-            Action<TeamCommandParam> cb = team_command_cb_;
-            if (cb != null)
-            {
-                cb(new TeamCommandParam(command, sender, tid, MsgLogProvider.Now(), uids));
-            }
+            EngineQueue.Answer(() => team_command_cb_, new TeamCommandParam(command, sender, tid, MsgLogProvider.Now(), uids));
         }
 
         private static void SetMyBit(string tid, ulong bit, bool on)

@@ -160,11 +160,10 @@ namespace nbiz.provider
             return kLogFileName;
         }
 
-        /// <summary>"major.minor.build" of the running application.</summary>
-        public static string GetAppVersion()
+        /// <summary>The version number of the running application (major*100 + minor*10 + build).</summary>
+        public static uint GetAppVersion()
         {
-            Version v = AppVersion();
-            return string.Format("{0}.{1}.{2}", v.Major, v.Minor, Math.Max(0, v.Build));
+            return GetAppVersionDetail().ver_num_;
         }
 
         /// <summary>The version flag ("V" + major.minor) and number (major*100 + minor*10 + build).</summary>

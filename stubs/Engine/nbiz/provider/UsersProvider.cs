@@ -205,13 +205,13 @@ namespace nbiz.provider
                 param.nickName_ = found.Nickname;
                 DocCenterProvider.Put(DocCenterProvider.UINFO, found.Uid, GetUserInfo(found.Uid));
             }
-            Call(find_cb_, param);
+            Call(() => find_cb_, param);
         }
 
         public static void InvokeAddFriend(string uid, FriendSource source, string name)
         {
             uint code = Add(uid, source, (uint)ResponseCode.VerifyNeeded, name);
-            Call(add_cb_, new AddFriendParam { error_ = code, idn_ = uid });
+            Call(() => add_cb_, new AddFriendParam { error_ = code, idn_ = uid });
         }
 
         public static void InvokeAddFriendNewWithVerify(string uid, FriendSource source, string name)
@@ -220,7 +220,7 @@ namespace nbiz.provider
             uint code;
             if (me != null && IsMutualFriend(me, uid)) code = (uint)ResponseCode.ALREADY_FRIEND;
             else code = Add(uid, source, (uint)ResponseCode.RequestForbidden, name);
-            Call(add_verify_cb_, new AddFriendParam { error_ = code, idn_ = uid });
+            Call(() => add_verify_cb_, new AddFriendParam { error_ = code, idn_ = uid });
         }
 
         /// <summary>Sends a friend request with a message; the other user sees it among their candidates.</summary>
@@ -246,7 +246,7 @@ namespace nbiz.provider
                 }
                 if (code == EngineServer.kOk) CandidateProvider.Changed();
             }
-            Call(verify_cb_, new AddFriendParam { error_ = code, idn_ = uid });
+            Call(() => verify_cb_, new AddFriendParam { error_ = code, idn_ = uid });
         }
 
         /// <summary>Accepts (or turns down) the friend request of uid; accepting makes both friends.</summary>
@@ -282,12 +282,10 @@ namespace nbiz.provider
                 }
                 CandidateProvider.Changed();
             }
-            Call(accept_cb_, new AddFriendParam { error_ = code, idn_ = uid });
+            Call(() => accept_cb_, new AddFriendParam { error_ = code, idn_ = uid });
             if (code == EngineServer.kOk && accept)
             {
-                Action<BeAddFriendParam> cb;
-                lock (sync_) cb = accept_notify_cb_;
-                if (cb != null) cb(new BeAddFriendParam { is_me_raise_event_ = true, idn_ = uid });
+                Call(() => accept_notify_cb_, new BeAddFriendParam { is_me_raise_event_ = true, idn_ = uid });
             }
         }
 
@@ -323,7 +321,7 @@ namespace nbiz.provider
                 if (removed) DocCenterProvider.Remove(DocCenterProvider.ULIST, uid);
                 else if (entry != null) DocCenterProvider.Put(DocCenterProvider.ULIST, uid, entry);
             }
-            Call(modify_flag_cb_, new UpdateFriendParam { error_ = code, idn_ = uid });
+            Call(() => modify_flag_cb_, new UpdateFriendParam { error_ = code, idn_ = uid });
         }
 
         /// <summary>Sets the alias of an entry of the friend list; its watchers are told (tag Remark).</summary>
@@ -373,7 +371,7 @@ namespace nbiz.provider
                 answers.Add(new UpdateUInfoParam { error_ = code, tag_ = (InfoTag)key });
             }
             if (me != null && changed.Keys.Any()) DocCenterProvider.Put(DocCenterProvider.UINFO, me.Uid, changed);
-            foreach (var a in answers) Call(update_uinfo_cb_, a);
+            foreach (var a in answers) Call(() => update_uinfo_cb_, a);
         }
 
         /// <summary>Works out the signed-in user's star rating from the account's activity (friends and sign-ins).</summary>
@@ -515,11 +513,9 @@ namespace nbiz.provider
             DocCenterProvider.Put(DocCenterProvider.ULIST, uid, copy);
         }
 
-        private static void Call<T>(Action<T> field, T param)
+        private static void Call<T>(Func<Action<T>> callback, T param)
         {
-            Action<T> cb;
-            lock (sync_) cb = field;
-            if (cb != null) cb(param);
+            EngineQueue.Answer(callback, param);
         }
     }
 }

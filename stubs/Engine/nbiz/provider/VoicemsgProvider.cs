@@ -1,6 +1,7 @@
 // Stands in for the messaging engine's VoicemsgProvider (the maker's native component, which can't be
 // had). Leaves voice messages for a peer within the service's daily free allowance, keeps the count
-// used today and answers through the callbacks the client registered, on the calling thread.
+// used today and answers through the callbacks the client registered, a round trip after the call
+// (EngineQueue).
 using System;
 
 namespace nbiz.provider
@@ -92,11 +93,7 @@ namespace nbiz.provider
                 time_tag_ = (int)MsgLogProvider.Now(),
                 last_msg_ = MsgLogProvider.IsLastOfSession(client_msg_id),
             };
-            Action<string, VoiceMsgSendParam> cb = send_cb_;
-            if (cb != null)
-            {
-                cb(sid, p);
-            }
+            EngineQueue.Answer(() => send_cb_, sid, p);
         }
 
         public static void InvokeGetVoiceMsgQuota()
@@ -109,11 +106,7 @@ namespace nbiz.provider
                 p.balance_ = kVoiceMsgPerDay - Math.Min(used_, kVoiceMsgPerDay);
             }
             p.result_code_ = string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()) ? (int)ResponseCode.kResponseTimeout : (int)ResponseCode.kResponseCodeSuccess;
-            Action<VoiceMsgQuotaParam> cb = quota_cb_;
-            if (cb != null)
-            {
-                cb(p);
-            }
+            EngineQueue.Answer(() => quota_cb_, p);
         }
 
         // Asks whether a voice message may be left in the session: 200 with the count left today, or
@@ -134,11 +127,7 @@ namespace nbiz.provider
             {
                 p.result_code_ = p.remain_message_count_ > 0 ? (int)ResponseCode.kResponseCodeSuccess : kQuotaUsedUp;
             }
-            Action<VoiceMsgRequestParam> cb = request_cb_;
-            if (cb != null)
-            {
-                cb(p);
-            }
+            EngineQueue.Answer(() => request_cb_, p);
         }
 
         private static void RollDay()

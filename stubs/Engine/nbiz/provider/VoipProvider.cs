@@ -212,37 +212,25 @@ namespace nbiz.provider
                     code = kOk;
                 }
             }
-            Action<int, VoipPermissionParam> cb = permission_cb_;
-            if (cb != null)
-            {
-                cb(code, GetPermissionParam());
-            }
+            EngineQueue.Answer(() => permission_cb_, code, GetPermissionParam());
         }
 
         // Fetches the minutes left of the given kind; GetVoipTimeLimit reads them.
         public static void InvokeGetTimeLimit(YxCallQuotaType type)
         {
             int code = string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()) ? kTimeout : kOk;
-            Action<int> cb = get_time_limit_cb_;
-            if (cb != null)
-            {
-                cb(code);
-            }
+            EngineQueue.Answer(() => get_time_limit_cb_, code);
         }
 
         public static void InvokeGetVoipConfig()
         {
             Property config = GetVoipConfig();
             int code = config == null ? kTimeout : kOk;
-            Action<int, VoipGetConfigParam> cb = get_config_cb_;
-            if (cb != null)
+            EngineQueue.Answer(() => get_config_cb_, code, new VoipGetConfigParam
             {
-                cb(code, new VoipGetConfigParam
-                {
-                    user_name_ = config == null ? string.Empty : config.get_string((uint)KVoipConfigPropertyId.kVoipConfigPropUserName),
-                    password_ = config == null ? string.Empty : config.get_string((uint)KVoipConfigPropertyId.kVoipConfigPropUserPassword),
-                });
-            }
+                user_name_ = config == null ? string.Empty : config.get_string((uint)KVoipConfigPropertyId.kVoipConfigPropUserName),
+                password_ = config == null ? string.Empty : config.get_string((uint)KVoipConfigPropertyId.kVoipConfigPropUserPassword),
+            });
         }
 
         // The free time given since the last query (time_stamp, seconds since 1970).
@@ -262,11 +250,7 @@ namespace nbiz.provider
                     code = kOk;
                 }
             }
-            Action<int, GetQueryPresentedResourcesParam> cb = presented_cb_;
-            if (cb != null)
-            {
-                cb(code, p);
-            }
+            EngineQueue.Answer(() => presented_cb_, code, p);
         }
 
         // What the user's calls saved, from the call history.
@@ -306,11 +290,7 @@ namespace nbiz.provider
                     code = kOk;
                 }
             }
-            Action<int, SaveMoneyStateParam> cb = save_money_cb_;
-            if (cb != null)
-            {
-                cb(code, p);
-            }
+            EngineQueue.Answer(() => save_money_cb_, code, p);
         }
 
         // What a free call to the user costs: nothing, when the user exists.
@@ -318,11 +298,7 @@ namespace nbiz.provider
         {
             bool known = EngineServer.FindByUid(uid) != null;
             int code = string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()) ? kTimeout : (known ? kOk : (int)ResponseCode.YxIdInvalid);
-            Action<int, GetP2PCallPredictionParam> cb = p2p_prediction_cb_;
-            if (cb != null)
-            {
-                cb(code, new GetP2PCallPredictionParam { uid_ = uid, can_call_ = known, fee_per_minute_ = 0 });
-            }
+            EngineQueue.Answer(() => p2p_prediction_cb_, code, new GetP2PCallPredictionParam { uid_ = uid, can_call_ = known, fee_per_minute_ = 0 });
         }
 
         // The call service's report of the given kind (the call-activity summary): the notice says
@@ -341,11 +317,7 @@ namespace nbiz.provider
                     code = kOk;
                 }
             }
-            Action<YxCallCommonNotifyParam> cb = InvitationInfoCallback;
-            if (cb != null)
-            {
-                cb(new YxCallCommonNotifyParam { error_code_ = code, type_ = (int)type, content_ = calls.ToString() });
-            }
+            EngineQueue.Answer(() => InvitationInfoCallback, new YxCallCommonNotifyParam { error_code_ = code, type_ = (int)type, content_ = calls.ToString() });
         }
 
         // Places a carrier call to phone_num (the service calls the user's bound phone, then the
@@ -394,29 +366,21 @@ namespace nbiz.provider
                     }
                 }
             }
-            Action<int, EcpMakeCallParam> cb = ecp_make_call_cb_;
-            if (cb != null)
+            EngineQueue.Answer(() => ecp_make_call_cb_, code, new EcpMakeCallParam
             {
-                cb(code, new EcpMakeCallParam
-                {
-                    full_call_num_ = phone_num,
-                    show_num_ = show_num,
-                    show_name_ = show_name,
-                    conf_id_ = record == null ? string.Empty : record.GetConfId(),
-                    channel_id_ = channel_id,
-                });
-            }
+                full_call_num_ = phone_num,
+                show_num_ = show_num,
+                show_name_ = show_name,
+                conf_id_ = record == null ? string.Empty : record.GetConfId(),
+                channel_id_ = channel_id,
+            });
             if (record == null)
             {
                 return;
             }
             AddRecord(record, new_group);
             int seconds = EndCall(self, record);
-            Action<int, EcpMakeCallNotifyParam> dcb = ecp_duration_cb_;
-            if (dcb != null)
-            {
-                dcb(kOk, new EcpMakeCallNotifyParam { conf_id_ = record.GetConfId(), conf_duration_ = seconds });
-            }
+            EngineQueue.Answer(() => ecp_duration_cb_, kOk, new EcpMakeCallNotifyParam { conf_id_ = record.GetConfId(), conf_duration_ = seconds });
         }
 
         // Places a conference call with the numbers (at least two besides the user).
@@ -459,33 +423,21 @@ namespace nbiz.provider
                     }
                 }
             }
-            Action<int, VoipGetConferenceInfoParam> cb = conf_info_cb_;
-            if (cb != null)
-            {
-                cb(code, new VoipGetConferenceInfoParam { conference_id_ = record == null ? string.Empty : record.GetConfId(), phone_nums_ = numbers });
-            }
+            EngineQueue.Answer(() => conf_info_cb_, code, new VoipGetConferenceInfoParam { conference_id_ = record == null ? string.Empty : record.GetConfId(), phone_nums_ = numbers });
             if (record == null)
             {
                 return;
             }
             AddRecord(record, new_group);
             int seconds = EndCall(self, record);
-            Action<int, ConferenceNotify> dcb = conf_duration_cb_;
-            if (dcb != null)
-            {
-                dcb(kOk, new ConferenceNotify { conference_id_ = record.GetConfId(), conf_duration_ = seconds });
-            }
+            EngineQueue.Answer(() => conf_duration_cb_, kOk, new ConferenceNotify { conference_id_ = record.GetConfId(), conf_duration_ = seconds });
         }
 
         // ---- helpers ----
 
         private static void AddRecord(YXCallRecord record, bool new_group)
         {
-            Action<int, YXCallRecord> cb = add_call_record_cb_;
-            if (cb != null)
-            {
-                cb(new_group ? 0 : 1, record);
-            }
+            EngineQueue.Answer(() => add_call_record_cb_, new_group ? 0 : 1, record);
         }
 
         // The call ends: with no carrier here it never connected, so its length is 0 and no minutes
