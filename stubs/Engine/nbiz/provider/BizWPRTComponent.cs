@@ -1,6 +1,6 @@
 // Stands in for the messaging engine's BizWPRTComponent (the maker's native component, which can't be
-// had): the engine's front object the app creates once. Init starts the engine (data folder, log),
-// and the app hands in the OS version and the push channel address.
+// had): the engine's front object the app creates once. Init starts the engine (data folder, log, and
+// the state kept from the last run, EngineStore), and the app hands in the OS version and the push channel address.
 using System;
 
 namespace nbiz.provider
@@ -26,6 +26,7 @@ namespace nbiz.provider
             }
             ToolProvider.GetAppDataPath();
             LogProvider.LogKer("engine started, version " + ToolProvider.GetAppVersion());
+            EngineStore.Load();
         }
 
         public void SetOSVersion(string os_version)

@@ -52,6 +52,8 @@ namespace nbiz.provider
         internal string Dimen { get; set; }
         internal bool DimenBound { get; set; }
         internal uint SignInCount { get; set; }
+        /// <summary>The push channel of the device the account last signed in on.</summary>
+        internal string PushToken { get; set; }
 
         internal string Nickname
         {
@@ -69,6 +71,13 @@ namespace nbiz.provider
             using (var rng = RandomNumberGenerator.Create()) rng.GetBytes(salt);
             password_salt_ = Convert.ToBase64String(salt);
             password_hash_ = Hash(password_salt_, password ?? string.Empty);
+        }
+
+        /// <summary>The salt and hash of the password, as kept (EngineStore saves and restores them).</summary>
+        internal string[] PasswordHash
+        {
+            get { return new[] { password_salt_, password_hash_ }; }
+            set { password_salt_ = value[0]; password_hash_ = value[1]; }
         }
 
         internal bool CheckPassword(string password)

@@ -3,7 +3,8 @@
 // answer, notice and document change the replacement has for the app is put here and handed to the
 // app's callback by one background worker, after the call that caused it returned, in the order the
 // calls were made. The answer is worked out (and the state changed) when the call is made; the
-// callback is the one registered when the answer is delivered.
+// callback is the one registered when the answer is delivered. With nothing left to deliver, the
+// worker has the kept state written (EngineStore).
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -82,6 +83,7 @@ namespace nbiz.provider
                     // The app's callback failed; the engine's worker goes on with the next answer.
                     LogProvider.LogErr("callback failed: " + e);
                 }
+                if (items_.Count == 0) EngineStore.Save();
             }
         }
     }

@@ -81,6 +81,18 @@ namespace nbiz.provider
             lock (Sync) return accounts_.Values.ToList();
         }
 
+        /// <summary>Takes back an account kept from an earlier run (EngineStore); a user id already known stays as it is.</summary>
+        internal static void Restore(EngineAccount account)
+        {
+            lock (Sync)
+            {
+                if (accounts_.ContainsKey(account.Uid)) return;
+                accounts_[account.Uid] = account;
+                long uid;
+                if (long.TryParse(account.Uid, out uid) && uid >= next_uid_) next_uid_ = uid + 1;
+            }
+        }
+
         internal static EngineAccount Register(string mobile, string password, string nickname)
         {
             lock (Sync)

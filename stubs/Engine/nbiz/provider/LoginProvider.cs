@@ -3,7 +3,7 @@
 // Sign-in reports its steps through AuthProvider's callback: SERVER, then FINAL (the link: 200, or
 // the error) and PHONE_BOOK (the sign-in: 200 with the account's documents loaded, 302 wrong password,
 // 404 no such account, 415 no network), then SyncProvider's steps. The last sign-in data is kept for
-// the login page and for signing in again by itself.
+// the login page and for signing in again by itself, and kept across runs (EngineStore).
 using System;
 using System.Collections.Generic;
 
@@ -49,6 +49,7 @@ namespace nbiz.provider
                     auto_login_ = login_data_.auto_login_,
                 };
             }
+            EngineStore.Save();
         }
 
         /// <summary>Turns signing in again by itself on or off for the user's kept sign-in data.</summary>
@@ -59,6 +60,7 @@ namespace nbiz.provider
                 if (!string.IsNullOrEmpty(uid) && login_data_.user_id_ == uid)
                     login_data_.auto_login_ = auto_login ? 1u : 0u;
             }
+            EngineStore.Save();
         }
 
         /// <summary>Records a changed password in the kept sign-in data of that user; false when it isn't theirs.</summary>
@@ -68,8 +70,9 @@ namespace nbiz.provider
             {
                 if (string.IsNullOrEmpty(uid) || login_data_.user_id_ != uid) return false;
                 login_data_.user_password_ = password ?? string.Empty;
-                return true;
             }
+            EngineStore.Save();
+            return true;
         }
 
         /// <summary>Sets up the link to the servers: FINAL 200, or 415 without a network.</summary>
@@ -195,6 +198,15 @@ namespace nbiz.provider
 
         // ---- engine side ----
 
+        /// <summary>Takes back the sign-in data kept from an earlier run (EngineStore), unless this run has its own.</summary>
+        internal static void Restore(LoginData data)
+        {
+            lock (sync_)
+            {
+                if (data != null && string.IsNullOrEmpty(login_data_.user_name_)) login_data_ = data;
+            }
+        }
+
         private static void SignIn(string user_name, string password)
         {
             AuthProvider.ReportStep(LoginStep.SERVER, NBizError.OK);
@@ -223,6 +235,8 @@ namespace nbiz.provider
             PrilalixCoreProvider.BeginSession(account.Uid);
             PrilalixCoreProvider.SetLogin(true);
             AuthProvider.SessionStarted(account);
+            PushProvider.RegisterToken(account);
+            VoipProvider.SignedIn(account.Uid);
             lock (EngineServer.Sync) account.SignInCount++;
             lock (sync_)
             {

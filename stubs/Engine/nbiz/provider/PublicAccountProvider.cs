@@ -139,6 +139,8 @@ namespace nbiz.provider
             return TeamProvider.GetPATeams(pid);
         }
 
+        // The forms the callers append to: query text to the account and search addresses, the
+        // account's pid to the history address.
         public static string GetPublicAccountURL(PublicAccountURLType type)
         {
             switch (type)
@@ -146,11 +148,11 @@ namespace nbiz.provider
                 case PublicAccountURLType.CATEGORY:
                     return kWebBase + "category";
                 case PublicAccountURLType.PUBLIC_ACCOUNT_GET_IN_CATEGORY:
-                    return kWebBase + "category/accounts";
+                    return kWebBase + "category/accounts?";
                 case PublicAccountURLType.SearchPublicAccount:
-                    return kWebBase + "search";
+                    return kWebBase + "search?";
                 case PublicAccountURLType.GetHisMsg:
-                    return kWebBase + "history";
+                    return kWebBase + "history/";
                 default:
                     return kWebBase;
             }

@@ -24,7 +24,7 @@ namespace nbiz.provider
         {
             EngineAccount account = EngineServer.FindByUid(PrilalixCoreProvider.GetUid());
             if (account == null) return;
-            lock (sync_) registered_token_ = BizWPRTComponent.DeviceToken;
+            RegisterToken(account);
         }
 
         /// <summary>Tells the servers the app went to the background (pushes wanted) or came back, with the unread count.</summary>
@@ -95,6 +95,14 @@ namespace nbiz.provider
         internal static string RegisteredToken
         {
             get { lock (sync_) return registered_token_; }
+        }
+
+        /// <summary>Registers the device's push channel for the account (its own request, and at every sign-in).</summary>
+        internal static void RegisterToken(EngineAccount account)
+        {
+            string token = BizWPRTComponent.DeviceToken;
+            lock (sync_) registered_token_ = token;
+            lock (EngineServer.Sync) account.PushToken = token;
         }
 
         /// <summary>Puts the account's push settings into the push document (sign-in).</summary>

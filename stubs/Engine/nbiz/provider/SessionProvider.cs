@@ -64,8 +64,8 @@ namespace nbiz.provider
 
         // Sends a chat message to the peer named by EReceiverID. The message (already saved by the
         // client, or saved here) gets the send result as its status and the ack goes to the send
-        // callback: 200 when delivered, 421 when the peer does not have this user as a friend, 404 for no peer, 408 when
-        // no account is signed in.
+        // callback: 200 when delivered, 421 when the peer does not have this user as a friend, 404 for no
+        // peer or a uid no account has, 408 when no account is signed in.
         public static void InvokeSendP2PMessage(Property msg, string client_msg_id)
         {
             if (msg == null)
@@ -79,7 +79,7 @@ namespace nbiz.provider
             {
                 code = (int)ResponseCode.kResponseTimeout;
             }
-            else if (string.IsNullOrEmpty(to))
+            else if (string.IsNullOrEmpty(to) || (to != self && to != "file_trans_helper" && EngineServer.FindByUid(to) == null))
             {
                 code = (int)ResponseCode.YxIdInvalid;
             }

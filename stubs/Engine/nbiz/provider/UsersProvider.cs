@@ -324,10 +324,14 @@ namespace nbiz.provider
             Call(() => modify_flag_cb_, new UpdateFriendParam { error_ = code, idn_ = uid });
         }
 
-        /// <summary>Sets the alias of an entry of the friend list; its watchers are told (tag Remark).</summary>
+        /// <summary>
+        /// Sets the alias of an entry of the friend list; its watchers are told (tag Remark). Answered
+        /// through the modify-flag callback: 200, or 404 when the list has no such user.
+        /// </summary>
         public static void InvokeModifyFriendAliasName(string uid, string alias)
         {
-            Update(uid, e => e.put_string((uint)FriendInfoTopic.Remark, alias ?? string.Empty));
+            bool done = Update(uid, e => e.put_string((uint)FriendInfoTopic.Remark, alias ?? string.Empty));
+            Call(() => modify_flag_cb_, new UpdateFriendParam { error_ = done ? EngineServer.kOk : EngineServer.kNotFound, idn_ = uid });
         }
 
         /// <summary>Turns new-message notices for uid on or off (bit 0 of the entry's Bits set means off).</summary>
@@ -498,19 +502,20 @@ namespace nbiz.provider
             return p;
         }
 
-        private static void Update(string uid, Action<Property> change)
+        private static bool Update(string uid, Action<Property> change)
         {
             EngineAccount me = Me();
-            if (me == null || string.IsNullOrEmpty(uid)) return;
+            if (me == null || string.IsNullOrEmpty(uid)) return false;
             Property copy;
             lock (EngineServer.Sync)
             {
                 Property entry;
-                if (!me.Friends.TryGetValue(uid, out entry)) return;
+                if (!me.Friends.TryGetValue(uid, out entry)) return false;
                 change(entry);
                 copy = entry.Clone();
             }
             DocCenterProvider.Put(DocCenterProvider.ULIST, uid, copy);
+            return true;
         }
 
         private static void Call<T>(Func<Action<T>> callback, T param)

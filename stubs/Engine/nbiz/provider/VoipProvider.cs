@@ -433,6 +433,24 @@ namespace nbiz.provider
             EngineQueue.Answer(() => conf_duration_cb_, kOk, new ConferenceNotify { conference_id_ = record.GetConfId(), conf_duration_ = seconds });
         }
 
+        // ---- engine side ----
+
+        // The engine fetches the call permission of a user who signed in; the permission callback
+        // hears of it.
+        internal static void SignedIn(string uid)
+        {
+            lock (gate_)
+            {
+                UserState u = User(uid);
+                if (u == null)
+                {
+                    return;
+                }
+                u.PermissionFetched = true;
+            }
+            EngineQueue.Answer(() => permission_cb_, kOk, GetPermissionParam());
+        }
+
         // ---- helpers ----
 
         private static void AddRecord(YXCallRecord record, bool new_group)
