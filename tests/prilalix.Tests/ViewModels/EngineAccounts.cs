@@ -33,6 +33,16 @@ namespace prilalix.Tests.ViewModels
             return PrilalixCoreProvider.GetUid();
         }
 
+        /// <summary>Waits until the engine delivered every answer asked for so far (it answers in call order).</summary>
+        public static void Drain()
+        {
+            var done = new System.Threading.ManualResetEventSlim();
+            VoipProvider.SetGetTimeLimitCallback(code => done.Set());
+            VoipProvider.InvokeGetTimeLimit(YxCallQuotaType.INLAND);
+            Assert.True(done.Wait(5000), "the engine's answer did not arrive");
+            VoipProvider.SetGetTimeLimitCallback(null);
+        }
+
         /// <summary>Waits up to five seconds for the condition (an engine answer to arrive); fails the test without it.</summary>
         public static void Until(Func<bool> condition)
         {

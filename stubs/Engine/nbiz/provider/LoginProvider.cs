@@ -242,6 +242,7 @@ namespace nbiz.provider
             {
                 login_data_ = new LoginData { user_id_ = account.Uid, user_name_ = user_name ?? string.Empty, user_password_ = password ?? string.Empty, auto_login_ = 1 };
             }
+            EngineStore.Save();
             AuthProvider.ReportStep(LoginStep.FINAL, NBizError.OK);
             LoadDocuments(account);
             AuthProvider.ReportStep(LoginStep.PHONE_BOOK, NBizError.OK);
