@@ -3,7 +3,7 @@
 // Sign-in reports its steps through AuthProvider's callback: SERVER, then FINAL (the link: 200, or
 // the error) and PHONE_BOOK (the sign-in: 200 with the account's documents loaded, 302 wrong password,
 // 404 no such account, 415 no network), then SyncProvider's steps. The last sign-in data is kept for
-// the login page and for signing in again by itself.
+// the login page and for signing in again by itself, and kept across runs (EngineStore).
 using System;
 using System.Collections.Generic;
 
@@ -15,6 +15,18 @@ namespace nbiz.provider
 
         private static readonly object sync_ = new object();
         private static LoginData login_data_ = new LoginData();
+        private static FetchCodeCallbackCX reset_fetch_code_cb_;
+        private static Action<VerifyCodeParamForFindPassword> reset_verify_code_cb_;
+
+        public static void SetFetchCodeForResetPasswordCallback(FetchCodeCallbackCX callback)
+        {
+            lock (sync_) reset_fetch_code_cb_ = callback;
+        }
+
+        public static void SetVerifyResetPasswordCodeCallback(Action<VerifyCodeParamForFindPassword> callback)
+        {
+            lock (sync_) reset_verify_code_cb_ = callback;
+        }
 
         public static LoginData GetCurrentLoginData()
         {
@@ -37,6 +49,7 @@ namespace nbiz.provider
                     auto_login_ = login_data_.auto_login_,
                 };
             }
+            EngineStore.Save();
         }
 
         /// <summary>Turns signing in again by itself on or off for the user's kept sign-in data.</summary>
@@ -47,6 +60,7 @@ namespace nbiz.provider
                 if (!string.IsNullOrEmpty(uid) && login_data_.user_id_ == uid)
                     login_data_.auto_login_ = auto_login ? 1u : 0u;
             }
+            EngineStore.Save();
         }
 
         /// <summary>Records a changed password in the kept sign-in data of that user; false when it isn't theirs.</summary>
@@ -56,8 +70,9 @@ namespace nbiz.provider
             {
                 if (string.IsNullOrEmpty(uid) || login_data_.user_id_ != uid) return false;
                 login_data_.user_password_ = password ?? string.Empty;
-                return true;
             }
+            EngineStore.Save();
+            return true;
         }
 
         /// <summary>Sets up the link to the servers: FINAL 200, or 415 without a network.</summary>
@@ -124,8 +139,8 @@ namespace nbiz.provider
         }
 
         /// <summary>
-        /// Creates the account when the mobile is free and the code right (register callback), then
-        /// signs it in.
+        /// Creates the account when the mobile is free and the code right (register callback), then,
+        /// once that answer is in, signs it in.
         /// </summary>
         public static void ResisterNewAccount(RegisterData data)
         {
@@ -141,20 +156,27 @@ namespace nbiz.provider
                 result = (uint)ErrorCode.Success;
             }
             AuthProvider.AnswerRegister(new RegisterParam { error_code_ = result, uid_ = account != null ? account.Uid : string.Empty });
-            if (account != null) SignIn(data.mobile_, data.password_);
+            if (account != null) EngineQueue.Post(() => SignIn(data.mobile_, data.password_));
         }
 
-        /// <summary>Sends a password-reset code to a registered mobile (fetch-code callback); 20003 when none.</summary>
+        /// <summary>Sends a password-reset code to a registered mobile (reset fetch-code callback); 20003 when none.</summary>
         public static void FetchCodeForResetPassword(string mobile)
         {
             uint code = EngineServer.FindByMobile(mobile) == null ? EngineServer.kMobileNotExist : EngineServer.IssueCode(EngineServer.CodePurpose.ResetPassword, mobile);
-            AuthProvider.AnswerFetchCode(new FetchCodeParam { error_code_ = code, mobile_ = mobile });
+            var param = new FetchCodeParam { error_code_ = code, mobile_ = mobile };
+            EngineQueue.Post(() =>
+            {
+                FetchCodeCallbackCX cb;
+                lock (sync_) cb = reset_fetch_code_cb_;
+                if (cb != null) cb(param);
+            });
         }
 
-        /// <summary>Checks a password-reset code; a right one is kept verified for UpdatePassword.</summary>
-        public static uint VerifyResetPasswordCode(string mobile, string code)
+        /// <summary>Checks a password-reset code (reset verify-code callback); a right one is kept verified for UpdatePassword.</summary>
+        public static void VerifyResetPasswordCode(string mobile, string code)
         {
-            return EngineServer.CheckCode(EngineServer.CodePurpose.ResetPassword, mobile, code);
+            uint result = EngineServer.CheckCode(EngineServer.CodePurpose.ResetPassword, mobile, code);
+            EngineQueue.Answer(() => reset_verify_code_cb_, new VerifyCodeParamForFindPassword { error_code_ = result, mobile_ = mobile, code_ = code });
         }
 
         /// <summary>Sets a new password with the reset code (update-password callback), then signs in with it.</summary>
@@ -175,6 +197,15 @@ namespace nbiz.provider
         }
 
         // ---- engine side ----
+
+        /// <summary>Takes back the sign-in data kept from an earlier run (EngineStore), unless this run has its own.</summary>
+        internal static void Restore(LoginData data)
+        {
+            lock (sync_)
+            {
+                if (data != null && string.IsNullOrEmpty(login_data_.user_name_)) login_data_ = data;
+            }
+        }
 
         private static void SignIn(string user_name, string password)
         {
@@ -204,11 +235,14 @@ namespace nbiz.provider
             PrilalixCoreProvider.BeginSession(account.Uid);
             PrilalixCoreProvider.SetLogin(true);
             AuthProvider.SessionStarted(account);
+            PushProvider.RegisterToken(account);
+            VoipProvider.SignedIn(account.Uid);
             lock (EngineServer.Sync) account.SignInCount++;
             lock (sync_)
             {
                 login_data_ = new LoginData { user_id_ = account.Uid, user_name_ = user_name ?? string.Empty, user_password_ = password ?? string.Empty, auto_login_ = 1 };
             }
+            EngineStore.Save();
             AuthProvider.ReportStep(LoginStep.FINAL, NBizError.OK);
             LoadDocuments(account);
             AuthProvider.ReportStep(LoginStep.PHONE_BOOK, NBizError.OK);

@@ -205,13 +205,13 @@ namespace nbiz.provider
                 param.nickName_ = found.Nickname;
                 DocCenterProvider.Put(DocCenterProvider.UINFO, found.Uid, GetUserInfo(found.Uid));
             }
-            Call(find_cb_, param);
+            Call(() => find_cb_, param);
         }
 
         public static void InvokeAddFriend(string uid, FriendSource source, string name)
         {
             uint code = Add(uid, source, (uint)ResponseCode.VerifyNeeded, name);
-            Call(add_cb_, new AddFriendParam { error_ = code, idn_ = uid });
+            Call(() => add_cb_, new AddFriendParam { error_ = code, idn_ = uid });
         }
 
         public static void InvokeAddFriendNewWithVerify(string uid, FriendSource source, string name)
@@ -220,7 +220,7 @@ namespace nbiz.provider
             uint code;
             if (me != null && IsMutualFriend(me, uid)) code = (uint)ResponseCode.ALREADY_FRIEND;
             else code = Add(uid, source, (uint)ResponseCode.RequestForbidden, name);
-            Call(add_verify_cb_, new AddFriendParam { error_ = code, idn_ = uid });
+            Call(() => add_verify_cb_, new AddFriendParam { error_ = code, idn_ = uid });
         }
 
         /// <summary>Sends a friend request with a message; the other user sees it among their candidates.</summary>
@@ -246,7 +246,7 @@ namespace nbiz.provider
                 }
                 if (code == EngineServer.kOk) CandidateProvider.Changed();
             }
-            Call(verify_cb_, new AddFriendParam { error_ = code, idn_ = uid });
+            Call(() => verify_cb_, new AddFriendParam { error_ = code, idn_ = uid });
         }
 
         /// <summary>Accepts (or turns down) the friend request of uid; accepting makes both friends.</summary>
@@ -282,12 +282,10 @@ namespace nbiz.provider
                 }
                 CandidateProvider.Changed();
             }
-            Call(accept_cb_, new AddFriendParam { error_ = code, idn_ = uid });
+            Call(() => accept_cb_, new AddFriendParam { error_ = code, idn_ = uid });
             if (code == EngineServer.kOk && accept)
             {
-                Action<BeAddFriendParam> cb;
-                lock (sync_) cb = accept_notify_cb_;
-                if (cb != null) cb(new BeAddFriendParam { is_me_raise_event_ = true, idn_ = uid });
+                Call(() => accept_notify_cb_, new BeAddFriendParam { is_me_raise_event_ = true, idn_ = uid });
             }
         }
 
@@ -323,13 +321,17 @@ namespace nbiz.provider
                 if (removed) DocCenterProvider.Remove(DocCenterProvider.ULIST, uid);
                 else if (entry != null) DocCenterProvider.Put(DocCenterProvider.ULIST, uid, entry);
             }
-            Call(modify_flag_cb_, new UpdateFriendParam { error_ = code, idn_ = uid });
+            Call(() => modify_flag_cb_, new UpdateFriendParam { error_ = code, idn_ = uid });
         }
 
-        /// <summary>Sets the alias of an entry of the friend list; its watchers are told (tag Remark).</summary>
+        /// <summary>
+        /// Sets the alias of an entry of the friend list; its watchers are told (tag Remark). Answered
+        /// through the modify-flag callback: 200, or 404 when the list has no such user.
+        /// </summary>
         public static void InvokeModifyFriendAliasName(string uid, string alias)
         {
-            Update(uid, e => e.put_string((uint)FriendInfoTopic.Remark, alias ?? string.Empty));
+            bool done = Update(uid, e => e.put_string((uint)FriendInfoTopic.Remark, alias ?? string.Empty));
+            Call(() => modify_flag_cb_, new UpdateFriendParam { error_ = done ? EngineServer.kOk : EngineServer.kNotFound, idn_ = uid });
         }
 
         /// <summary>Turns new-message notices for uid on or off (bit 0 of the entry's Bits set means off).</summary>
@@ -373,7 +375,7 @@ namespace nbiz.provider
                 answers.Add(new UpdateUInfoParam { error_ = code, tag_ = (InfoTag)key });
             }
             if (me != null && changed.Keys.Any()) DocCenterProvider.Put(DocCenterProvider.UINFO, me.Uid, changed);
-            foreach (var a in answers) Call(update_uinfo_cb_, a);
+            foreach (var a in answers) Call(() => update_uinfo_cb_, a);
         }
 
         /// <summary>Works out the signed-in user's star rating from the account's activity (friends and sign-ins).</summary>
@@ -500,26 +502,25 @@ namespace nbiz.provider
             return p;
         }
 
-        private static void Update(string uid, Action<Property> change)
+        private static bool Update(string uid, Action<Property> change)
         {
             EngineAccount me = Me();
-            if (me == null || string.IsNullOrEmpty(uid)) return;
+            if (me == null || string.IsNullOrEmpty(uid)) return false;
             Property copy;
             lock (EngineServer.Sync)
             {
                 Property entry;
-                if (!me.Friends.TryGetValue(uid, out entry)) return;
+                if (!me.Friends.TryGetValue(uid, out entry)) return false;
                 change(entry);
                 copy = entry.Clone();
             }
             DocCenterProvider.Put(DocCenterProvider.ULIST, uid, copy);
+            return true;
         }
 
-        private static void Call<T>(Action<T> field, T param)
+        private static void Call<T>(Func<Action<T>> callback, T param)
         {
-            Action<T> cb;
-            lock (sync_) cb = field;
-            if (cb != null) cb(param);
+            EngineQueue.Answer(callback, param);
         }
     }
 }
