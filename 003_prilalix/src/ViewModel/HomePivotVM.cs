@@ -231,7 +231,7 @@ namespace prilalix.ViewModel
         }
 
         /// <summary>
-        /// Clears the unread count of the selected chats, then leaves multiple selection.
+        /// Clears the unread count of the selected chats, saves the list, then leaves multiple selection.
         /// </summary>
         public ICommand MarkAsReadCommand
         {
@@ -243,6 +243,7 @@ namespace prilalix.ViewModel
                     {
                         session.UnRead = 0;
                     }
+                    var task = SessionHelper.SaveSessions();
                     LeaveMultipleSelection();
                     RaisePropertyChanged("NewMsgNotify");
                 });

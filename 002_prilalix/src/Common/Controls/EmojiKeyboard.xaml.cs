@@ -175,7 +175,7 @@ namespace prilalix.Common.Controls
 
         private void Shop_Tapped(object sender, TappedRoutedEventArgs e)
         {
-            (Window.Current.Content as Frame).Navigate(Type.GetType("prilalix.View.StickerShop"));
+            (Window.Current.Content as Frame).Navigate(Type.GetType("prilalix.View.StickerShop,prilalix.WindowsPhone"));
         }
 
         private void Enter_Tapped(object sender, TappedRoutedEventArgs e)
