@@ -13,7 +13,13 @@ namespace prilalix.View
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::prilalix.Common.Controls.PublicAccountMenuUI PublicAccountMenuPanel; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
-        private global::Windows.UI.Xaml.Controls.TextBox InputBox; 
+        private global::prilalix.Common.Controls.CustomTextBox InputBox; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::prilalix.Common.Controls.EmojiKeyboard EmojiKeyboard; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::prilalix.Common.Controls.MediaKeyboard MediaKeyboard; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::prilalix.Common.Controls.AudioRecordPanel AudioRecordPanel; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private bool _contentLoaded;
 
@@ -31,13 +37,22 @@ namespace prilalix.View
             LayoutRoot = (global::Windows.UI.Xaml.Controls.Grid)this.FindName("LayoutRoot");
             MsgListView = (global::prilalix.Common.Controls.RefreshableListView)this.FindName("MsgListView");
             PublicAccountMenuPanel = (global::prilalix.Common.Controls.PublicAccountMenuUI)this.FindName("PublicAccountMenuPanel");
-            InputBox = (global::Windows.UI.Xaml.Controls.TextBox)this.FindName("InputBox");
+            InputBox = (global::prilalix.Common.Controls.CustomTextBox)this.FindName("InputBox");
+            EmojiKeyboard = (global::prilalix.Common.Controls.EmojiKeyboard)this.FindName("EmojiKeyboard");
+            MediaKeyboard = (global::prilalix.Common.Controls.MediaKeyboard)this.FindName("MediaKeyboard");
+            AudioRecordPanel = (global::prilalix.Common.Controls.AudioRecordPanel)this.FindName("AudioRecordPanel");
         }
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public void Connect(int connectionId, object target)
         {
+            switch(connectionId)
+            {
+            case 1:
+                ((global::prilalix.Common.Controls.PublicAccountMenuUI)(target)).InputPanelChanged += this.PublicAccountMenuPanel_InputPanelChanged;
+                break;
+            }
             this._contentLoaded = true;
         }
     }

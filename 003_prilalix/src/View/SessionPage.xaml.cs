@@ -146,6 +146,18 @@ namespace prilalix.View
         }
 
         /// <summary>
+        /// The menu's keyboard button: back from the public account menu to normal input.
+        /// </summary>
+        private void PublicAccountMenuPanel_InputPanelChanged(object sender, EventArgs e)
+        {
+            SessionPageVM vm = this.DataContext as SessionPageVM;
+            if (vm != null)
+            {
+                vm.OnInputPanelChanged();
+            }
+        }
+
+        /// <summary>
         /// 输入框的焦点事件
         /// </summary>
         /// <param name="sender"></param>
