@@ -11,7 +11,10 @@ namespace prilalix.View
         public StickerShop()
         {
             this.InitializeComponent();
-            this.DataContext = new StickerShopVM();
+            StickerShopVM vm = new StickerShopVM();
+            this.DataContext = vm;
+            // Picks up the sticker downloads still running from an earlier visit or run.
+            vm.DiscoverActiveDownload();
         }
     }
 }
