@@ -25,7 +25,7 @@ namespace prilalix.Data {
     }
   }
 
-  class LoginPageNavigationParam {
+  public class LoginPageNavigationParam {
     public bool ClearPassword { get; set; }
   }
 

@@ -40,7 +40,9 @@ namespace prilalix.View
 
         private void OnUpdateDeviceNameClick(object sender, RoutedEventArgs e)
         {
-            this.Frame.Navigate(typeof(UpdateDeviceName));
+            // The rename's result goes to a trusted-device view model of its own.
+            var devices = new TrustedDeviceManagerVM();
+            this.Frame.Navigate(typeof(UpdateDeviceName), devices.GetCurrentDevice());
         }
     }
 }

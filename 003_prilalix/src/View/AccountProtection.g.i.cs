@@ -5,6 +5,8 @@ namespace prilalix.View
     partial class AccountProtection : global::prilalix.AwarePage, global::Windows.UI.Xaml.Markup.IComponentConnector
     {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::prilalix.AwarePage page; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.Controls.Grid LayoutRoot; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.Controls.Grid ContentPanel; 
@@ -21,6 +23,7 @@ namespace prilalix.View
             _contentLoaded = true;
             global::Windows.UI.Xaml.Application.LoadComponent(this, new global::System.Uri("ms-appx:///View/AccountProtection.xaml"), global::Windows.UI.Xaml.Controls.Primitives.ComponentResourceLocation.Application);
 
+            page = (global::prilalix.AwarePage)this.FindName("page");
             LayoutRoot = (global::Windows.UI.Xaml.Controls.Grid)this.FindName("LayoutRoot");
             ContentPanel = (global::Windows.UI.Xaml.Controls.Grid)this.FindName("ContentPanel");
         }
@@ -29,6 +32,12 @@ namespace prilalix.View
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public void Connect(int connectionId, object target)
         {
+            switch(connectionId)
+            {
+            case 1:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnRenameDeviceClick;
+                break;
+            }
             this._contentLoaded = true;
         }
     }

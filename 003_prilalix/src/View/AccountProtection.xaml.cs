@@ -1,4 +1,5 @@
 using System;
+using Windows.UI.Xaml;
 using Windows.UI.Xaml.Navigation;
 using prilalix.ViewModel;
 
@@ -23,6 +24,19 @@ namespace prilalix.View
                 // The base handler runs only when a TrustedDeviceManagerVM is present, and only
                 // after any device load has finished.
                 base.OnNavigatedTo(e);
+            }
+        }
+
+        /// <summary>
+        /// Renames the trusted device of the row; the result comes back to this page's view model,
+        /// which registered the rename callback with the list.
+        /// </summary>
+        private void OnRenameDeviceClick(object sender, RoutedEventArgs e)
+        {
+            var device = (sender as FrameworkElement).DataContext as TrustedDeviceInfo;
+            if (device != null)
+            {
+                this.Frame.Navigate(typeof(UpdateDeviceName), device);
             }
         }
     }

@@ -1,6 +1,8 @@
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Navigation;
 using prilalix.ViewModel;
+using LoginPageNavigationParam = prilalix.Data.LoginPageNavigationParam;
 
 namespace prilalix.View
 {
@@ -17,8 +19,22 @@ namespace prilalix.View
             this.InitializeComponent();
             _vm = new LoginVM();
             this.DataContext = _vm;
-            this.Loaded += (s, e) => _vm.UserRegisterPivotVM.RegisterLinkEventHandler();
             this.Unloaded += (s, e) => _vm.UserRegisterPivotVM.UnRegisterLinkEventHandler();
+        }
+
+        /// <summary>
+        /// Fills in the saved account; after a sign-out or a forced logout the page is opened with
+        /// ClearPassword and the saved password is not filled in.
+        /// </summary>
+        protected override void OnNavigatedTo(NavigationEventArgs e)
+        {
+            base.OnNavigatedTo(e);
+            _vm.LoginPivotVM.LoadLoginData();
+            var param = e.Parameter as LoginPageNavigationParam;
+            if (param != null && param.ClearPassword)
+            {
+                _vm.LoginPivotVM.Password = string.Empty;
+            }
         }
 
         private void OnPivotSelectionChanged(object sender, SelectionChangedEventArgs e)

@@ -111,6 +111,9 @@ namespace prilalix.ViewModel
         {
             base.OnNavigatedTo(e);
             RaisePropertyChanged("NewMsgNotify");
+            // Opened with true when the saved account signs in again by itself; a redirection
+            // registered while the app was closed is followed once that sign-in succeeds.
+            AutoLoginProcessor.HandleAutoLogin(e);
         }
 
         /// <summary>

@@ -313,7 +313,7 @@ namespace prilalix.ViewModel
                         this.OnLogoutCompleted();
                     }
                     var rootFrame = Window.Current.Content as Frame;
-                    var loginPageParam = new LoginPageNavigationParam { ClearPassword = true };
+                    var loginPageParam = new Data.LoginPageNavigationParam { ClearPassword = true };
                     // The login page is told to clear the stored password.
                     rootFrame.Navigate(typeof(View.LoginPage), loginPageParam);
                 }

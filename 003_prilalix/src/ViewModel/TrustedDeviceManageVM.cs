@@ -265,5 +265,33 @@ namespace prilalix.ViewModel
             await InsertDeviceInfoAsync();
         }
 
+        /// <summary>
+        /// This phone as a trusted device, which the list leaves out, to be renamed on
+        /// UpdateDeviceName; the rename's result comes back to this view model. A phone the account
+        /// does not trust yet is given with its own name.
+        /// </summary>
+        public TrustedDeviceInfo GetCurrentDevice()
+        {
+            AuthProvider.SetUpdateTrustedDeviceCallback(OnUpdateDeviceInfoCompleted);
+            var deviceid = SystemInfoUtil.GetDeviceID();
+            IList<Property> devices = AuthProvider.GetTrustedDeviceList();
+            if (devices != null)
+            {
+                foreach (Property device in devices)
+                {
+                    TrustedDeviceInfo info = PraseDeviceInfo(device);
+                    if (info.DeviceID.RealValue == deviceid)
+                    {
+                        return info;
+                    }
+                }
+            }
+            return new TrustedDeviceInfo
+            {
+                DeviceID = new NotificationProperty<string>(deviceid),
+                DeviceName = new NotificationProperty<string>(SystemInfoUtil.GetDeviceName()),
+            };
+        }
+
     }
 }

@@ -188,6 +188,8 @@ namespace prilalix.ViewModel
             var param = e.Parameter as Tuple<string, string>;
             this.Mobile = param.Item1;
             this.Password = param.Item2;
+            // The page bound Mobile before the parameter arrived.
+            RaisePropertyChanged("Mobile");
         }
     }
 }
