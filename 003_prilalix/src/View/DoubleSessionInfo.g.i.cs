@@ -37,6 +37,9 @@ namespace prilalix.View
             case 1:
                 ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnInviteClick;
                 break;
+            case 2:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnChatSettingClick;
+                break;
             }
             this._contentLoaded = true;
         }

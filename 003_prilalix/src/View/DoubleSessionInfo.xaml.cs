@@ -24,5 +24,13 @@ namespace prilalix.View
         {
             _vm.InviteUsersToJoinChatting();
         }
+
+        /// <summary>
+        /// Pinning the chat and clearing its messages; that page reads the same id as this one.
+        /// </summary>
+        private void OnChatSettingClick(object sender, RoutedEventArgs e)
+        {
+            this.Frame.Navigate(typeof(DoubleSessionSetting), this.Parameter);
+        }
     }
 }
