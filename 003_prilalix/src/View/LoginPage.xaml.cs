@@ -43,22 +43,26 @@ namespace prilalix.View
         }
 
         /// <summary>
-        /// AppbarState names the step the page is at: sign-in, or one of the registration steps.
+        /// AppbarState is Login while the sign-in item is shown; on the registration item the
+        /// button takes the registration step shown (after stepping back to the number, the app
+        /// bar state keeps the later step).
         /// </summary>
         private void OnAppBarButtonClick(object sender, RoutedEventArgs e)
         {
-            switch (_vm.AppbarState)
+            if (_vm.AppbarState == nameof(LoginPageOperationStep.Login))
             {
-                case nameof(LoginPageOperationStep.Login):
-                    _vm.LoginPivotVM.DoLogin();
-                    break;
-                case nameof(LoginPageOperationStep.FetchCode):
+                _vm.LoginPivotVM.DoLogin();
+                return;
+            }
+            switch (_vm.UserRegisterPivotVM.Step)
+            {
+                case LoginPageOperationStep.FetchCode:
                     _vm.UserRegisterPivotVM.DoFetchRegisterVCode();
                     break;
-                case nameof(LoginPageOperationStep.Verify):
+                case LoginPageOperationStep.Verify:
                     _vm.UserRegisterPivotVM.DoVerifyTheRecievedCode();
                     break;
-                case nameof(LoginPageOperationStep.SetAccount):
+                case LoginPageOperationStep.SetAccount:
                     _vm.UserRegisterPivotVM.DoSetAccountInfoAferVerified();
                     break;
             }
