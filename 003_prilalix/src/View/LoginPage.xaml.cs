@@ -1,6 +1,8 @@
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Navigation;
 using prilalix.ViewModel;
+using LoginPageNavigationParam = prilalix.Data.LoginPageNavigationParam;
 
 namespace prilalix.View
 {
@@ -17,8 +19,22 @@ namespace prilalix.View
             this.InitializeComponent();
             _vm = new LoginVM();
             this.DataContext = _vm;
-            this.Loaded += (s, e) => _vm.UserRegisterPivotVM.RegisterLinkEventHandler();
             this.Unloaded += (s, e) => _vm.UserRegisterPivotVM.UnRegisterLinkEventHandler();
+        }
+
+        /// <summary>
+        /// Fills in the saved account; after a sign-out or a forced logout the page is opened with
+        /// ClearPassword and the saved password is not filled in.
+        /// </summary>
+        protected override void OnNavigatedTo(NavigationEventArgs e)
+        {
+            base.OnNavigatedTo(e);
+            _vm.LoginPivotVM.LoadLoginData();
+            var param = e.Parameter as LoginPageNavigationParam;
+            if (param != null && param.ClearPassword)
+            {
+                _vm.LoginPivotVM.Password = string.Empty;
+            }
         }
 
         private void OnPivotSelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -27,22 +43,26 @@ namespace prilalix.View
         }
 
         /// <summary>
-        /// AppbarState names the step the page is at: sign-in, or one of the registration steps.
+        /// AppbarState is Login while the sign-in item is shown; on the registration item the
+        /// button takes the registration step shown (after stepping back to the number, the app
+        /// bar state keeps the later step).
         /// </summary>
         private void OnAppBarButtonClick(object sender, RoutedEventArgs e)
         {
-            switch (_vm.AppbarState)
+            if (_vm.AppbarState == nameof(LoginPageOperationStep.Login))
             {
-                case nameof(LoginPageOperationStep.Login):
-                    _vm.LoginPivotVM.DoLogin();
-                    break;
-                case nameof(LoginPageOperationStep.FetchCode):
+                _vm.LoginPivotVM.DoLogin();
+                return;
+            }
+            switch (_vm.UserRegisterPivotVM.Step)
+            {
+                case LoginPageOperationStep.FetchCode:
                     _vm.UserRegisterPivotVM.DoFetchRegisterVCode();
                     break;
-                case nameof(LoginPageOperationStep.Verify):
+                case LoginPageOperationStep.Verify:
                     _vm.UserRegisterPivotVM.DoVerifyTheRecievedCode();
                     break;
-                case nameof(LoginPageOperationStep.SetAccount):
+                case LoginPageOperationStep.SetAccount:
                     _vm.UserRegisterPivotVM.DoSetAccountInfoAferVerified();
                     break;
             }
