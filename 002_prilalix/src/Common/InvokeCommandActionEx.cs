@@ -6,8 +6,9 @@ using Windows.UI.Xaml.Data;
 namespace prilalix.Common
 {
     /// <summary>
-    /// Runs Command when the action runs. The command gets CommandParameter when that is set;
-    /// otherwise the event's parameter, passed through InputConverter when one is set.
+    /// Runs Command when the action runs. The command gets a CommandParameterEx: the element that
+    /// raised the event, the event's arguments, and CommandParameter when that is set (otherwise
+    /// the event's arguments, passed through InputConverter when one is set).
     /// </summary>
     public class InvokeCommandActionEx : DependencyObject, IAction
     {
@@ -57,21 +58,28 @@ namespace prilalix.Common
         }
 
         /// <summary>
-        /// Runs as the Behaviors SDK's InvokeCommandAction does, with this action's values:
-        /// returns true when the command ran, false when there is none or it cannot run now.
+        /// Returns true when the command ran, false when there is none or it cannot run now.
         /// </summary>
         public object Execute(object sender, object parameter)
         {
-            var action = new Microsoft.Xaml.Interactions.Core.InvokeCommandAction();
-            action.Command = this.Command;
-            if (ReadLocalValue(CommandParameterProperty) != DependencyProperty.UnsetValue)
+            var command = this.Command;
+            if (command == null)
             {
-                action.CommandParameter = this.CommandParameter;
+                return false;
             }
-            action.InputConverter = this.InputConverter;
-            action.InputConverterParameter = this.InputConverterParameter;
-            action.InputConverterLanguage = this.InputConverterLanguage;
-            return action.Execute(sender, parameter);
+            object item = this.CommandParameter;
+            if (ReadLocalValue(CommandParameterProperty) == DependencyProperty.UnsetValue)
+            {
+                item = this.InputConverter == null ? parameter
+                    : this.InputConverter.Convert(parameter, typeof(object), this.InputConverterParameter, this.InputConverterLanguage);
+            }
+            var commandParameter = new CommandParameterEx { Sender = sender, EventArgs = parameter, Parameter = item };
+            if (!command.CanExecute(commandParameter))
+            {
+                return false;
+            }
+            command.Execute(commandParameter);
+            return true;
         }
     }
 }

@@ -67,6 +67,9 @@ namespace prilalix.View
             case 10:
                 ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnAuthDescClick;
                 break;
+            case 11:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnSubscribeClick;
+                break;
             }
             this._contentLoaded = true;
         }

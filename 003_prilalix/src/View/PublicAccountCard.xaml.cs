@@ -73,6 +73,11 @@ namespace prilalix.View
             this.Frame.Navigate(typeof(ReportPublicAccount), _vm.PublicAccountInfo.Pid);
         }
 
+        private void OnSubscribeClick(object sender, RoutedEventArgs e)
+        {
+            _vm.PublicAccountInfo.SubscribeAccount();
+        }
+
         private void OnUnsubscribeClick(object sender, RoutedEventArgs e)
         {
             _vm.UnsubscribePublicAccount();

@@ -25,6 +25,8 @@ namespace prilalix.View
         {
             this.InitializeComponent();
             this.DataContext = new SessionPageVM();
+            // The public account menu's keyboard key switches the input area back to the keyboard.
+            this.PublicAccountMenuPanel.InputPanelChanged += (s, e) => (this.DataContext as SessionPageVM).OnInputPanelChanged();
             // The page stays cached so returning to it keeps its state; OnNavigatedFrom can turn
             // this off.
             NavigationCacheMode = NavigationCacheMode.Required;

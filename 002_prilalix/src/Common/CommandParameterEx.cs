@@ -1,4 +1,4 @@
-namespace prilalix.ViewModel
+namespace prilalix.Common
 {
     /// <summary>
     /// What a tap command of the moment pages receives: the element that raised the event, its
