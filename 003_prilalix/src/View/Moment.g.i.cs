@@ -15,6 +15,10 @@ namespace prilalix.View
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.Media.TranslateTransform loadingTranslateTransform; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::prilalix.Common.Controls.RefreshableListView FeedList; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::Windows.UI.Xaml.Controls.TextBox CommentBox; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private bool _contentLoaded;
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
@@ -32,6 +36,8 @@ namespace prilalix.View
             LoadingImage = (global::Windows.UI.Xaml.Controls.Image)this.FindName("LoadingImage");
             loadingRotateTransform = (global::Windows.UI.Xaml.Media.RotateTransform)this.FindName("loadingRotateTransform");
             loadingTranslateTransform = (global::Windows.UI.Xaml.Media.TranslateTransform)this.FindName("loadingTranslateTransform");
+            FeedList = (global::prilalix.Common.Controls.RefreshableListView)this.FindName("FeedList");
+            CommentBox = (global::Windows.UI.Xaml.Controls.TextBox)this.FindName("CommentBox");
         }
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
