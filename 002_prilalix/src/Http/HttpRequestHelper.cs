@@ -114,7 +114,7 @@ namespace prilalix.Http
                     content_encoding = headers[HttpRequestHeader.ContentEncoding];
                 }
                 ContentEncodingType ett = this.ParseContentEncodingType(content_encoding);
-                if (ett == ContentEncodingType.kNone || ett == ContentEncodingType.kDeflate)
+                if (ett == ContentEncodingType.kGZip || ett == ContentEncodingType.kDeflate)
                 {
                     var compress_stream = AutoDecompression(requestState.ResponseStream, ett);
                     if (compress_stream != null)

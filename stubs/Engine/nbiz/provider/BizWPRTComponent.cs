@@ -25,6 +25,7 @@ namespace nbiz.provider
                 started_ = true;
             }
             ToolProvider.GetAppDataPath();
+            ServiceServers.Start();
             LogProvider.LogKer("engine started, version " + ToolProvider.GetAppVersion());
         }
 

@@ -1,0 +1,58 @@
+// Stands in for the service's file servers (NOS upload, download) and feed server (SNS), which are the
+// maker's servers and can't be had: starts the small loopback replacements (FileServer, FeedServer)
+// when the engine starts, and gives LbsProvider their addresses. A request is the signed-in user's
+// when its uid and sid are those of the engine's session; the servers keep their data beside the
+// engine's log, so it survives a restart.
+using System.IO;
+
+namespace nbiz.provider
+{
+    internal static class ServiceServers
+    {
+        private static readonly object sync_ = new object();
+        private static LoopbackHttpServer file_server_;
+        private static LoopbackHttpServer feed_server_;
+
+        /// <summary>Starts both servers once.</summary>
+        internal static void Start()
+        {
+            lock (sync_)
+            {
+                if (file_server_ != null) return;
+                var files = new LoopbackHttpServer("file server", FileServer.Handle);
+                files.Start();
+                var feeds = new LoopbackHttpServer("feed server", FeedServer.Handle);
+                feeds.Start();
+                file_server_ = files;
+                feed_server_ = feeds;
+            }
+        }
+
+        /// <summary>The file server's address (upload and download), "" before the engine starts.</summary>
+        internal static string FileAddress
+        {
+            get { lock (sync_) return file_server_ == null ? string.Empty : file_server_.Address; }
+        }
+
+        /// <summary>The feed server's address, "" before the engine starts.</summary>
+        internal static string FeedAddress
+        {
+            get { lock (sync_) return feed_server_ == null ? string.Empty : feed_server_.Address; }
+        }
+
+        /// <summary>True when uid and sid are the session the engine signed in.</summary>
+        internal static bool IsSession(string uid, string sid)
+        {
+            return !string.IsNullOrEmpty(uid) && uid == PrilalixCoreProvider.GetUid()
+                && !string.IsNullOrEmpty(sid) && sid == PrilalixCoreProvider.GetSessionID();
+        }
+
+        /// <summary>The servers' data folder (created), beside the engine's log.</summary>
+        internal static string DataFolder(string name)
+        {
+            string dir = Path.Combine(ToolProvider.GetAppDataPath(), "servers", name);
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+    }
+}
