@@ -30,7 +30,7 @@ namespace nbiz.provider
             handler_ = handler;
         }
 
-        /// <summary>"http://localhost:PORT/" once started, "" before.</summary>
+        /// <summary>"http://127.0.0.1:PORT/" once started, "" before.</summary>
         internal string Address { get; private set; } = string.Empty;
 
         /// <summary>Listens on a free loopback port (a port taken between probe and start is tried again).</summary>
@@ -40,7 +40,7 @@ namespace nbiz.provider
             {
                 int port = FreePort();
                 var listener = new HttpListener();
-                listener.Prefixes.Add("http://localhost:" + port + "/");
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
                 try
                 {
                     listener.Start();
@@ -52,7 +52,7 @@ namespace nbiz.provider
                     continue;
                 }
                 listener_ = listener;
-                Address = "http://localhost:" + port + "/";
+                Address = "http://127.0.0.1:" + port + "/";
             }
             LogProvider.LogKer(name_ + " listening at " + Address);
             Task.Run(AcceptLoop);

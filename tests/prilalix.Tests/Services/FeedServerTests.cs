@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using nbiz.provider;
+using prilalix.Common.Utilities;
+using prilalix.Data;
+using prilalix.Http;
+using prilalix.Service;
+using prilalix.Service.Helpers;
+using prilalix.Service.Sns.Protocol;
+using prilalix.Tests.ViewModels;
+using Xunit;
+
+namespace prilalix.Tests.Services
+{
+    /// <summary>
+    /// The feed and file servers the engine's replacement starts on the loopback, reached through
+    /// the feed service and the file requests of the core.
+    /// </summary>
+    [Collection("Engine")]
+    public class FeedServerTests
+    {
+        private static readonly TimeSpan kWait = TimeSpan.FromSeconds(10);
+
+        public FeedServerTests()
+        {
+            new BizWPRTComponent().Init();
+            if (DataCenter.GetService<SnsService>() == null)
+                DataCenter.RegisterService(new SnsService());
+        }
+
+        private static void SignIn(string uid, string password)
+        {
+            LoginProvider.DoLogin(uid, password);
+            Assert.True(SpinWait.SpinUntil(() => PrilalixCoreProvider.GetUid() == uid && PrilalixCoreProvider.IsLogin(), kWait));
+        }
+
+        private static async Task<T> Within<T>(Task<T> task)
+        {
+            Assert.Same(task, await Task.WhenAny(task, Task.Delay(kWait)));
+            return await task;
+        }
+
+        [Fact]
+        public async Task FriendsSeeEachOthersFeeds_AndTheCommentAndLikeComeBack()
+        {
+            string friend = EngineAccounts.SignUpWithFriend();
+            string me = PrilalixCoreProvider.GetUid();
+            // Making a user's entry reads the app's strings from the host (Constant), so the two
+            // users' entries are in the feed service's cache beforehand.
+            var sns = DataCenter.GetService<SnsService>();
+            foreach (string uid in new[] { me, friend })
+                sns.DataSet.SnserCollection[Snser.CreateSid(uid, SnserType.kSNSerTYpeUser)] = new Snser { Uid = uid, SnserType = SnserType.kSNSerTYpeUser };
+            var timeline = new Snser { Uid = "0", SnserType = SnserType.kSNSerTYpeUser };
+
+            var text = (AddFeedResult)await Within(SnsProtocol.AddFeed(new SnsFeedContent { Text = "first light" }, 0, 0, 0, 0));
+            Assert.Equal(SnsError.kSuccess, text.SnsError);
+            var picture = new SnsFeedContent { Text = "the lake", Images = new List<SnsFeedMedia> { new SnsFeedImage { Url = "http://nos.example/nos/0123456789abcdef0123456789abcdef", Md5 = "0123456789abcdef0123456789abcdef", FileName = "lake.jpg", FileSize = 3 } } };
+            var image = (AddFeedResult)await Within(SnsProtocol.AddFeed(picture, text.Feed.Fid, 0, 10, 0));
+            Assert.Equal(SnsError.kSuccess, image.SnsError);
+
+            SignIn(friend, "pw2");
+            var listed = (GetFeedsResult)await Within(SnsProtocol.GetFeeds(timeline, 0, 0, 0, 0, 20));
+            Assert.Equal(SnsError.kSuccess, listed.SnsError);
+            var feeds = listed.Feeds.Where(f => f.Snser.Uid == me).ToList();
+            Assert.Equal(new[] { image.Feed.Fid, text.Feed.Fid }, feeds.Select(f => f.Fid));
+            Assert.Equal(new[] { "the lake", "first light" }, feeds.Select(f => f.FeedContent.Text));
+            Assert.Equal("http://nos.example/nos/0123456789abcdef0123456789abcdef", feeds[0].FeedContent.Images.Single().Url);
+
+            var comment = (AddFeedCommentResult)await Within(SnsProtocol.AddFeedComment(FeedCommentType.kCommentTypeNormal, "so calm", feeds[0].Snser, null, feeds[0].Fid));
+            Assert.Equal(SnsError.kSuccess, comment.SnsError);
+            var like = (AddFeedCommentResult)await Within(SnsProtocol.AddFeedComment(FeedCommentType.kCommentTypeLike, string.Empty, feeds[0].Snser, null, feeds[0].Fid));
+            Assert.Equal(SnsError.kSuccess, like.SnsError);
+            var again = (AddFeedCommentResult)await Within(SnsProtocol.AddFeedComment(FeedCommentType.kCommentTypeLike, string.Empty, feeds[0].Snser, null, feeds[0].Fid));
+            Assert.Equal(SnsError.kDuplicatedComment, again.SnsError);
+
+            SignIn(me, "pw1");
+            var unread = (GetUnreadCommentsCountResult)await Within(SnsProtocol.GetUnreadCommentsCount());
+            Assert.Equal(2, unread.UnreadCount);
+            var mine = (GetFeedsResult)await Within(SnsProtocol.GetFeeds(timeline, 0, 0, 0, 0, 20));
+            SnsFeed lake = mine.Feeds.Single(f => f.Fid == image.Feed.Fid);
+            SnsFeedComment said = lake.Comments.Comments.Single();
+            Assert.Equal("so calm", said.Text);
+            Assert.Equal(friend, said.Snser.Uid);
+            Assert.Equal(friend, lake.Likes.Comments.Single().Snser.Uid);
+            var notices = (GetCommentsResult)await Within(SnsProtocol.GetComments(0, 0, 0, 0, 20));
+            Assert.Equal(new[] { comment.Comment.Cid, like.Comment.Cid }, notices.Comments.Select(c => c.Cid).OrderBy(c => c));
+        }
+
+        [Fact]
+        public async Task AFeedThatIsNotThereGetsTheServersNotExistCode()
+        {
+            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            var result = (GetFeedByIdsResult)await Within(SnsProtocol.GetFeedByIds(new long[] { long.MaxValue }));
+            Assert.Equal(SnsError.kNotExist, result.SnsError);
+        }
+
+        [Fact]
+        public async Task APictureUploadedWholeOrInPiecesDownloadsAsTheSameBytes()
+        {
+            string uid = EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            string sid = PrilalixCoreProvider.GetSessionID();
+            var picture = new byte[300 * 1024];
+            new Random().NextBytes(picture);
+
+            // Whole, as the feed's pictures go (SnsUpLoader): the answer names the stored file.
+            HttpCustomResponse sent = await Within(SnsProtocol.YxWebRequest(Utils.GetNosUploadUrl(), new MemoryStream(picture), null));
+            string url = Utils.PraseUploadResponseString(new StreamReader(sent.ContentStream).ReadToEnd());
+            Assert.StartsWith(Utils.kNosHostUrl + "/", url);
+            Stream stream = await Within(new PrilalixWebClient().GetStreamAsync(url.Replace(Utils.kNosHostUrl + "/", LbsProvider.GetDownloadAddress())));
+            var got = new MemoryStream();
+            stream.CopyTo(got);
+            Assert.Equal(picture, got.ToArray());
+
+            // In pieces, as chat pictures go (yxHttpRequest, Constant.kNosCacheUploadUrl): each at the
+            // offset the last answer gave, the last marked complete and checked against the md5.
+            var other = picture.Reverse().ToArray();
+            string md5;
+            using (var hash = System.Security.Cryptography.MD5.Create())
+                md5 = string.Concat(hash.ComputeHash(other).Select(b => b.ToString("x2")));
+            string pieces = LbsProvider.GetNOSAddress() + "/nos/cacheUpload?uid=" + uid + "&sid=" + sid + "&offset={0}&complete={1}&md5=" + md5;
+            const int piece = 192 * 1024;
+            var first = Json.JsonParser.FromJson(await Post(string.Format(pieces, 0, "false"), other.Take(piece).ToArray()));
+            Assert.Equal((long)piece, Convert.ToInt64(first["offset"]));
+            Assert.True(Json.JsonParser.FromJson(await Post(string.Format(pieces, 10, "false"), other.Take(10).ToArray())).ContainsKey("error"));
+            var last = Json.JsonParser.FromJson(await Post(string.Format(pieces, piece, "true") + "&bucketKey=" + first["bucket"] + "&objectKey=" + first["object"], other.Skip(piece).ToArray()));
+            Assert.False(last.ContainsKey("error"));
+            stream = await Within(new PrilalixWebClient().GetStreamAsync(LbsProvider.GetDownloadAddress() + last["bucket"] + "/" + last["object"]));
+            got = new MemoryStream();
+            stream.CopyTo(got);
+            Assert.Equal(other, got.ToArray());
+
+            // Pieces that don't join to the named file are refused.
+            string wrong = LbsProvider.GetNOSAddress() + "/nos/cacheUpload?uid=" + uid + "&sid=" + sid + "&offset=0&complete=true&md5=" + new string('0', 32);
+            Assert.True(Json.JsonParser.FromJson(await Post(wrong, other.Take(10).ToArray())).ContainsKey("error"));
+        }
+
+        private static async Task<string> Post(string url, byte[] bytes)
+        {
+            HttpCustomResponse response = await Within(new PrilalixWebClient().PostContentAsync(url, new MemoryStream(bytes)));
+            return new StreamReader(response.ContentStream).ReadToEnd();
+        }
+    }
+}
