@@ -1,8 +1,9 @@
 // Stands in for the service's file servers (NOS upload, download) and feed server (SNS), which are the
 // maker's servers and can't be had: starts the small loopback replacements (FileServer, FeedServer)
 // when the engine starts, and gives LbsProvider their addresses. A request is the signed-in user's
-// when its uid and sid are those of the engine's session; the servers keep their data beside the
-// engine's log, so it survives a restart.
+// when its uid and sid are those of the engine's session. Stored files are kept beside the engine's
+// log; feeds, comments and lists in memory, for the life of the process, as the engine keeps its
+// accounts.
 using System.IO;
 
 namespace nbiz.provider

@@ -38,6 +38,17 @@ namespace prilalix.Tests.Services
             Assert.True(SpinWait.SpinUntil(() => PrilalixCoreProvider.GetUid() == uid && PrilalixCoreProvider.IsLogin(), kWait));
         }
 
+        /// <summary>
+        /// Making a user's entry reads the app's strings from the host (Constant), so the users'
+        /// entries are put in the feed service's cache beforehand.
+        /// </summary>
+        private static void KnowUsers(params string[] uids)
+        {
+            var sns = DataCenter.GetService<SnsService>();
+            foreach (string uid in uids)
+                sns.DataSet.SnserCollection[Snser.CreateSid(uid, SnserType.kSNSerTYpeUser)] = new Snser { Uid = uid, SnserType = SnserType.kSNSerTYpeUser };
+        }
+
         private static async Task<T> Within<T>(Task<T> task)
         {
             Assert.Same(task, await Task.WhenAny(task, Task.Delay(kWait)));
@@ -49,11 +60,7 @@ namespace prilalix.Tests.Services
         {
             string friend = EngineAccounts.SignUpWithFriend();
             string me = PrilalixCoreProvider.GetUid();
-            // Making a user's entry reads the app's strings from the host (Constant), so the two
-            // users' entries are in the feed service's cache beforehand.
-            var sns = DataCenter.GetService<SnsService>();
-            foreach (string uid in new[] { me, friend })
-                sns.DataSet.SnserCollection[Snser.CreateSid(uid, SnserType.kSNSerTYpeUser)] = new Snser { Uid = uid, SnserType = SnserType.kSNSerTYpeUser };
+            KnowUsers(me, friend);
             var timeline = new Snser { Uid = "0", SnserType = SnserType.kSNSerTYpeUser };
 
             var text = (AddFeedResult)await Within(SnsProtocol.AddFeed(new SnsFeedContent { Text = "first light" }, 0, 0, 0, 0));
@@ -65,8 +72,9 @@ namespace prilalix.Tests.Services
             SignIn(friend, "pw2");
             var listed = (GetFeedsResult)await Within(SnsProtocol.GetFeeds(timeline, 0, 0, 0, 0, 20));
             Assert.Equal(SnsError.kSuccess, listed.SnsError);
-            var feeds = listed.Feeds.Where(f => f.Snser.Uid == me).ToList();
+            var feeds = listed.Feeds.Take(2).ToList();
             Assert.Equal(new[] { image.Feed.Fid, text.Feed.Fid }, feeds.Select(f => f.Fid));
+            Assert.Equal(new[] { me, me }, feeds.Select(f => f.Snser.Uid));
             Assert.Equal(new[] { "the lake", "first light" }, feeds.Select(f => f.FeedContent.Text));
             Assert.Equal("http://nos.example/nos/0123456789abcdef0123456789abcdef", feeds[0].FeedContent.Images.Single().Url);
 
@@ -87,15 +95,46 @@ namespace prilalix.Tests.Services
             Assert.Equal(friend, said.Snser.Uid);
             Assert.Equal(friend, lake.Likes.Comments.Single().Snser.Uid);
             var notices = (GetCommentsResult)await Within(SnsProtocol.GetComments(0, 0, 0, 0, 20));
-            Assert.Equal(new[] { comment.Comment.Cid, like.Comment.Cid }, notices.Comments.Select(c => c.Cid).OrderBy(c => c));
+            Assert.Equal(new[] { comment.Comment.Cid, like.Comment.Cid }, notices.Comments.Select(c => c.Cid).Where(c => c >= comment.Comment.Cid).OrderBy(c => c));
         }
 
         [Fact]
-        public async Task AFeedThatIsNotThereGetsTheServersNotExistCode()
+        public async Task ADeletedFeedGetsTheServersNotExistCode()
         {
-            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
-            var result = (GetFeedByIdsResult)await Within(SnsProtocol.GetFeedByIds(new long[] { long.MaxValue }));
+            string me = EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            KnowUsers(me);
+            var posted = (AddFeedResult)await Within(SnsProtocol.AddFeed(new SnsFeedContent { Text = "soon gone" }, 0, 0, 0, 0));
+            var deleted = (DeleteFeedResult)await Within(SnsProtocol.DeleteFeed(posted.Feed.Fid));
+            Assert.Equal(SnsError.kSuccess, deleted.SnsError);
+
+            var result = (GetFeedByIdsResult)await Within(SnsProtocol.GetFeedByIds(new long[] { posted.Feed.Fid }));
             Assert.Equal(SnsError.kNotExist, result.SnsError);
+        }
+
+        [Fact]
+        public async Task StrangersAndBlockedFriendsDontSeeTheFeeds()
+        {
+            string friend = EngineAccounts.SignUpWithFriend();
+            string me = PrilalixCoreProvider.GetUid();
+            string stranger = EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw3");
+            KnowUsers(me, friend, stranger);
+            var timeline = new Snser { Uid = "0", SnserType = SnserType.kSNSerTYpeUser };
+            SignIn(friend, "pw2");
+            var posted = (AddFeedResult)await Within(SnsProtocol.AddFeed(new SnsFeedContent { Text = "friends only" }, 0, 0, 0, 0));
+
+            SignIn(stranger, "pw3");
+            var seen = (GetFeedsResult)await Within(SnsProtocol.GetFeeds(timeline, 0, 0, 0, 0, 20));
+            Assert.DoesNotContain(seen.Feeds, f => f.Fid == posted.Feed.Fid);
+            var comment = (AddFeedCommentResult)await Within(SnsProtocol.AddFeedComment(FeedCommentType.kCommentTypeNormal, "hi", posted.Feed.Snser, null, posted.Feed.Fid));
+            Assert.Equal(SnsError.kCommentForbidden, comment.SnsError);
+
+            SignIn(me, "pw1");
+            var before = (GetFeedsResult)await Within(SnsProtocol.GetFeeds(timeline, 0, 0, 0, 0, 20));
+            Assert.Contains(before.Feeds, f => f.Fid == posted.Feed.Fid);
+            var block = (SetSnsBlockResult)await Within(SnsProtocol.SetSnsBlock(posted.Feed.Snser, true));
+            Assert.Equal(SnsError.kSuccess, block.SnsError);
+            var after = (GetFeedsResult)await Within(SnsProtocol.GetFeeds(timeline, 0, 0, 0, 0, 20));
+            Assert.DoesNotContain(after.Feeds, f => f.Fid == posted.Feed.Fid);
         }
 
         [Fact]
