@@ -9,7 +9,6 @@ using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Http;
 using prilalix.Service;
-using prilalix.Service.Helpers;
 using prilalix.Service.Sns.Protocol;
 using prilalix.Tests.ViewModels;
 using Xunit;
@@ -18,7 +17,7 @@ namespace prilalix.Tests.Services
 {
     /// <summary>
     /// The feed and file servers the engine's replacement starts on the loopback, reached through
-    /// the feed service and the file requests of the core.
+    /// the feed protocol (SnsProtocol) and the upload and download requests of the core.
     /// </summary>
     [Collection("Engine")]
     public class FeedServerTests
