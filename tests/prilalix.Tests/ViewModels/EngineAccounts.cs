@@ -30,6 +30,7 @@ namespace prilalix.Tests.ViewModels
             string code = Regex.Matches(log, "verification code for " + mobile + @" \(Register\): (\d{6})").Cast<Match>().Last().Groups[1].Value;
             LoginProvider.ResisterNewAccount(new RegisterData { mobile_ = mobile, password_ = password, code_ = code, nickname_ = "n" + mobile });
             Until(() => PrilalixCoreProvider.IsLogin() && LoginProvider.GetCurrentLoginData().user_name_ == mobile);
+            Drain(); // the sign-in's documents are loaded after the user name is set
             return PrilalixCoreProvider.GetUid();
         }
 

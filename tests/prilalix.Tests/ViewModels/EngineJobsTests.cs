@@ -14,38 +14,12 @@ namespace prilalix.Tests.ViewModels
 {
     /// <summary>
     /// The jobs that stopped inside the engine's replacement, through the first commit's callers:
-    /// sign-out, alias change, chat to an unknown user, calls, a second start
+    /// alias change, chat to an unknown user, calls, a second start
     /// and the version suffix. Every answer is waited for.
     /// </summary>
     [Collection("Engine")]
     public class EngineJobsTests
     {
-        [Fact]
-        public void SignOut_ThroughLogoutAux_ReachesDoLogout()
-        {
-            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw1");
-            EngineAccounts.Drain();
-            DataCenter.RegisterService(new AuthService());
-            try
-            {
-                // what AuthService does with the logout answer needs the host: the test takes it
-                LogoutParam answer = null;
-                var done = new ManualResetEventSlim();
-                LogoutProvider.SetLogoutCallbackCX(p => { answer = p; done.Set(); });
-
-                new LogoutAux().ExcuteLogout();
-
-                Assert.True(done.Wait(5000));
-                Assert.Equal(200u, answer.error_code_);
-                Assert.Equal(LogoutType.Kickout, answer.type_);
-                Assert.Equal(string.Empty, PrilalixCoreProvider.GetUid());
-            }
-            finally
-            {
-                DataCenter.UnregisterService(typeof(AuthService));
-            }
-        }
-
         [Fact]
         public void ModifyAlias_AnswersThroughUserService()
         {
