@@ -29,7 +29,7 @@ namespace prilalix.View
                 ((global::Windows.UI.Xaml.FrameworkElement)(target)).Loaded += this.UserLoginPanel_Loaded;
                 ((global::Windows.UI.Xaml.FrameworkElement)(target)).Unloaded += this.UserLoginPanel_Unloaded;
                 break;
-            case 3:
+            case 2:
                 ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnForgetPasswordClick;
                 break;
             }
