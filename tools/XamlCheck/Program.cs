@@ -85,6 +85,8 @@ static class Program
             bool ok = kind == 'd' ? Directory.Exists(full) && Directory.EnumerateFileSystemEntries(full).Any() : File.Exists(full);
             if (!ok) Problem(path, $"{(kind == 'd' ? "folder" : "file")} opened by {site} is missing");
         }
+        foreach (var (path, why) in InstallPaths.Absent)
+            Console.WriteLine($"   not shipped on purpose: {path} ({why})");
         Console.WriteLine($"   {paths} paths");
 
         Console.WriteLine(problems == 0 ? "OK: no problems" : $"FAILED: {problems} problem(s)");
