@@ -7,6 +7,7 @@
 //     the default namespace to Windows.UI.Xaml.*, "using:NS" to a type NS.Name of 002, 003, stubs or the SDK;
 //     the root element is the x:Class's base type.
 //  3. Every install-folder path that the code opens exists in the build output (list in InstallPaths.cs).
+//  4. AppxManifest.xml ships, its EntryPoint is the Application, it declares ProtocolManager's schemes, its pictures ship.
 // Usage (repo root): dotnet run --project tools/XamlCheck [-- <app output folder>]
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -89,8 +90,36 @@ static class Program
             Console.WriteLine($"   not shipped on purpose: {path} ({why})");
         Console.WriteLine($"   {paths} paths");
 
+        Console.WriteLine("4. the app's manifest");
+        CheckManifest(root, output);
+
         Console.WriteLine(problems == 0 ? "OK: no problems" : $"FAILED: {problems} problem(s)");
         return problems == 0 ? 0 : 1;
+    }
+
+    /// <summary>AppxManifest.xml ships; its entry point is a type; it declares each scheme ProtocolManager handles
+    /// (ProtocolDefines; "zune" is the system's own); the pictures it names ship.</summary>
+    static void CheckManifest(string root, string output)
+    {
+        string path = Path.Combine(output, "AppxManifest.xml");
+        if (!File.Exists(path)) { Problem("AppxManifest.xml", "not in the build output"); return; }
+        var doc = XDocument.Load(path);
+        foreach (var app in doc.Descendants().Where(e => e.Name.LocalName == "Application"))
+        {
+            string entry = (string)app.Attribute("EntryPoint");
+            if (entry == null || !types.TryGetValue(entry, out var t) || !typeof(Windows.UI.Xaml.Application).IsAssignableFrom(t))
+                Problem("AppxManifest.xml", $"EntryPoint {entry} is no Application type");
+        }
+        var declared = doc.Descendants().Where(e => e.Name.LocalName == "Protocol").Select(e => (string)e.Attribute("Name")).ToHashSet();
+        string defines = File.ReadAllText(Path.Combine(root, "002_prilalix", "src", "ProtocolDefines.cs"));
+        foreach (Match m in Regex.Matches(defines, "const string \\w+ = \"([^\"]+)\""))
+            if (m.Groups[1].Value != "zune" && !declared.Contains(m.Groups[1].Value))
+                Problem("AppxManifest.xml", $"no windows.protocol declaration for {m.Groups[1].Value}");
+        foreach (var a in doc.Descendants().SelectMany(e => e.Attributes().Append(e.Name.LocalName == "Logo" ? new XAttribute("Logo", e.Value) : null))
+                     .Where(a => a != null && a.Value.StartsWith("Assets\\")))
+            if (!File.Exists(Path.Combine(output, a.Value.Replace('\\', '/'))))
+                Problem("AppxManifest.xml", $"{a.Name.LocalName} {a.Value} is not in the build output");
+        Console.WriteLine($"   {declared.Count} protocols: {string.Join(", ", declared)}");
     }
 
     static string FindRoot()
@@ -153,6 +182,15 @@ static class Program
                 Problem(file, $"line {((System.Xml.IXmlLineInfo)e).LineNumber}: <{Prefixed(e, e.Name)}> does not resolve ({NsText(e.Name.NamespaceName)})");
             foreach (var a in e.Attributes())
             {
+                if (a.Name == "TargetType" && !a.Value.StartsWith("{"))
+                {
+                    // Style/ControlTemplate TargetType="prefix:Name" names a type too
+                    int colon = a.Value.IndexOf(':');
+                    var ns = colon < 0 ? e.GetDefaultNamespace() : e.GetNamespaceOfPrefix(a.Value.Substring(0, colon));
+                    var tt = ns == null ? null : Resolve(ns + a.Value.Substring(colon + 1), e, out bool ig);
+                    if (tt == null)
+                        Problem(file, $"line {((System.Xml.IXmlLineInfo)e).LineNumber}: TargetType=\"{a.Value}\" does not resolve");
+                }
                 if (a.IsNamespaceDeclaration || a.Name.NamespaceName.Length == 0 || !a.Name.LocalName.Contains('.')) continue;
                 string owner = a.Name.LocalName.Substring(0, a.Name.LocalName.IndexOf('.'));
                 var ot = Resolve(XName.Get(owner, a.Name.NamespaceName), e, out bool ign);
