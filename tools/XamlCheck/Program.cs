@@ -22,6 +22,12 @@ static class Program
     static readonly HashSet<string> XamlIntrinsics = new HashSet<string> {
         "String", "Boolean", "Double", "Int32", "Object", "Null", "Array", "Static", "Type", "Char", "Single", "Int64", "Uri", "TimeSpan", "Decimal" };
 
+    // the CLR namespaces that the default XAML namespace stands for
+    static readonly HashSet<string> PresentationNamespaces = new HashSet<string> {
+        "Windows.UI.Xaml", "Windows.UI.Xaml.Automation", "Windows.UI.Xaml.Controls", "Windows.UI.Xaml.Controls.Primitives",
+        "Windows.UI.Xaml.Data", "Windows.UI.Xaml.Documents", "Windows.UI.Xaml.Input", "Windows.UI.Xaml.Media",
+        "Windows.UI.Xaml.Media.Animation", "Windows.UI.Xaml.Media.Imaging", "Windows.UI.Xaml.Media.Media3D",
+        "Windows.UI.Xaml.Navigation", "Windows.UI.Xaml.Shapes" };
     static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
     static readonly Dictionary<string, List<Type>> xamlTypesByName = new Dictionary<string, List<Type>>();
     static int problems;
@@ -146,7 +152,7 @@ static class Program
                 int tick = name.IndexOf('`');
                 if (tick > 0) name = name.Substring(0, tick);
                 types.TryAdd(name, t);
-                if (t.Namespace != null && t.Namespace.StartsWith("Windows.UI.Xaml") && t.IsPublic)
+                if (t.Namespace != null && PresentationNamespaces.Contains(t.Namespace) && t.IsPublic)
                 {
                     if (!xamlTypesByName.TryGetValue(t.Name, out var l)) xamlTypesByName[t.Name] = l = new List<Type>();
                     l.Add(t);
