@@ -40,6 +40,8 @@ static class InstallPaths
         ("Assets/Moment/sns_undownload.png", 'f', "002 Data/RemoteThumbnailedImage.cs, Service/Helpers/SnsHelper.cs SnsImageDefault"),
         ("Assets/Session/Msg/DefaultCover.png", 'f', "002 Common/PraseWebPageForShare.cs GetImageAsync"),
         ("Assets/Logo/300x300.png", 'f', "002 Common/Utilities/ContactsManager.cs (contact picture)"),
+        ("Assets/Chartlet/ChartletShopItemDefault.png", 'f', "002 Common/Controls/AnimatedSource.cs SetDefaultSource (DefaultUri of EmojiKeyboard, 003 StickerDetailControl)"),
+        ("Assets/Sticker/Src/prx/prx_01.png", 'f', "002 Common/Controls/AnimatedSource.cs (a built-in sticker's SourceFilePath)"),
         // built-in sticker packs: the subfolders of Assets/Sticker/Src, each with its files
         ("Assets/Sticker/Src", 'd', "002 Service/StickerService.cs EnumLocalStickerData"),
         ("Assets/Sticker/Src/prx", 'd', "002 Service/StickerService.cs EnumLocalStickerData (GetFilesAsync)"),
