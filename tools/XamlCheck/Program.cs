@@ -2,7 +2,8 @@
 //  1. For every page/control whose *.g.i.cs loads a .xaml, the packed copy in the build output carries
 //     x:ConnectionId 1..n in document order on exactly the elements that had event attributes in the
 //     source .xaml, those attributes are gone, and each Connect case N hooks exactly the events and handlers
-//     that element N carried, cast to a type the element is.
+//     that element N carried, cast to a type the element is. x:Class names the g.i.cs's class, and each
+//     field InitializeComponent finds by name is an element of that name and of a type the field takes.
 //  2. Every element type (and property element / attached property owner) in every .xaml resolves:
 //     the default namespace to Windows.UI.Xaml.*, "using:NS" to a type NS.Name of 002, 003, stubs or the SDK;
 //     the root element is the x:Class's base type.
@@ -229,6 +230,11 @@ static class Program
     {
         var source = XDocument.Load(sourcePath, LoadOptions.SetLineInfo);
         var packed = XDocument.Load(packedPath);
+        var ns = Regex.Match(code, @"namespace ([\w.]+)");
+        var cls = Regex.Match(code, @"partial class (\w+)");
+        string xclass = source.Root.Attribute(XName.Get("Class", XamlNs))?.Value;
+        if (ns.Success && cls.Success && xclass != ns.Groups[1].Value + "." + cls.Groups[1].Value)
+            Problem(rel, $"x:Class {xclass}, but {giName} is {ns.Groups[1].Value}.{cls.Groups[1].Value}");
         var se = source.Root.DescendantsAndSelf().ToList();
         var pe = packed.Root.DescendantsAndSelf().ToList();
         if (se.Count != pe.Count) { Problem(rel, "packed copy has other elements than the source"); return 0; }
@@ -258,6 +264,16 @@ static class Program
                 if (type != null && !IsEvent(type, a.Name.LocalName))
                     Problem(rel, $"line {line}: packing dropped {a.Name}, which is no event of {type.FullName}");
             carried[id] = (s, type, removed.Select(a => (a.Name.LocalName, a.Value.Trim())).ToList());
+        }
+
+        // InitializeComponent's named fields: an element of that name, of a type the cast takes
+        foreach (Match f in Regex.Matches(code, @"(\w+) = \(global::([\w.]+)\)this\.FindName\(""(\w+)""\);"))
+        {
+            var named = se.FirstOrDefault(e => (e.Attribute(XName.Get("Name", XamlNs)) ?? e.Attribute("Name"))?.Value == f.Groups[3].Value);
+            if (named == null) { Problem(giName, $"FindName(\"{f.Groups[3].Value}\"): no element of that name in {rel}"); continue; }
+            var nt = Resolve(named.Name, named, out _);
+            if (nt != null && types.TryGetValue(f.Groups[2].Value, out var ft) && !ft.IsAssignableFrom(nt))
+                Problem(giName, $"field {f.Groups[1].Value} is {f.Groups[2].Value}, {Describe(named)} is {nt.FullName}");
         }
 
         // Connect's cases
