@@ -33,14 +33,20 @@ namespace prilalix.Tests.ViewModels
             return PrilalixCoreProvider.GetUid();
         }
 
-        /// <summary>Waits until the engine delivered every answer asked for so far (it answers in call order).</summary>
+        /// <summary>
+        /// Waits until the engine delivered every answer asked for so far (it answers in call order),
+        /// then those that the engine queued while delivering them (the sign-in that follows a sign-up).
+        /// </summary>
         public static void Drain()
         {
-            var done = new System.Threading.ManualResetEventSlim();
-            VoipProvider.SetGetTimeLimitCallback(code => done.Set());
-            VoipProvider.InvokeGetTimeLimit(YxCallQuotaType.INLAND);
-            Assert.True(done.Wait(5000), "the engine's answer did not arrive");
-            VoipProvider.SetGetTimeLimitCallback(null);
+            for (int round = 0; round < 2; round++)
+            {
+                var done = new System.Threading.ManualResetEventSlim();
+                VoipProvider.SetGetTimeLimitCallback(code => done.Set());
+                VoipProvider.InvokeGetTimeLimit(YxCallQuotaType.INLAND);
+                Assert.True(done.Wait(5000), "the engine's answer did not arrive");
+                VoipProvider.SetGetTimeLimitCallback(null);
+            }
         }
 
         /// <summary>Waits up to five seconds for the condition (an engine answer to arrive); fails the test without it.</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Loader;
@@ -112,15 +113,27 @@ namespace prilalix.Tests.ViewModels
 
         /// <summary>
         /// A second start: the engine is loaded again (its own statics, as in a new process) and,
-        /// after Init, has the last sign-in data and signs the account in by itself.
+        /// after Init, has the last sign-in data, signs the account in by itself and finds the
+        /// message sent and the team created before.
         /// </summary>
         [Fact]
         public void SecondStart_SignsInByItself()
         {
             new BizWPRTComponent().Init();
+            string other = EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw2");
             string mobile = EngineAccounts.NewMobile();
             string uid = EngineAccounts.SignUp(mobile, "pw1");
-            EngineAccounts.Drain();
+            string tid = null;
+            TeamProvider.SetCreateTeamCallBack(p => tid = p.GetTid());
+            TeamProvider.InvokeCreateTeam("kept team", new List<string> { other });
+            var msg = new Property();
+            string body = "kept " + Guid.NewGuid().ToString("N");
+            msg.put_string((uint)MsgLogKeyTypes.EReceiverID, uid);
+            msg.put_string((uint)MsgLogKeyTypes.EBody, body);
+            SessionProvider.InvokeSendP2PMessage(msg, Guid.NewGuid().ToString("N"));
+            // the engine writes its state once its answer queue is empty
+            EngineAccounts.Until(() => tid != null && File.ReadAllText(ToolProvider.GetAppDataPath() + "prilalix_engine_state.json").Contains(body));
+            TeamProvider.SetCreateTeamCallBack(null);
 
             var context = new AssemblyLoadContext("second start", true);
             try
@@ -137,6 +150,13 @@ namespace prilalix.Tests.ViewModels
 
                 login.GetMethod("DoAutoReloginOnce").Invoke(null, null);
                 Assert.Equal(uid, (string)core.GetMethod("GetUid").Invoke(null, null));
+
+                object[] last = { uid, (int)SessionType.kSessionTypeDouble, null };
+                Assert.True((bool)engine.GetType("nbiz.provider.MsgLogProvider").GetMethod("QueryLastMessage").Invoke(null, last));
+                Assert.Equal(body, (string)last[2].GetType().GetField("msg_body_").GetValue(last[2]));
+                Type team = engine.GetType("nbiz.provider.TeamProvider");
+                Assert.True((bool)team.GetMethod("IsMyTeam").Invoke(null, new object[] { tid }));
+                Assert.Equal("kept team", (string)team.GetMethod("GetTeamName").Invoke(null, new object[] { tid }));
             }
             finally
             {

@@ -4,6 +4,7 @@
 // follows.
 using System;
 using System.Collections.Generic;
+using System.Text.Json;
 
 namespace nbiz.provider
 {
@@ -45,6 +46,19 @@ namespace nbiz.provider
                 info.uid = account.Uid;
             }
             return info;
+        }
+
+        // ---- kept across runs (EngineStore): the phone book numbers uploaded ----
+
+        internal static JsonElement Keep()
+        {
+            lock (sync_) return EngineStore.ToJson(uploaded_);
+        }
+
+        internal static void Restore(JsonElement kept)
+        {
+            HashSet<string> uploaded = EngineStore.FromJson<HashSet<string>>(kept);
+            lock (sync_) uploaded_.UnionWith(uploaded);
         }
     }
 }

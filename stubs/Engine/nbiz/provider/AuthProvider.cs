@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json;
 
 namespace nbiz.provider
 {
@@ -368,6 +369,22 @@ namespace nbiz.provider
                 FetchCodeCallbackCX cb = callback();
                 if (cb != null) cb(param);
             });
+        }
+
+        // ---- kept across runs (EngineStore): the account's other online clients ----
+
+        internal static JsonElement Keep()
+        {
+            lock (sync_) return EngineStore.ToJson(other_clients_);
+        }
+
+        internal static void Restore(JsonElement kept)
+        {
+            Dictionary<string, List<OnlineClient>> other_clients = EngineStore.FromJson<Dictionary<string, List<OnlineClient>>>(kept);
+            lock (sync_)
+            {
+                foreach (var kv in other_clients) other_clients_[kv.Key] = kv.Value;
+            }
         }
     }
 }

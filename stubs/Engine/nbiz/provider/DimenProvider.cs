@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json;
 
 namespace nbiz.provider
 {
@@ -146,6 +147,23 @@ namespace nbiz.provider
         private static EngineAccount Me()
         {
             return EngineServer.FindByUid(PrilalixCoreProvider.GetUid());
+        }
+
+        // ---- kept across runs (EngineStore): the teams' QR code addresses and the pending sign-in codes ----
+
+        internal static JsonElement Keep()
+        {
+            lock (sync_) return EngineStore.ToJson((team_dimen_, web_logins_));
+        }
+
+        internal static void Restore(JsonElement kept)
+        {
+            var (team_dimen, web_logins) = EngineStore.FromJson<(Dictionary<string, string>, HashSet<string>)>(kept);
+            lock (sync_)
+            {
+                foreach (var kv in team_dimen) team_dimen_[kv.Key] = kv.Value;
+                web_logins_.UnionWith(web_logins);
+            }
         }
     }
 }

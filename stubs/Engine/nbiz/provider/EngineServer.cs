@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Text.Json;
 
 namespace nbiz.provider
 {
@@ -188,6 +189,23 @@ namespace nbiz.provider
         private static string Key(CodePurpose purpose, string mobile)
         {
             return purpose.ToString() + ":" + mobile;
+        }
+
+        // ---- kept across runs (EngineStore): the verification codes sent and the requests for them in the last hour ----
+
+        internal static JsonElement Keep()
+        {
+            lock (Sync) return EngineStore.ToJson((codes_, code_requests_));
+        }
+
+        internal static void Restore(JsonElement kept)
+        {
+            var (codes, requests) = EngineStore.FromJson<(Dictionary<string, PendingCode>, Dictionary<string, List<DateTime>>)>(kept);
+            lock (Sync)
+            {
+                foreach (var kv in codes) codes_[kv.Key] = kv.Value;
+                foreach (var kv in requests) code_requests_[kv.Key] = kv.Value;
+            }
         }
     }
 }

@@ -2,6 +2,7 @@
 // can't be had). It remembers, per signed-in user, where each transferred file (by MD5) was saved.
 using System.Collections.Generic;
 using System.IO;
+using System.Text.Json;
 
 namespace nbiz.provider
 {
@@ -47,6 +48,22 @@ namespace nbiz.provider
             if (!File.Exists(full)) return false;
             path = full;
             return true;
+        }
+
+        // ---- kept across runs (EngineStore): where each transferred file was saved ----
+
+        internal static JsonElement Keep()
+        {
+            lock (sync_) return EngineStore.ToJson(files_);
+        }
+
+        internal static void Restore(JsonElement kept)
+        {
+            Dictionary<string, Dictionary<string, FileTransData>> files = EngineStore.FromJson<Dictionary<string, Dictionary<string, FileTransData>>>(kept);
+            lock (sync_)
+            {
+                foreach (var kv in files) files_[kv.Key] = kv.Value;
+            }
         }
     }
 }

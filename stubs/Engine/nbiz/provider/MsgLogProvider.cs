@@ -453,5 +453,29 @@ namespace nbiz.provider
                 param[key] = value;
             }
         }
+
+        // ---- kept across runs (EngineStore): every message with its status ----
+
+        internal static JsonElement Keep()
+        {
+            lock (gate_)
+            {
+                return EngineStore.ToJson((entries_, next_serial_));
+            }
+        }
+
+        internal static void Restore(JsonElement kept)
+        {
+            var (entries, next_serial) = EngineStore.FromJson<(List<Entry>, long)>(kept);
+            lock (gate_)
+            {
+                foreach (Entry e in entries)
+                {
+                    entries_.Add(e);
+                    by_uuid_[e.Uuid] = e;
+                }
+                next_serial_ = next_serial;
+            }
+        }
     }
 }

@@ -7,6 +7,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json;
 
 namespace nbiz.provider
 {
@@ -470,6 +471,37 @@ namespace nbiz.provider
             p.put_uint32((uint)PaMetaFieldTagEditable.meta_field_doctime, f.TimeTag);
             p.put_uint32((uint)PaMetaFieldTagReadonly.meta_field_configBits, f.ConfigBits);
             return p;
+        }
+
+        // ---- kept across runs (EngineStore): the follows, the accounts' records, the menu commands and reports sent ----
+
+        internal static JsonElement Keep()
+        {
+            lock (gate_)
+            {
+                return EngineStore.ToJson((follows_, accounts_, menu_commands_, reports_));
+            }
+        }
+
+        internal static void Restore(JsonElement kept)
+        {
+            var (follows, accounts, menu_commands, reports) = EngineStore.FromJson<(Dictionary<string, Dictionary<string, Follow>>, Dictionary<string, Property>, Dictionary<string, List<string>>, List<string>)>(kept);
+            lock (gate_)
+            {
+                foreach (var kv in follows)
+                {
+                    follows_[kv.Key] = kv.Value;
+                }
+                foreach (var kv in accounts)
+                {
+                    accounts_[kv.Key] = kv.Value;
+                }
+                foreach (var kv in menu_commands)
+                {
+                    menu_commands_[kv.Key] = kv.Value;
+                }
+                reports_.AddRange(reports);
+            }
         }
     }
 }

@@ -4,6 +4,7 @@
 // session's unread count and last message, the open session, and today's free SMS allowance.
 using System;
 using System.Collections.Generic;
+using System.Text.Json;
 
 namespace nbiz.provider
 {
@@ -299,6 +300,30 @@ namespace nbiz.provider
                 sessions_[sid] = s;
             }
             return s;
+        }
+
+        // ---- kept across runs (EngineStore): the sessions' unread counts and last messages, and today's SMS allowance used ----
+
+        internal static JsonElement Keep()
+        {
+            lock (gate_)
+            {
+                return EngineStore.ToJson((sessions_, sms_day_, sms_used_));
+            }
+        }
+
+        internal static void Restore(JsonElement kept)
+        {
+            var (sessions, sms_day, sms_used) = EngineStore.FromJson<(Dictionary<string, SessionState>, DateTime, uint)>(kept);
+            lock (gate_)
+            {
+                foreach (var kv in sessions)
+                {
+                    sessions_[kv.Key] = kv.Value;
+                }
+                sms_day_ = sms_day;
+                sms_used_ = sms_used;
+            }
         }
     }
 }

@@ -3,6 +3,7 @@
 // the app set. Here that request comes when the engine log grows past its limit.
 using System;
 using System.IO;
+using System.Text.Json;
 
 namespace nbiz.provider
 {
@@ -30,6 +31,19 @@ namespace nbiz.provider
                 committed_at_ = size;
             }
             EngineQueue.Answer(() => auto_commit_cb_);
+        }
+
+        // ---- kept across runs (EngineStore): the log size at the last request to send the log ----
+
+        internal static JsonElement Keep()
+        {
+            lock (sync_) return EngineStore.ToJson(committed_at_);
+        }
+
+        internal static void Restore(JsonElement kept)
+        {
+            long committed_at = EngineStore.FromJson<long>(kept);
+            lock (sync_) committed_at_ = committed_at;
         }
     }
 }

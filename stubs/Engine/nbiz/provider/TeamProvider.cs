@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.Json;
 
 namespace nbiz.provider
 {
@@ -1254,6 +1255,29 @@ namespace nbiz.provider
                 sb.Append(char.ToUpperInvariant(word[0]));
             }
             return sb.ToString();
+        }
+
+        // ---- kept across runs (EngineStore): the teams with their members, invitations and barred users ----
+
+        internal static JsonElement Keep()
+        {
+            lock (gate_)
+            {
+                return EngineStore.ToJson((teams_, next_tid_));
+            }
+        }
+
+        internal static void Restore(JsonElement kept)
+        {
+            var (teams, next_tid) = EngineStore.FromJson<(Dictionary<string, Team>, long)>(kept);
+            lock (gate_)
+            {
+                foreach (var kv in teams)
+                {
+                    teams_[kv.Key] = kv.Value;
+                }
+                next_tid_ = next_tid;
+            }
         }
     }
 }

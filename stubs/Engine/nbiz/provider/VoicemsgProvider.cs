@@ -3,6 +3,7 @@
 // used today and answers through the callbacks the client registered, a round trip after the call
 // (EngineQueue).
 using System;
+using System.Text.Json;
 
 namespace nbiz.provider
 {
@@ -137,6 +138,26 @@ namespace nbiz.provider
             {
                 day_ = today;
                 used_ = 0;
+            }
+        }
+
+        // ---- kept across runs (EngineStore): today's voice-message allowance used ----
+
+        internal static JsonElement Keep()
+        {
+            lock (gate_)
+            {
+                return EngineStore.ToJson((day_, used_));
+            }
+        }
+
+        internal static void Restore(JsonElement kept)
+        {
+            var (day, used) = EngineStore.FromJson<(DateTime, uint)>(kept);
+            lock (gate_)
+            {
+                day_ = day;
+                used_ = used;
             }
         }
     }

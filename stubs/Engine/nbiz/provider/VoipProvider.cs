@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Text.Json;
 
 namespace nbiz.provider
 {
@@ -569,6 +570,29 @@ namespace nbiz.provider
             bool plus = n.StartsWith("+");
             string digits = new string(n.Where(char.IsDigit).ToArray());
             return plus ? "+" + digits : digits;
+        }
+
+        // ---- kept across runs (EngineStore): each user's call allowance used, permission, call account and call records ----
+
+        internal static JsonElement Keep()
+        {
+            lock (gate_)
+            {
+                return EngineStore.ToJson((users_, next_serial_));
+            }
+        }
+
+        internal static void Restore(JsonElement kept)
+        {
+            var (users, next_serial) = EngineStore.FromJson<(Dictionary<string, UserState>, int)>(kept);
+            lock (gate_)
+            {
+                foreach (var kv in users)
+                {
+                    users_[kv.Key] = kv.Value;
+                }
+                next_serial_ = next_serial;
+            }
         }
     }
 }
