@@ -177,8 +177,8 @@ namespace nbiz.provider
         }
 
         // The engine's own types are written with every field they hold (private and read-only ones too)
-        // and read back into them without running their constructors; an abstract type (a call record)
-        // is written with the name of its kind.
+        // and read back into them (a type with no parameterless constructor is made without running
+        // one); an abstract type (a call record) is written with the name of its kind.
         private static void AllFields(JsonTypeInfo info)
         {
             Type type = info.Type;

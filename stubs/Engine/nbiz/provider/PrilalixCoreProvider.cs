@@ -140,7 +140,10 @@ namespace nbiz.provider
             return true;
         }
 
-        /// <summary>Writes the signed-in user's documents to documents.txt in the user's folder.</summary>
+        /// <summary>
+        /// Writes the signed-in user's documents to documents.txt in the user's folder. The engine does
+        /// not read it back: the documents are rebuilt at each sign-in from what EngineStore keeps.
+        /// </summary>
         public static void DoSerializeDocument()
         {
             string user_dir = GetUserDirectory();
