@@ -6,12 +6,16 @@
 // request's data, encrypted the same way; a body that doesn't decrypt is answered in plain text with
 // HTTP 401. It keeps the feeds, comments, likes, block and black lists and each user's read marks, and
 // computes each answer from them and the engine's friend lists: a user sees their own feeds and those
-// of friends, unless they hid that friend's feeds (block) or the friend keeps them away (black).
+// of friends, unless they hid that friend's feeds (block) or the friend keeps them away (black). What it
+// keeps is written as JSON to servers/sns.json beside the engine log after each change, and read back
+// when the servers start (Load).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.Json;
 using System.Text.Json.Nodes;
 
 namespace nbiz.provider
@@ -69,6 +73,66 @@ namespace nbiz.provider
         private static long next_fid_ = 1;
         private static long next_cid_ = 1;
 
+        private sealed class Kept
+        {
+            public List<Feed> Feeds;
+            public List<Comment> Comments;
+            public Dictionary<string, UserLists> Lists;
+            public long NextFid, NextCid;
+        }
+
+        private static readonly JsonSerializerOptions options_ = new JsonSerializerOptions { IncludeFields = true };
+        // what was last written (or read), so only a change is written
+        private static string saved_;
+
+        private static string FilePath
+        {
+            get { return Path.Combine(ToolProvider.GetAppDataPath(), "servers", "sns.json"); }
+        }
+
+        /// <summary>Reads back what an earlier run kept (nothing when there is no readable file).</summary>
+        internal static void Load()
+        {
+            try
+            {
+                if (!File.Exists(FilePath)) return;
+                string json = File.ReadAllText(FilePath);
+                Kept kept = JsonSerializer.Deserialize<Kept>(json, options_);
+                if (kept == null) return;
+                lock (sync_)
+                {
+                    foreach (Feed f in kept.Feeds ?? new List<Feed>()) feeds_[f.Fid] = f;
+                    foreach (Comment c in kept.Comments ?? new List<Comment>()) comments_[c.Cid] = c;
+                    foreach (var kv in kept.Lists ?? new Dictionary<string, UserLists>()) lists_[kv.Key] = kv.Value;
+                    next_fid_ = Math.Max(next_fid_, kept.NextFid);
+                    next_cid_ = Math.Max(next_cid_, kept.NextCid);
+                    saved_ = json;
+                }
+            }
+            catch (Exception e) when (e is IOException || e is JsonException || e is UnauthorizedAccessException)
+            {
+                LogProvider.LogErr("feed server: kept feeds not read: " + e.Message);
+            }
+        }
+
+        /// <summary>Caller holds sync_. Writes what is kept when it changed; a failed write is logged and tried at the next request.</summary>
+        private static void Save()
+        {
+            string json = JsonSerializer.Serialize(new Kept { Feeds = feeds_.Values.ToList(), Comments = comments_.Values.ToList(), Lists = lists_, NextFid = next_fid_, NextCid = next_cid_ }, options_);
+            if (json == saved_) return;
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
+                File.WriteAllText(FilePath + ".tmp", json);
+                File.Move(FilePath + ".tmp", FilePath, true);
+                saved_ = json;
+            }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+            {
+                LogProvider.LogErr("feed server: kept feeds not written: " + e.Message);
+            }
+        }
+
         internal static LoopbackHttpServer.Reply Handle(HttpListenerRequest request, byte[] body)
         {
             if (request.HttpMethod != "POST") return Plain(405, kParamInvalid);
@@ -94,7 +158,11 @@ namespace nbiz.provider
             else
             {
                 string name = LoopbackHttpServer.PathOf(request).Trim('/');
-                lock (sync_) answer = Answer(name, uid, head, json);
+                lock (sync_)
+                {
+                    answer = Answer(name, uid, head, json);
+                    Save();
+                }
                 if (answer == null) return Plain(404, kParamInvalid);
             }
             byte[] bytes = ToolProvider.DESEncrypt(answer.ToJsonString(), key).ToArray();

@@ -1,9 +1,9 @@
-// Stands in for the service's file servers (NOS upload, download) and feed server (SNS), which are the
-// maker's servers and can't be had: starts the small loopback replacements (FileServer, FeedServer)
-// when the engine starts, and gives LbsProvider their addresses. A request is the signed-in user's
-// when its uid and sid are those of the engine's session. Stored files are kept beside the engine's
-// log; feeds, comments and lists in memory, for the life of the process, as the engine keeps its
-// accounts.
+// Stands in for the service's file servers (NOS upload, download), feed server (SNS) and public-account
+// web server, which are the maker's servers and can't be had: starts the small loopback replacements
+// (FileServer, FeedServer, PublicAccountServer) when the engine starts, and gives LbsProvider and
+// PublicAccountProvider their addresses. A request is the signed-in user's when its uid and sid are
+// those of the engine's session. Stored files, and the feeds, comments and lists (servers/sns.json),
+// are kept beside the engine's log and read back at the start.
 using System.IO;
 
 namespace nbiz.provider
@@ -13,19 +13,24 @@ namespace nbiz.provider
         private static readonly object sync_ = new object();
         private static LoopbackHttpServer file_server_;
         private static LoopbackHttpServer feed_server_;
+        private static LoopbackHttpServer pa_server_;
 
-        /// <summary>Starts both servers once.</summary>
+        /// <summary>Starts the servers once.</summary>
         internal static void Start()
         {
             lock (sync_)
             {
                 if (file_server_ != null) return;
+                FeedServer.Load();
                 var files = new LoopbackHttpServer("file server", FileServer.Handle);
                 files.Start();
                 var feeds = new LoopbackHttpServer("feed server", FeedServer.Handle);
                 feeds.Start();
+                var pas = new LoopbackHttpServer("public account server", PublicAccountServer.Handle);
+                pas.Start();
                 file_server_ = files;
                 feed_server_ = feeds;
+                pa_server_ = pas;
             }
         }
 
@@ -39,6 +44,12 @@ namespace nbiz.provider
         internal static string FeedAddress
         {
             get { lock (sync_) return feed_server_ == null ? string.Empty : feed_server_.Address; }
+        }
+
+        /// <summary>The public-account web server's address, "" before the engine starts.</summary>
+        internal static string PublicAccountAddress
+        {
+            get { lock (sync_) return pa_server_ == null ? string.Empty : pa_server_.Address; }
         }
 
         /// <summary>True when uid and sid are the session the engine signed in.</summary>

@@ -24,9 +24,9 @@ namespace nbiz.provider
         private const uint kTooMany = 419;
         // the notice of a follow cancelled
         private const uint kNotifyFollowCancelled = 9;
-        // the service's web pages of public accounts; the .invalid name never resolves, as the
-        // service itself can't be had
-        private const string kWebBase = "https://publicaccount.invalid/";
+        // the service's web pages of public accounts: its loopback replacement (PublicAccountServer),
+        // "" before the engine starts
+        private static string kWebBase { get { return ServiceServers.PublicAccountAddress; } }
 
         private sealed class Follow
         {
@@ -349,6 +349,16 @@ namespace nbiz.provider
         }
 
         // ---- engine side ----
+
+        // The record of every account the engine knows: those it kept and those the client stored.
+        internal static List<Property> KnownAccounts()
+        {
+            lock (gate_)
+            {
+                var pids = accounts_.Keys.Union(DocCenterProvider.Items(DocCenterProvider.PINFO).Select(kv => kv.Key)).ToList();
+                return pids.Select(Record).Where(r => r.Keys.Any()).ToList();
+            }
+        }
 
         internal static void ReportTeamsChanged(string pid)
         {

@@ -1,0 +1,130 @@
+// Stands in for the service's public-account web server (the maker's server, which can't be had),
+// whose addresses PublicAccountProvider.GetPublicAccountURL gives. It answers from the public
+// accounts the engine knows (PublicAccountProvider.KnownAccounts: the records it kept and those the
+// client stored in "public_account_info"):
+//   GET /search?keyword=K&limit=L&offset=O   the accounts whose name, pid or signature hold K, by
+//                                            name, L from O on: {code, result:{total, list:[...]}}
+//   GET /category                            the categories: {code, result:{list:[{cid, name,
+//                                            weight, createTime}]}}
+//   GET /category/accounts?cid=C&limit&offset the accounts of category C, in the search's form
+//   GET /history/PID                         the account's page (HTML): its name, icon, id, signature
+//                                            and authority
+// The engine's records hold no category, so there are no categories and no accounts in one; and no
+// account sends messages here (only the account itself could), so the history page has none to list.
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.Json.Nodes;
+using System.Web;
+
+namespace nbiz.provider
+{
+    internal static class PublicAccountServer
+    {
+        private const int kSuccess = 200;
+
+        internal static LoopbackHttpServer.Reply Handle(HttpListenerRequest request, byte[] body)
+        {
+            string path = LoopbackHttpServer.PathOf(request);
+            NameValueCollection query = HttpUtility.ParseQueryString(request.Url.Query);
+            if (path == "/search")
+            {
+                string keyword = (query["keyword"] ?? string.Empty).Trim();
+                var found = PublicAccountProvider.KnownAccounts().Where(r => Holds(r, keyword))
+                    .OrderBy(r => Text(r, PaMetaFieldTagReadonly.meta_field_nick), StringComparer.CurrentCultureIgnoreCase)
+                    .ThenBy(r => Pid(r), StringComparer.Ordinal).ToList();
+                return Json(Page(found, query));
+            }
+            if (path == "/category")
+            {
+                // no categories: the engine's records hold none
+                return Json(new JsonObject { ["code"] = kSuccess, ["result"] = new JsonObject { ["list"] = new JsonArray() } });
+            }
+            if (path == "/category/accounts")
+            {
+                return Json(Page(new List<Property>(), query));
+            }
+            if (path.StartsWith("/history/"))
+            {
+                string pid = path.Substring("/history/".Length);
+                Property record = PublicAccountProvider.KnownAccounts().FirstOrDefault(r => Pid(r) == pid);
+                return record == null ? Html(404, "<p>No such public account.</p>", pid) : Html(200, Card(record), Text(record, PaMetaFieldTagReadonly.meta_field_nick));
+            }
+            return new LoopbackHttpServer.Reply { Status = 404 };
+        }
+
+        private static bool Holds(Property record, string keyword)
+        {
+            return new[] { Text(record, PaMetaFieldTagReadonly.meta_field_nick), Pid(record), Text(record, PaMetaFieldTagReadonly.meta_field_signature) }
+                .Any(s => s.IndexOf(keyword, StringComparison.CurrentCultureIgnoreCase) >= 0);
+        }
+
+        /// <summary>limit accounts from offset on (all when limit is 0), with the total.</summary>
+        private static JsonObject Page(List<Property> accounts, NameValueCollection query)
+        {
+            int limit, offset;
+            int.TryParse(query["limit"], out limit);
+            int.TryParse(query["offset"], out offset);
+            IEnumerable<Property> page = accounts.Skip(Math.Max(offset, 0));
+            if (limit > 0) page = page.Take(limit);
+            var list = new JsonArray();
+            foreach (Property r in page)
+            {
+                var item = new JsonObject
+                {
+                    ["pid"] = Pid(r),
+                    ["nick"] = Text(r, PaMetaFieldTagReadonly.meta_field_nick),
+                    ["yid"] = Text(r, PaMetaFieldTagReadonly.meta_field_yid),
+                    ["icon"] = Text(r, PaMetaFieldTagReadonly.meta_field_icon),
+                    ["signature"] = Text(r, PaMetaFieldTagReadonly.meta_field_signature),
+                    ["vname"] = Text(r, PaMetaFieldTagReadonly.meta_field_vname),
+                    ["vicon"] = Text(r, PaMetaFieldTagReadonly.meta_field_vicon30),
+                    ["authinfo"] = r.get_string((uint)PaMetaFieldTagEditable.meta_field_authinfo),
+                    ["canUserCancelFocus"] = r.get_uint32((uint)PaMetaFieldTagEditable.meta_field_cancel_focus_flag) == 0,
+                };
+                // what the record doesn't hold is left out, as the client's own defaults stand then
+                foreach (string key in item.Where(kv => kv.Value.ToJsonString() == "\"\"").Select(kv => kv.Key).ToList()) item.Remove(key);
+                list.Add(item);
+            }
+            return new JsonObject { ["code"] = kSuccess, ["result"] = new JsonObject { ["total"] = accounts.Count, ["list"] = list } };
+        }
+
+        private static string Card(Property r)
+        {
+            var html = new StringBuilder();
+            string icon = Text(r, PaMetaFieldTagReadonly.meta_field_icon);
+            if (icon.Length > 0) html.Append("<img src=\"" + WebUtility.HtmlEncode(icon) + "\" width=\"60\" height=\"60\"/>");
+            html.Append("<h1>" + WebUtility.HtmlEncode(Text(r, PaMetaFieldTagReadonly.meta_field_nick)) + "</h1>");
+            foreach (var line in new[] { Text(r, PaMetaFieldTagReadonly.meta_field_yid), Text(r, PaMetaFieldTagReadonly.meta_field_signature), Text(r, PaMetaFieldTagReadonly.meta_field_vname), Text(r, PaMetaFieldTagReadonly.meta_field_authority_desc) })
+            {
+                if (line.Length > 0) html.Append("<p>" + WebUtility.HtmlEncode(line) + "</p>");
+            }
+            return html.ToString();
+        }
+
+        private static string Pid(Property r)
+        {
+            return r.get_string((uint)PaMetaFieldTagEditable.meta_field_pid);
+        }
+
+        private static string Text(Property r, PaMetaFieldTagReadonly tag)
+        {
+            return r.get_string((uint)tag);
+        }
+
+        private static LoopbackHttpServer.Reply Json(JsonObject answer)
+        {
+            return new LoopbackHttpServer.Reply { Body = Encoding.UTF8.GetBytes(answer.ToJsonString()), ContentType = "application/json; charset=utf-8" };
+        }
+
+        private static LoopbackHttpServer.Reply Html(int status, string content, string title)
+        {
+            string page = "<!DOCTYPE html><html><head><meta charset=\"utf-8\"/><meta name=\"viewport\" content=\"width=device-width\"/><title>"
+                + WebUtility.HtmlEncode(title) + "</title></head><body>" + content + "</body></html>";
+            return new LoopbackHttpServer.Reply { Status = status, Body = Encoding.UTF8.GetBytes(page), ContentType = "text/html; charset=utf-8" };
+        }
+    }
+}
