@@ -9,6 +9,9 @@
 //     the root element is the x:Class's base type.
 //  3. Every install-folder path that the code opens exists in the build output (list in InstallPaths.cs).
 //  4. AppxManifest.xml ships, its EntryPoint is the Application, it declares ProtocolManager's schemes, its pictures ship.
+//  5. Every {StaticResource K}/{ThemeResource K} in a .xaml is a key of an enclosing dictionary of that file, of App.xaml's
+//     or Generic.xaml's, or one the host holds (HostKeys); so is every Current.Resources["K"] of the code; each ms-appx
+//     picture a .xaml names ships.
 // Usage (repo root): dotnet run --project tools/XamlCheck [-- <app output folder>]
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -100,6 +103,9 @@ static class Program
         Console.WriteLine("4. the app's manifest");
         CheckManifest(root, output);
 
+        Console.WriteLine("5. resource keys");
+        CheckResourceKeys(root, output, sources);
+
         Console.WriteLine(problems == 0 ? "OK: no problems" : $"FAILED: {problems} problem(s)");
         return problems == 0 ? 0 : 1;
     }
@@ -127,6 +133,50 @@ static class Program
             if (!File.Exists(Path.Combine(output, a.Value.Replace('\\', '/'))))
                 Problem("AppxManifest.xml", $"{a.Name.LocalName} {a.Value} is not in the build output");
         Console.WriteLine($"   {declared.Count} protocols: {string.Join(", ", declared)}");
+    }
+
+    // the Windows Phone 8.1 system theme resources (generic.xaml of the host): these prefixes and the standard TextBlock styles
+    static readonly string[] HostKeyPrefixes = { "Phone", "ApplicationPage", "SystemColor", "ContentControl" };
+    static readonly HashSet<string> HostKeys = new HashSet<string> {
+        "BaseTextBlockStyle", "HeaderTextBlockStyle", "SubheaderTextBlockStyle", "TitleTextBlockStyle", "SubtitleTextBlockStyle",
+        "BodyTextBlockStyle", "CaptionTextBlockStyle", "GroupHeaderTextBlockStyle", "ListViewItemTextBlockStyle",
+        "ListViewItemSubheaderTextBlockStyle", "ListViewItemContentTextBlockStyle", "ListViewEmptyStaticTextBlockStyle" };
+
+    static bool IsDictionary(XElement e) => e.Name.LocalName.EndsWith(".Resources") || e.Name.LocalName == "ResourceDictionary";
+    static IEnumerable<string> Keys(XElement dictionary) => dictionary.Elements()
+        .SelectMany(c => c.Name.LocalName == "ResourceDictionary" ? c.Elements() : new[] { c })
+        .Select(c => (string)c.Attribute(XName.Get("Key", XamlNs))).Where(k => k != null);
+
+    static void CheckResourceKeys(string root, string output, List<(string path, string rel)> sources)
+    {
+        var global = Keys(XDocument.Load(Path.Combine(root, "003_prilalix", "src", "App.xaml")).Root.Elements().First(IsDictionary))
+            .Concat(Keys(XDocument.Load(Path.Combine(root, "002_prilalix", "src", "Themes", "Generic.xaml")).Root)).ToHashSet();
+        bool Held(string k) => global.Contains(k) || HostKeys.Contains(k) || HostKeyPrefixes.Any(k.StartsWith);
+        int uses = 0;
+        foreach (var (path, rel) in sources)
+            foreach (var e in XDocument.Load(path, LoadOptions.SetLineInfo).Descendants())
+                foreach (var a in e.Attributes())
+                {
+                    foreach (Match m in Regex.Matches(a.Value, @"\{(?:Static|Theme)Resource\s+(?:ResourceKey=)?(\w+)"))
+                    {
+                        uses++;
+                        string k = m.Groups[1].Value;
+                        if (!Held(k) && !e.AncestorsAndSelf().Any(s => (IsDictionary(s) ? Keys(s) : s.Elements().Where(IsDictionary).SelectMany(Keys)).Contains(k)))
+                            Problem(rel, $"line {((System.Xml.IXmlLineInfo)e).LineNumber}: {m.Value}}} resolves nowhere");
+                    }
+                    var picture = Regex.Match(a.Value, @"^ms-appx:///([^?#]+\.(?:png|jpg|gif))$");
+                    if (picture.Success && !File.Exists(Path.Combine(output, picture.Groups[1].Value)))
+                        Problem(rel, $"line {((System.Xml.IXmlLineInfo)e).LineNumber}: {a.Value} is not in the build output");
+                }
+        foreach (var cs in new[] { "002_prilalix", "003_prilalix" }.SelectMany(d => Directory.GetFiles(Path.Combine(root, d, "src"), "*.cs", SearchOption.AllDirectories)))
+            foreach (Match m in Regex.Matches(File.ReadAllText(cs), @"Current\.Resources\[([^\]]+)\]"))
+                foreach (Match k in Regex.Matches(m.Groups[1].Value, "\"(\\w+)\""))
+                {
+                    uses++;
+                    if (!Held(k.Groups[1].Value))
+                        Problem(Path.GetRelativePath(root, cs), $"Resources[\"{k.Groups[1].Value}\"]: no such application resource");
+                }
+        Console.WriteLine($"   {uses} keys used, {global.Count} in App.xaml and Generic.xaml");
     }
 
     static string FindRoot()
