@@ -10,8 +10,8 @@
 //  3. Every install-folder path that the code opens exists in the build output (list in InstallPaths.cs).
 //  4. AppxManifest.xml ships, its EntryPoint is the Application, it declares ProtocolManager's schemes, its pictures ship.
 //  5. Every {StaticResource K}/{ThemeResource K} in a .xaml is a key of an enclosing dictionary of that file, of App.xaml's
-//     or Generic.xaml's, or one the host holds (HostKeys); so is every Current.Resources["K"] of the code; each ms-appx
-//     picture a .xaml names ships.
+//     or Generic.xaml's, or one the host holds (HostKeys); so is every Current.Resources["K"] of the code; each
+//     BitmapImage's ms-appx UriSource ships.
 // Usage (repo root): dotnet run --project tools/XamlCheck [-- <app output folder>]
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -164,8 +164,8 @@ static class Program
                         if (!Held(k) && !e.AncestorsAndSelf().Any(s => (IsDictionary(s) ? Keys(s) : s.Elements().Where(IsDictionary).SelectMany(Keys)).Contains(k)))
                             Problem(rel, $"line {((System.Xml.IXmlLineInfo)e).LineNumber}: {m.Value}}} resolves nowhere");
                     }
-                    var picture = Regex.Match(a.Value, @"^ms-appx:///([^?#]+\.(?:png|jpg|gif))$");
-                    if (picture.Success && !File.Exists(Path.Combine(output, picture.Groups[1].Value)))
+                    var picture = Regex.Match(a.Value, @"^ms-appx:///([^?#]+)$");
+                    if (a.Name.LocalName == "UriSource" && picture.Success && !File.Exists(Path.Combine(output, picture.Groups[1].Value)))
                         Problem(rel, $"line {((System.Xml.IXmlLineInfo)e).LineNumber}: {a.Value} is not in the build output");
                 }
         foreach (var cs in new[] { "002_prilalix", "003_prilalix" }.SelectMany(d => Directory.GetFiles(Path.Combine(root, d, "src"), "*.cs", SearchOption.AllDirectories)))
