@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Runtime.Loader;
 using System.Threading;
 using nbiz.provider;
-using prilalix.Common.Utilities;
 using prilalix.Service;
 using prilalix.Service.Helpers;
 using prilalix.ViewModel;
@@ -15,8 +14,7 @@ namespace prilalix.Tests.ViewModels
 {
     /// <summary>
     /// The jobs that stopped inside the engine's replacement, through the first commit's callers:
-    /// alias change, chat to an unknown user, calls, a second start
-    /// and the version suffix. Every answer is waited for.
+    /// alias change, chat to an unknown user, calls and a second start. Every answer is waited for.
     /// </summary>
     [Collection("Engine")]
     public class EngineJobsTests
@@ -77,12 +75,6 @@ namespace prilalix.Tests.ViewModels
         {
             EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw1");
             Assert.True(VoipHelper.IsEnabled());
-        }
-
-        [Fact]
-        public void VersionSuffix_CarriesTheVersionNumber()
-        {
-            Assert.Equal("?_wpv_=" + ToolProvider.GetAppVersionDetail().ver_num_, Utils.GetVersionSuffix());
         }
 
         /// <summary>

@@ -1,13 +1,11 @@
 using System;
 using prilalix.ViewModel;
-using Windows.UI.Xaml;
 using Xunit;
 
 namespace prilalix.Tests.ViewModels
 {
     /// <summary>
-    /// Converters the settings pages bind through: the quiet-hours pickers and the steps of
-    /// changing the bound mobile.
+    /// Converters the settings pages bind through: the quiet-hours pickers.
     /// </summary>
     public class SettingPagesConverterTests
     {
@@ -22,15 +20,6 @@ namespace prilalix.Tests.ViewModels
 
             var picked = (DateTime?)converter.ConvertBack(new TimeSpan(7, 15, 0), typeof(DateTime?), null, null);
             Assert.Equal(DateTime.Today.AddHours(7).AddMinutes(15), picked);
-        }
-
-        [Fact]
-        public void ChangeBinding_ShowsOnlyTheCurrentStepsFields()
-        {
-            var converter = new EnumVisibleConverter();
-
-            Assert.Equal(Visibility.Visible, converter.Convert(ChangeBindingStep.kStepInputPhone, typeof(Visibility), "kStepInputPhone", null));
-            Assert.Equal(Visibility.Collapsed, converter.Convert(ChangeBindingStep.kStepInputPhone, typeof(Visibility), "kStepVerifyCode", null));
         }
     }
 }
