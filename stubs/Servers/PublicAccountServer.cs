@@ -4,12 +4,9 @@
 // client stored in "public_account_info"):
 //   GET /search?keyword=K&limit=L&offset=O   the accounts whose name, pid or signature hold K, by
 //                                            name, L from O on: {code, result:{total, list:[...]}}
-//   GET /category                            the categories: {code, result:{list:[{cid, name,
-//                                            weight, createTime}]}}
-//   GET /category/accounts?cid=C&limit&offset the accounts of category C, in the search's form
 //   GET /history/PID                         the account's page (HTML): its name, icon, id, signature
 //                                            and authority
-// The engine's records hold no category, so there are no categories and no accounts in one; and no
+// The engine's records hold no category, so the category addresses are not served (404); and no
 // account sends messages here (only the account itself could), so the history page has none to list.
 using System;
 using System.Collections.Generic;
@@ -37,15 +34,6 @@ namespace nbiz.provider
                     .OrderBy(r => Text(r, PaMetaFieldTagReadonly.meta_field_nick), StringComparer.CurrentCultureIgnoreCase)
                     .ThenBy(r => Pid(r), StringComparer.Ordinal).ToList();
                 return Json(Page(found, query));
-            }
-            if (path == "/category")
-            {
-                // no categories: the engine's records hold none
-                return Json(new JsonObject { ["code"] = kSuccess, ["result"] = new JsonObject { ["list"] = new JsonArray() } });
-            }
-            if (path == "/category/accounts")
-            {
-                return Json(Page(new List<Property>(), query));
             }
             if (path.StartsWith("/history/"))
             {
