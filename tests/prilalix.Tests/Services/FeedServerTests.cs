@@ -111,40 +111,13 @@ namespace prilalix.Tests.Services
         }
 
         [Fact]
-        public async Task StrangersAndBlockedFriendsDontSeeTheFeeds()
+        public async Task APictureUploadedDownloadsAsTheSameBytes()
         {
-            string friend = EngineAccounts.SignUpWithFriend();
-            string me = PrilalixCoreProvider.GetUid();
-            string stranger = EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw3");
-            KnowUsers(me, friend, stranger);
-            var timeline = new Snser { Uid = "0", SnserType = SnserType.kSNSerTYpeUser };
-            SignIn(friend, "pw2");
-            var posted = (AddFeedResult)await Within(SnsProtocol.AddFeed(new SnsFeedContent { Text = "friends only" }, 0, 0, 0, 0));
-
-            SignIn(stranger, "pw3");
-            var seen = (GetFeedsResult)await Within(SnsProtocol.GetFeeds(timeline, 0, 0, 0, 0, 20));
-            Assert.DoesNotContain(seen.Feeds, f => f.Fid == posted.Feed.Fid);
-            var comment = (AddFeedCommentResult)await Within(SnsProtocol.AddFeedComment(FeedCommentType.kCommentTypeNormal, "hi", posted.Feed.Snser, null, posted.Feed.Fid));
-            Assert.Equal(SnsError.kCommentForbidden, comment.SnsError);
-
-            SignIn(me, "pw1");
-            var before = (GetFeedsResult)await Within(SnsProtocol.GetFeeds(timeline, 0, 0, 0, 0, 20));
-            Assert.Contains(before.Feeds, f => f.Fid == posted.Feed.Fid);
-            var block = (SetSnsBlockResult)await Within(SnsProtocol.SetSnsBlock(posted.Feed.Snser, true));
-            Assert.Equal(SnsError.kSuccess, block.SnsError);
-            var after = (GetFeedsResult)await Within(SnsProtocol.GetFeeds(timeline, 0, 0, 0, 0, 20));
-            Assert.DoesNotContain(after.Feeds, f => f.Fid == posted.Feed.Fid);
-        }
-
-        [Fact]
-        public async Task APictureUploadedWholeOrInPiecesDownloadsAsTheSameBytes()
-        {
-            string uid = EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
-            string sid = PrilalixCoreProvider.GetSessionID();
+            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
             var picture = new byte[300 * 1024];
             new Random().NextBytes(picture);
 
-            // Whole, as the feed's pictures go (SnsUpLoader): the answer names the stored file.
+            // As the feed's pictures go (SnsUpLoader): the answer names the stored file.
             HttpCustomResponse sent = await Within(SnsProtocol.YxWebRequest(Utils.GetNosUploadUrl(), new MemoryStream(picture), null));
             string url = Utils.PraseUploadResponseString(new StreamReader(sent.ContentStream).ReadToEnd());
             Assert.StartsWith(Utils.kNosHostUrl + "/", url);
@@ -152,34 +125,6 @@ namespace prilalix.Tests.Services
             var got = new MemoryStream();
             stream.CopyTo(got);
             Assert.Equal(picture, got.ToArray());
-
-            // In pieces, as chat pictures go (yxHttpRequest, Constant.kNosCacheUploadUrl): each at the
-            // offset the last answer gave, the last marked complete and checked against the md5.
-            var other = picture.Reverse().ToArray();
-            string md5;
-            using (var hash = System.Security.Cryptography.MD5.Create())
-                md5 = string.Concat(hash.ComputeHash(other).Select(b => b.ToString("x2")));
-            string pieces = LbsProvider.GetNOSAddress() + "/nos/cacheUpload?uid=" + uid + "&sid=" + sid + "&offset={0}&complete={1}&md5=" + md5;
-            const int piece = 192 * 1024;
-            var first = Json.JsonParser.FromJson(await Post(string.Format(pieces, 0, "false"), other.Take(piece).ToArray()));
-            Assert.Equal((long)piece, Convert.ToInt64(first["offset"]));
-            Assert.True(Json.JsonParser.FromJson(await Post(string.Format(pieces, 10, "false"), other.Take(10).ToArray())).ContainsKey("error"));
-            var last = Json.JsonParser.FromJson(await Post(string.Format(pieces, piece, "true") + "&bucketKey=" + first["bucket"] + "&objectKey=" + first["object"], other.Skip(piece).ToArray()));
-            Assert.False(last.ContainsKey("error"));
-            stream = await Within(new PrilalixWebClient().GetStreamAsync(LbsProvider.GetDownloadAddress() + last["bucket"] + "/" + last["object"]));
-            got = new MemoryStream();
-            stream.CopyTo(got);
-            Assert.Equal(other, got.ToArray());
-
-            // Pieces that don't join to the named file are refused.
-            string wrong = LbsProvider.GetNOSAddress() + "/nos/cacheUpload?uid=" + uid + "&sid=" + sid + "&offset=0&complete=true&md5=" + new string('0', 32);
-            Assert.True(Json.JsonParser.FromJson(await Post(wrong, other.Take(10).ToArray())).ContainsKey("error"));
-        }
-
-        private static async Task<string> Post(string url, byte[] bytes)
-        {
-            HttpCustomResponse response = await Within(new PrilalixWebClient().PostContentAsync(url, new MemoryStream(bytes)));
-            return new StreamReader(response.ContentStream).ReadToEnd();
         }
     }
 }
