@@ -50,6 +50,9 @@ namespace prilalix.View
             switch(connectionId)
             {
             case 1:
+                ((global::Windows.UI.Xaml.Controls.TextBlock)(target)).DoubleTapped += this.TextBubble_DoubleTapped;
+                break;
+            case 2:
                 ((global::prilalix.Common.Controls.PublicAccountMenuUI)(target)).InputPanelChanged += this.PublicAccountMenuPanel_InputPanelChanged;
                 break;
             }

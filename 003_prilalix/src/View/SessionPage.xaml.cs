@@ -158,6 +158,16 @@ namespace prilalix.View
         }
 
         /// <summary>
+        /// Double-tapping a text bubble shows its text full screen. The tap is marked handled, so the
+        /// list's own double tap (a voice recording) does not fire as well.
+        /// </summary>
+        private void TextBubble_DoubleTapped(object sender, DoubleTappedRoutedEventArgs e)
+        {
+            e.Handled = true;
+            (this.DataContext as SessionPageVM).TextViewerCommand.Execute((sender as TextBlock).Text);
+        }
+
+        /// <summary>
         /// 输入框的焦点事件
         /// </summary>
         /// <param name="sender"></param>

@@ -59,6 +59,7 @@ namespace prilalix.Common.Controls
             }
 
             this.WebViewer.PageTitleVisibility = _navigationParam.ShowPageTitle == true ? Visibility.Visible : Visibility.Collapsed;
+            this.WebViewer.SetNavigationSource(_navigationParam.NavigationSource, _navigationParam.SourceID);
             this.WebViewer.NavigateToUrl(_targetPageUrl, _navigationParam.Header);
             // The handler is attached after the first navigation starts and is never removed, so
             // each visit to this page adds one more subscription on the same web view.

@@ -361,6 +361,16 @@ namespace prilalix.Common.Controls
             return null;
         }
 
+        /// <summary>
+        /// Where the page was opened from: for a public account (its id in sourceID), a shared page
+        /// names the account as its source.
+        /// </summary>
+        public void SetNavigationSource(NavigateSourceType sourceType, string sourceID)
+        {
+            _navigateSourceType = sourceType;
+            _sourceID = sourceID;
+        }
+
         private void SetShareContentSource(UrlShareContent content)
         {
             if (_navigateSourceType == NavigateSourceType.PublicAccount && !String.IsNullOrEmpty(_sourceID))
