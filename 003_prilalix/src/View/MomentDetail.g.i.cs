@@ -11,6 +11,8 @@ namespace prilalix.View
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.Controls.TextBox CommentBox; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::prilalix.Common.Controls.AudioRecordPanel CommentRecordPanel; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private bool _contentLoaded;
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
@@ -26,12 +28,19 @@ namespace prilalix.View
             page = (global::prilalix.AwarePage)this.FindName("page");
             LayoutRoot = (global::Windows.UI.Xaml.Controls.Grid)this.FindName("LayoutRoot");
             CommentBox = (global::Windows.UI.Xaml.Controls.TextBox)this.FindName("CommentBox");
+            CommentRecordPanel = (global::prilalix.Common.Controls.AudioRecordPanel)this.FindName("CommentRecordPanel");
         }
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public void Connect(int connectionId, object target)
         {
+            switch(connectionId)
+            {
+            case 1:
+                ((global::prilalix.Common.ScrollViewerBehavior)(target)).StretchingCompleted += this.OnStretchingCompleted;
+                break;
+            }
             this._contentLoaded = true;
         }
     }

@@ -12,5 +12,13 @@ namespace prilalix.View
             this.InitializeComponent();
             this.DataContext = new MomentDetailVM();
         }
+
+        /// <summary>
+        /// A pull past the end of the moment loads its older comments (MomentDetailVM).
+        /// </summary>
+        private void OnStretchingCompleted(object sender, System.EventArgs e)
+        {
+            (this.DataContext as MomentDetailVM).OnStretchingCompleted(sender, e as prilalix.Common.Controls.StretchingCompletedEventArgs);
+        }
     }
 }

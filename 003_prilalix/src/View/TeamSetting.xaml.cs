@@ -34,7 +34,9 @@ namespace prilalix.View
 
         private void OnTeamNameClick(object sender, RoutedEventArgs e)
         {
-            _vm.ModifyTeamName();
+            // ModifyTeamName reads the team; discussion groups keep their name, as in TeamInfoVM.
+            if (_vm.ThisTeam.TypeOfTeam != nbiz.provider.TeamType.Discuss)
+                this.Frame.Navigate(typeof(ModifyTeamName), _vm.ThisTeam);
         }
 
         private void OnMyNicknameClick(object sender, RoutedEventArgs e)
