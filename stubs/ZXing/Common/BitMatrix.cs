@@ -1,6 +1,6 @@
 // Part of stubs/ZXing, the adapter that stands in for ZXing.Net's Windows Runtime build (see
-// ../BarcodeFormat.cs). BitMatrix: the encoded barcode as BarcodeWriter hands it to a renderer, one
-// bit per output pixel (true = dark), read from the library's matrix.
+// ../BarcodeFormat.cs). BitMatrix: the encoded barcode as BarcodeWriter hands it to a renderer: the
+// library's matrix, one bit per output pixel (true = dark).
 extern alias ZXingNet;
 
 using Lib = ZXingNet::ZXing;
@@ -16,19 +16,10 @@ namespace ZXing.Common
             matrix_ = matrix;
         }
 
-        public int Width
+        /// <summary>The library's matrix, which the library's renderer paints.</summary>
+        internal Lib.Common.BitMatrix Library
         {
-            get { return matrix_.Width; }
-        }
-
-        public int Height
-        {
-            get { return matrix_.Height; }
-        }
-
-        public bool this[int x, int y]
-        {
-            get { return matrix_[x, y]; }
+            get { return matrix_; }
         }
     }
 }

@@ -1,15 +1,16 @@
 // Part of stubs/ZXing, the adapter that stands in for ZXing.Net's Windows Runtime build (see
-// ../BarcodeFormat.cs). PixelDataRenderer: paints each dark module in Foreground and the rest white,
-// as BGRA pixels.
+// ../BarcodeFormat.cs). PixelDataRenderer: has the ZXing.Net package's renderer paint each dark module
+// in Foreground and the rest white, as BGRA pixels.
+extern alias ZXingNet;
+
 using Windows.UI;
 using ZXing.Common;
+using Lib = ZXingNet::ZXing;
 
 namespace ZXing.Rendering
 {
     public sealed class PixelDataRenderer : IBarcodeRenderer
     {
-        private static readonly Color Background = Color.FromArgb(255, 255, 255, 255);
-
         public PixelDataRenderer()
         {
             Foreground = Color.FromArgb(255, 0, 0, 0);
@@ -19,22 +20,13 @@ namespace ZXing.Rendering
 
         public PixelData Render(BitMatrix matrix, BarcodeFormat format, string content, EncodingOptions options)
         {
-            int width = matrix.Width;
-            int height = matrix.Height;
-            var pixels = new byte[width * height * 4];
-            int offset = 0;
-            for (int y = 0; y < height; y++)
+            var renderer = new Lib.Rendering.PixelDataRenderer
             {
-                for (int x = 0; x < width; x++)
-                {
-                    var color = matrix[x, y] ? Foreground : Background;
-                    pixels[offset++] = color.B;
-                    pixels[offset++] = color.G;
-                    pixels[offset++] = color.R;
-                    pixels[offset++] = color.A;
-                }
-            }
-            return new PixelData(width, height, pixels);
+                Foreground = new Lib.Rendering.PixelDataRenderer.Color(Foreground.A << 24 | Foreground.R << 16 | Foreground.G << 8 | Foreground.B),
+                Background = Lib.Rendering.PixelDataRenderer.Color.White,
+            };
+            var data = renderer.Render(matrix.Library, BarcodeReader.ToLibrary(format), content);
+            return new PixelData(data.Width, data.Height, data.Pixels);
         }
     }
 }
