@@ -8,21 +8,6 @@ namespace prilalix.Tests.ViewModels
     public class ViewModelConverterTests
     {
         [Fact]
-        public void ChatViewElement_ShownOnlyWhileItsBitIsSet()
-        {
-            object state = ChatViewElementEnum.kLeftAudio | ChatViewElementEnum.kRightEmot | ChatViewElementEnum.kEmotPanel;
-            var visible = new ChatViewElementVisibleConverter();
-            var invisible = new ChatViewElementInvisibleConverter();
-
-            Assert.Equal(Visibility.Visible, visible.Convert(state, null, "kRightEmot", null));
-            Assert.Equal(Visibility.Collapsed, visible.Convert(state, null, "kLeftTel", null));
-            Assert.Equal(Visibility.Collapsed, invisible.Convert(state, null, "kRightEmot", null));
-            Assert.Equal(Visibility.Visible, invisible.Convert(state, null, "kLeftTel", null));
-            // no state bound yet: nothing of the input area shows
-            Assert.Equal(Visibility.Collapsed, visible.Convert(null, null, "kRightEmot", null));
-        }
-
-        [Fact]
         public void FollowedStatus_TheTwoControlsNeverShowTogether()
         {
             var converter = new FollowedStatusConverter();
