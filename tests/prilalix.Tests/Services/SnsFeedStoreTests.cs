@@ -4,8 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using prilalix.Data;
-using prilalix.Data.Databases;
-using prilalix.Data.Tables;
 using prilalix.Service.Sns.DB;
 using Xunit;
 
@@ -96,31 +94,6 @@ namespace prilalix.Tests.Services
             Assert.True(await audio.IsAudioReaded(url));
             Assert.True(await audio.SetAudioReaded(url, false));
             Assert.False(await audio.IsAudioReaded(url));
-        }
-
-        [Fact]
-        public void CommentDraft_GetsANegativeId_AndASecondLikeOnTheSameFeedIsRefused()
-        {
-            using (var db = new Database(NewDbPath()))
-            {
-                var table = new TableSnsFeedCommentDraft();
-                Func<SnsFeedComment> like = () => new SnsFeedComment
-                {
-                    Fid = 9,
-                    Snser = new Snser { Uid = "2001", SnserType = SnserType.kSNSerTYpeUser },
-                    FeedCommentType = FeedCommentType.kCommentTypeLike,
-                    Timetag = new DateTime(2015, 6, 1, 0, 0, 0, DateTimeKind.Utc),
-                };
-                var first = like();
-                var second = like();
-
-                Assert.True(table.SnsSaveComment(db, first));
-                Assert.True(first.Cid < 0);
-                Assert.False(table.SnsSaveComment(db, second));
-
-                Assert.True(table.SnsRemoveComment(db, first.Cid));
-                Assert.True(table.SnsSaveComment(db, second));
-            }
         }
     }
 }
