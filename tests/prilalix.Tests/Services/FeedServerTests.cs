@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using nbiz.provider;
 using prilalix.Common.Utilities;
@@ -34,7 +33,7 @@ namespace prilalix.Tests.Services
         private static void SignIn(string uid, string password)
         {
             LoginProvider.DoLogin(uid, password);
-            Assert.True(SpinWait.SpinUntil(() => PrilalixCoreProvider.GetUid() == uid && PrilalixCoreProvider.IsLogin(), kWait));
+            EngineAccounts.Until(() => PrilalixCoreProvider.GetUid() == uid && PrilalixCoreProvider.IsLogin());
         }
 
         /// <summary>
