@@ -114,8 +114,7 @@ namespace Com.ZenvaLor.WPDA
 				commonMetrics.deviceCarrier = string.Empty;
 				commonMetrics.deviceNetwork = ConfigHelper.GetDeviceNetwork ();
 				commonMetrics.localeLanguage = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
-				string sCulture = CultureInfo.CurrentCulture.Name;
-				commonMetrics.localeCountry = sCulture.IndexOf ('-') >= 0 ? sCulture.Substring (sCulture.IndexOf ('-') + 1) : string.Empty;
+				commonMetrics.localeCountry = RegionInfo.CurrentRegion.TwoLetterISORegionName;
 			}
 
 			sHeader = commonMetrics.Stringify ();
