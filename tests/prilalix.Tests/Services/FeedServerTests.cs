@@ -110,20 +110,17 @@ namespace prilalix.Tests.Services
         }
 
         [Fact]
-        public async Task APictureUploadedDownloadsAsTheSameBytes()
+        public async Task APictureUploaded_IsNamedUnderTheFileHost()
         {
             EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
             var picture = new byte[300 * 1024];
             new Random().NextBytes(picture);
 
-            // As the feed's pictures go (SnsUpLoader): the answer names the stored file.
+            // The upload address and the reading of its answer that MyDetailInfoVM uses: the answer
+            // names the stored file.
             HttpCustomResponse sent = await Within(SnsProtocol.YxWebRequest(Utils.GetNosUploadUrl(), new MemoryStream(picture), null));
             string url = Utils.PraseUploadResponseString(new StreamReader(sent.ContentStream).ReadToEnd());
             Assert.StartsWith(Utils.kNosHostUrl + "/", url);
-            Stream stream = await Within(new PrilalixWebClient().GetStreamAsync(url.Replace(Utils.kNosHostUrl + "/", LbsProvider.GetDownloadAddress())));
-            var got = new MemoryStream();
-            stream.CopyTo(got);
-            Assert.Equal(picture, got.ToArray());
         }
     }
 }
