@@ -46,7 +46,7 @@ namespace prilalix.ViewModel
             {
                 TeamName = TeamProvider.GetLocalTempTeamName(teamID);
             }
-            MembersCount = (uint)TeamProvider.GetLocalTempTeamCount(teamID);
+            MembersCount = TeamProvider.GetLocalTempTeamCount(teamID);
 
             InvitorName = UsersProvider.GetUserShowname(invitorID);
             InvitationDesc = string.Format(AppResources.Current["TeamInvitationDescFormat"], InvitorName);

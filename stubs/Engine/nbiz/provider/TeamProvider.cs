@@ -218,12 +218,12 @@ namespace nbiz.provider
             }
         }
 
-        public static int GetLocalTempTeamCount(string tid)
+        public static uint GetLocalTempTeamCount(string tid)
         {
             lock (gate_)
             {
                 Team t;
-                return teams_.TryGetValue(tid ?? string.Empty, out t) && !t.Dissolved ? t.Members.Count : 0;
+                return teams_.TryGetValue(tid ?? string.Empty, out t) && !t.Dissolved ? (uint)t.Members.Count : 0;
             }
         }
 
