@@ -362,7 +362,8 @@ namespace nbiz.provider
             EngineQueue.Answer(callback, param);
         }
 
-        private static void Call(Func<FetchCodeCallbackCX> callback, FetchCodeParam param)
+        /// <summary>Answers a code request through the fetch-code callback registered at delivery time (EngineQueue).</summary>
+        internal static void Call(Func<FetchCodeCallbackCX> callback, FetchCodeParam param)
         {
             EngineQueue.Post(() =>
             {

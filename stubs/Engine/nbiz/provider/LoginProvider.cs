@@ -163,13 +163,7 @@ namespace nbiz.provider
         public static void FetchCodeForResetPassword(string mobile)
         {
             uint code = EngineServer.FindByMobile(mobile) == null ? EngineServer.kMobileNotExist : EngineServer.IssueCode(EngineServer.CodePurpose.ResetPassword, mobile);
-            var param = new FetchCodeParam { error_code_ = code, mobile_ = mobile };
-            EngineQueue.Post(() =>
-            {
-                FetchCodeCallbackCX cb;
-                lock (sync_) cb = reset_fetch_code_cb_;
-                if (cb != null) cb(param);
-            });
+            AuthProvider.Call(() => reset_fetch_code_cb_, new FetchCodeParam { error_code_ = code, mobile_ = mobile });
         }
 
         /// <summary>Checks a password-reset code (reset verify-code callback); a right one is kept verified for UpdatePassword.</summary>
