@@ -216,11 +216,24 @@ namespace nbiz.provider
             EngineQueue.Answer(() => permission_cb_, code, GetPermissionParam());
         }
 
-        // Fetches the minutes left of the given kind; GetVoipTimeLimit reads them.
+        // Fetches the minutes left of the given kind; GetVoipTimeLimit reads them. The user's item of
+        // the "voip_quota" document takes the balances (tags: the client's VoipQuotaType, 1 inland,
+        // 2 overseas, 3 conference), so its watchers hear of each one that changed.
         public static void InvokeGetTimeLimit(YxCallQuotaType type)
         {
-            int code = string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()) ? kTimeout : kOk;
+            string self = PrilalixCoreProvider.GetUid();
+            int code = string.IsNullOrEmpty(self) ? kTimeout : kOk;
             EngineQueue.Answer(() => get_time_limit_cb_, code);
+            if (code != kOk)
+            {
+                return;
+            }
+            VoipGetTimeLimitParam limit = GetVoipTimeLimit();
+            var quota = new Property();
+            quota.put_int32(1, limit.inland_balance_);
+            quota.put_int32(2, limit.overseas_balance_);
+            quota.put_int32(3, limit.inland_conf_balance_);
+            DocCenterProvider.Put(DocCenterProvider.VOIP_QUOTA, self, quota);
         }
 
         public static void InvokeGetVoipConfig()
