@@ -115,7 +115,7 @@ namespace nbiz.provider
                 }
             }
             int code;
-            if (string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()))
+            if (string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()) || !ToolProvider.IsBizNetworkConnected())
             {
                 code = (int)ResponseCode.kResponseTimeout;
             }
@@ -234,6 +234,14 @@ namespace nbiz.provider
                 Property copy = msg.Clone();
                 copy.put_string((uint)MsgLogKeyTypes.EMsgID, client_msg_id);
                 MsgLogProvider.SaveMsgLog(copy, sid, session_type, (uint)MsgLogStatus.kMsgStatusWaitSend, 0);
+            }
+            if (!ToolProvider.IsBizNetworkConnected())
+            {
+                // without a network the message never reaches the servers: no answer comes, and the
+                // engine reports it among the sends that timed out ("sid#msgid")
+                MsgLogProvider.SetMsglogStatus(client_msg_id, MsgLogStatus.MsgLogStatus_SendFailed);
+                PrilalixCoreProvider.RaiseResendTimeout(new ResendTimeoutParam(new[] { sid + "#" + client_msg_id }));
+                return;
             }
             bool ok = code == (int)ResponseCode.kResponseCodeSuccess;
             MsgLogProvider.SetMsglogStatus(client_msg_id, ok ? MsgLogStatus.MsgLogStatus_SendSucc : MsgLogStatus.MsgLogStatus_SendFailed);
