@@ -46,7 +46,7 @@ namespace nbiz.provider
 
         public static uint GetYXVersion()
         {
-            return ToolProvider.GetAppVersionDetail().ver_num_;
+            return ToolProvider.GetAppVersion();
         }
 
         /// <summary>The signed-in user's folder (ending with a separator), or "" when nobody is signed in.</summary>

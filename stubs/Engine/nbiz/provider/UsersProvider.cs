@@ -137,7 +137,7 @@ namespace nbiz.provider
             if (me == null || details == null) return;
             List<KeyValuePair<string, Property>> entries;
             lock (EngineServer.Sync)
-                entries = me.Friends.Where(kv => (kv.Value.get_uint32((uint)FriendInfoTopic.Type) & 0xffff) != 0)
+                entries = me.Friends.Where(kv => me.BasicTypeOf(kv.Key) != 0)
                     .Select(kv => new KeyValuePair<string, Property>(kv.Key, kv.Value.Clone())).ToList();
             foreach (var kv in entries)
             {
