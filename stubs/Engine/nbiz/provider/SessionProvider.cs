@@ -25,7 +25,8 @@ namespace nbiz.provider
         private static readonly Dictionary<string, SessionState> sessions_ = new Dictionary<string, SessionState>();
         private static string current_session_id_;
         private static DateTime sms_day_ = DateTime.MinValue;
-        private static uint sms_used_;
+        // the allowance used today, per account (it is the account's, not the device's)
+        private static readonly Dictionary<string, uint> sms_used_ = new Dictionary<string, uint>();
 
         private static Action<ReceiveMsgParam> receive_msg_cb_;
         private static Action<UpdateSessionListParam> update_session_list_cb_;
@@ -114,8 +115,9 @@ namespace nbiz.provider
                     }
                 }
             }
+            string self = PrilalixCoreProvider.GetUid();
             int code;
-            if (string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()) || !ToolProvider.IsBizNetworkConnected())
+            if (string.IsNullOrEmpty(self) || !ToolProvider.IsBizNetworkConnected())
             {
                 code = (int)ResponseCode.kResponseTimeout;
             }
@@ -128,13 +130,13 @@ namespace nbiz.provider
                 lock (gate_)
                 {
                     RollSmsDay();
-                    if (sms_used_ + (uint)count > kFreeSmsPerDay)
+                    if (SmsUsed(self) + (uint)count > kFreeSmsPerDay)
                     {
                         code = 419;
                     }
                     else
                     {
-                        sms_used_ += (uint)count;
+                        sms_used_[self] = SmsUsed(self) + (uint)count;
                         code = (int)ResponseCode.kResponseCodeSuccess;
                     }
                 }
@@ -156,7 +158,7 @@ namespace nbiz.provider
             {
                 RollSmsDay();
                 p.quota_ = kFreeSmsPerDay;
-                p.balance_ = kFreeSmsPerDay - Math.Min(sms_used_, kFreeSmsPerDay);
+                p.balance_ = kFreeSmsPerDay - Math.Min(SmsUsed(PrilalixCoreProvider.GetUid()), kFreeSmsPerDay);
             }
             p.code_ = string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()) ? (int)ResponseCode.kResponseTimeout : (int)ResponseCode.kResponseCodeSuccess;
             EngineQueue.Answer(() => sms_quota_cb_, p);
@@ -295,8 +297,15 @@ namespace nbiz.provider
             if (today != sms_day_)
             {
                 sms_day_ = today;
-                sms_used_ = 0;
+                sms_used_.Clear();
             }
+        }
+
+        // Caller holds gate_. What the account used of today's SMS allowance.
+        private static uint SmsUsed(string uid)
+        {
+            uint used;
+            return uid != null && sms_used_.TryGetValue(uid, out used) ? used : 0;
         }
 
         private static SessionState GetOrAdd(string sid, uint type)
@@ -322,7 +331,7 @@ namespace nbiz.provider
 
         internal static void Restore(JsonElement kept)
         {
-            var (sessions, sms_day, sms_used) = EngineStore.FromJson<(Dictionary<string, SessionState>, DateTime, uint)>(kept);
+            var (sessions, sms_day, sms_used) = EngineStore.FromJson<(Dictionary<string, SessionState>, DateTime, Dictionary<string, uint>)>(kept);
             lock (gate_)
             {
                 foreach (var kv in sessions)
@@ -330,7 +339,10 @@ namespace nbiz.provider
                     sessions_[kv.Key] = kv.Value;
                 }
                 sms_day_ = sms_day;
-                sms_used_ = sms_used;
+                foreach (var kv in sms_used)
+                {
+                    sms_used_[kv.Key] = kv.Value;
+                }
             }
         }
     }

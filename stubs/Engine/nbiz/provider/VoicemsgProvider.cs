@@ -3,6 +3,7 @@
 // used today and answers through the callbacks the client registered, a round trip after the call
 // (EngineQueue).
 using System;
+using System.Collections.Generic;
 using System.Text.Json;
 
 namespace nbiz.provider
@@ -16,7 +17,8 @@ namespace nbiz.provider
 
         private static readonly object gate_ = new object();
         private static DateTime day_ = DateTime.MinValue;
-        private static uint used_;
+        // the allowance used today, per account (it is the account's, not the device's)
+        private static readonly Dictionary<string, uint> used_ = new Dictionary<string, uint>();
         private static string current_session_id_;
 
         private static Action<VoiceMsgQuotaParam> quota_cb_;
@@ -53,8 +55,9 @@ namespace nbiz.provider
             {
                 to = msg.get_string((uint)MsgLogKeyTypes.ESenderID);
             }
+            string self = PrilalixCoreProvider.GetUid();
             int code;
-            if (string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()))
+            if (string.IsNullOrEmpty(self))
             {
                 code = (int)ResponseCode.kResponseTimeout;
             }
@@ -67,13 +70,13 @@ namespace nbiz.provider
                 lock (gate_)
                 {
                     RollDay();
-                    if (used_ >= kVoiceMsgPerDay)
+                    if (Used(self) >= kVoiceMsgPerDay)
                     {
                         code = kQuotaUsedUp;
                     }
                     else
                     {
-                        used_++;
+                        used_[self] = Used(self) + 1;
                         code = (int)ResponseCode.kResponseCodeSuccess;
                     }
                 }
@@ -104,7 +107,7 @@ namespace nbiz.provider
             {
                 RollDay();
                 p.quota_ = kVoiceMsgPerDay;
-                p.balance_ = kVoiceMsgPerDay - Math.Min(used_, kVoiceMsgPerDay);
+                p.balance_ = kVoiceMsgPerDay - Math.Min(Used(PrilalixCoreProvider.GetUid()), kVoiceMsgPerDay);
             }
             p.result_code_ = string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()) ? (int)ResponseCode.kResponseTimeout : (int)ResponseCode.kResponseCodeSuccess;
             EngineQueue.Answer(() => quota_cb_, p);
@@ -118,7 +121,7 @@ namespace nbiz.provider
             lock (gate_)
             {
                 RollDay();
-                p.remain_message_count_ = (int)(kVoiceMsgPerDay - Math.Min(used_, kVoiceMsgPerDay));
+                p.remain_message_count_ = (int)(kVoiceMsgPerDay - Math.Min(Used(PrilalixCoreProvider.GetUid()), kVoiceMsgPerDay));
             }
             if (string.IsNullOrEmpty(PrilalixCoreProvider.GetUid()))
             {
@@ -137,8 +140,15 @@ namespace nbiz.provider
             if (today != day_)
             {
                 day_ = today;
-                used_ = 0;
+                used_.Clear();
             }
+        }
+
+        // Caller holds gate_. What the account used of today's allowance.
+        private static uint Used(string uid)
+        {
+            uint used;
+            return uid != null && used_.TryGetValue(uid, out used) ? used : 0;
         }
 
         // ---- kept across runs (EngineStore): today's voice-message allowance used ----
@@ -153,11 +163,14 @@ namespace nbiz.provider
 
         internal static void Restore(JsonElement kept)
         {
-            var (day, used) = EngineStore.FromJson<(DateTime, uint)>(kept);
+            var (day, used) = EngineStore.FromJson<(DateTime, Dictionary<string, uint>)>(kept);
             lock (gate_)
             {
                 day_ = day;
-                used_ = used;
+                foreach (var kv in used)
+                {
+                    used_[kv.Key] = kv.Value;
+                }
             }
         }
     }
