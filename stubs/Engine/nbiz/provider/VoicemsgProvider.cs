@@ -43,7 +43,7 @@ namespace nbiz.provider
 
         // Sends the voice message (EBody the recording's url, ETimeStamp its length) to the peer named
         // by EReceiverID (or ESenderID for a team-system answer). One of today's allowance is used on
-        // success; the stored message gets the result as its status.
+        // success; the stored message gets the result as its status (timed out without a network).
         public static void InvokeSendVoiceMsg(string client_msg_id, Property msg)
         {
             if (msg == null)
@@ -57,7 +57,7 @@ namespace nbiz.provider
             }
             string self = PrilalixCoreProvider.GetUid();
             int code;
-            if (string.IsNullOrEmpty(self))
+            if (string.IsNullOrEmpty(self) || !ToolProvider.IsBizNetworkConnected())
             {
                 code = (int)ResponseCode.kResponseTimeout;
             }
