@@ -24,6 +24,8 @@ namespace nbiz.provider
         // 1001 read, 1002 verify word; 1003 who is to act (ActionType).
         internal const uint kCandUid = 1, kCandSource = 2, kCandSourceId = 3, kCandMsg = 4, kCandRead = 1001, kCandVerify = 1002, kCandAction = 1003;
         private const uint kYxIdTaken = 409;
+        // a search result of any kind but PA_TYPE_TOP_NORMALUSER is a public account
+        private const uint kFoundPublicAccount = 2;
 
         private static readonly object sync_ = new object();
         private static Action<AddFriendParam> add_cb_, add_verify_cb_, verify_cb_, accept_cb_;
@@ -184,7 +186,7 @@ namespace nbiz.provider
 
         // ---- requests ----
 
-        /// <summary>Finds a user by mobile (when they allow it), chosen id (when they allow it) or user id.</summary>
+        /// <summary>Finds a user by mobile (when they allow it), chosen id (when they allow it) or user id; else a known public account by its id or chosen id.</summary>
         public static void InvokeFindUser(string text)
         {
             string key = (text ?? string.Empty).Trim();
@@ -204,6 +206,19 @@ namespace nbiz.provider
                 param.mobile_ = found.Mobile;
                 param.nickName_ = found.Nickname;
                 DocCenterProvider.Put(DocCenterProvider.UINFO, found.Uid, GetUserInfo(found.Uid));
+            }
+            else
+            {
+                // not a user: a public account the engine knows, by its id or chosen id
+                Property pa = key.Length == 0 ? null : PublicAccountProvider.KnownAccounts().FirstOrDefault(r => r.get_string((uint)PaMetaFieldTagEditable.meta_field_pid) == key
+                    || string.Equals(r.get_string((uint)PaMetaFieldTagReadonly.meta_field_yid), key, StringComparison.OrdinalIgnoreCase));
+                if (pa != null)
+                {
+                    param.error_ = EngineServer.kOk;
+                    param.type_ = kFoundPublicAccount;
+                    param.idn_ = pa.get_string((uint)PaMetaFieldTagEditable.meta_field_pid);
+                    param.nickName_ = pa.get_string((uint)PaMetaFieldTagReadonly.meta_field_nick);
+                }
             }
             Call(() => find_cb_, param);
         }
