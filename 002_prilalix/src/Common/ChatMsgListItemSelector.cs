@@ -21,9 +21,8 @@ namespace prilalix.Common
             }
 
             var msg = item as SessionMsgData;
-            // Right uses the "Normal" template, and Mid has its own. (MsgPos has no "none"
-            // position, so no other value takes the Normal template.)
-            if (msg.MsgPosUI == MsgPos.kMsgPosRight)
+            // None and Right share the "Normal" template, and Mid has its own.
+            if ( msg.MsgPosUI == MsgPos.kMsgPosNone || msg.MsgPosUI == MsgPos.kMsgPosRight)
             {
                 return TryGetResources("Normal");
             }

@@ -16,6 +16,9 @@ namespace prilalix.Data
         kMsgPosRemoteTip = 4,
 
         kMsgPosFileTransferTip = 5,
+
+        // No position given; shown with the Normal template, as Right is.
+        kMsgPosNone = -1,
     }
 
     public enum SendState
