@@ -12,7 +12,7 @@ namespace prilalix.Data
         public object Convert(object value, Type targetType, object parameter, string language)
         {
             var path = value as string;
-            bool visible = !string.IsNullOrEmpty(path) && System.IO.File.Exists(path);
+            bool visible = !string.IsNullOrEmpty(path) && prilalix.Common.Utilities.FileUtil.IsFileExist(path, false);
             if (string.Equals(parameter as string, "Inverse", StringComparison.OrdinalIgnoreCase))
                 visible = !visible;
             return visible ? Visibility.Visible : Visibility.Collapsed;
