@@ -37,7 +37,7 @@ namespace prilalix.Common.Controls
                     if (string.IsNullOrWhiteSpace(link))
                         return;
 
-                    new WebViewerController().Navigate(link);
+                    PrilalixWebViewHelper.NavigateToWebView(link);
                 });
             }
         }
