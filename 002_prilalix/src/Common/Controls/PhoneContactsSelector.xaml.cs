@@ -331,10 +331,10 @@ namespace prilalix.Common.Controls
             {
                 //初始化list
                 var phoneGroups = PhoneBookCollection.CreateGroups(pbc, SessionType == SessionType.SingleChat, true);
-                TaskUtil.HandleFaultAndCancelation(tcs, token);
+                tcs.HandleFaultAndCancelation(token);
                 //填充list
                 var RecentGroups = CreateGroups(sessions, SessionType, true);
-                TaskUtil.HandleFaultAndCancelation(tcs, token);
+                tcs.HandleFaultAndCancelation(token);
 
                 if (null != RecentGroups && RecentGroups.Count() > 0)
                 {

@@ -13,7 +13,7 @@ namespace prilalix.Common.Utilities
         /// 处理task取消和异常情况
         /// </summary>
         public static bool HandleFaultAndCancelation<T>(
-                                TaskCompletionSource<T> tcs, CancellationToken token)
+                                this TaskCompletionSource<T> tcs, CancellationToken token)
         {
             try
             {
