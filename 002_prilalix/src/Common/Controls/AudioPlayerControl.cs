@@ -84,7 +84,7 @@ namespace prilalix.Common.Controls
                         var str = e.NewValue as string;
                         if (!str.IsUrl())
                         {
-                            if (FileUtil.IsFileExist(str, false))
+                            if (FileUtil.IsFileExist(str))
                             {
                                 control.AudioLocalPath = str;
                             }
@@ -96,7 +96,7 @@ namespace prilalix.Common.Controls
                         // only if the file exists. In both misses, AudioLocalPath is left as it
                         // was.
                         var localFile = FileUtil.CalcFilePath(UserCacheDirectoryType.AudioCacheDir, str);
-                        if (FileUtil.IsFileExist(localFile, false))
+                        if (FileUtil.IsFileExist(localFile))
                         {
                             control.AudioLocalPath = localFile;
                         }
@@ -270,7 +270,7 @@ namespace prilalix.Common.Controls
                 {
                     var url = this.AudioUri;
                     var filePath = FileUtil.CalcFilePath(UserCacheDirectoryType.AudioCacheDir, url);
-                    if (!FileUtil.IsFileExist(filePath, false))
+                    if (!FileUtil.IsFileExist(filePath))
                     {
                         RefreshAudio(url).ConfigureAwait(true);
                     }

@@ -32,6 +32,14 @@ namespace prilalix.Common.Utilities
             }
         }
 
+        /// <summary>
+        /// Whether the file (not a folder) exists.
+        /// </summary>
+        public static bool IsFileExist(string file_path)
+        {
+            return IsFileExist(file_path, false);
+        }
+
         public static bool CreateFolder(string file_path)
         {
             return FileProvider.CreateDirectoryEx(file_path);
