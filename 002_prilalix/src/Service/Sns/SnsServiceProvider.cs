@@ -101,73 +101,38 @@ namespace prilalix.Service
 
         /// <summary>
         /// Fills a cached feed's comments and likes from the stored ones, then the ones not sent
-        /// yet (drafts), each group by time; IsMyLike tells whether one of the likes is mine. With
-        /// no database given the feed database is opened here.
+        /// yet (drafts), each group by time, as the feed database reads them; IsMyLike tells
+        /// whether one of the likes is mine.
         /// </summary>
-        public static Task SnsLoadFeedRelys(SnsFeed feed, Database db)
+        public static async Task SnsLoadFeedRelys(SnsFeed feed, Database db)
         {
-            if (feed == null)
-            {
-                return Task.FromResult(0);
-            }
-            bool own = db == null;
-            if (own)
-            {
-                db = new Database(DataCenter.SnsDB);
-            }
-            try
-            {
-                var comments = new List<SnsFeedComment>();
-                var likes = new List<SnsFeedComment>();
-                Load(db, TableSnsFeedComment.kSQLCreate, "SELECT * FROM comments WHERE fid = ? ORDER BY timetag", feed.Fid, false, comments, likes);
-                Load(db, TableSnsFeedCommentDraft.kSQLCreate, "SELECT * FROM comments_draft WHERE fid = ? ORDER BY timetag", feed.Fid, true, comments, likes);
-                if (feed.Comments == null)
-                {
-                    feed.Comments = new SnsFeedCommentCollection { Count = comments.Count };
-                }
-                if (feed.Likes == null)
-                {
-                    feed.Likes = new SnsFeedCommentCollection { Count = likes.Count };
-                }
-                feed.Comments.Comments = new ObservableCollection<SnsFeedComment>(comments);
-                feed.Likes.Comments = new ObservableCollection<SnsFeedComment>(likes);
-                feed.IsMyLike = likes.Any(l => l.Snser != null && SnsHelper.IsSelf(l.Snser.Uid, l.Snser.SnserType));
-            }
-            finally
-            {
-                if (own)
-                {
-                    db.CloseDatabase();
-                }
-            }
-            return Task.FromResult(0);
-        }
-
-        private static void Load(Database db, string create, string sql, long fid, bool drafts, List<SnsFeedComment> comments, List<SnsFeedComment> likes)
-        {
-            db.Execute(create);
-            var rows = db.Query(sql, fid);
-            if (rows == null)
+            var service = DataCenter.GetService<SnsService>();
+            if (feed == null || service == null)
             {
                 return;
             }
-            foreach (var row in rows)
+            var sns_db = await service.GetDB();
+            var comments = new List<SnsFeedComment>();
+            var likes = new List<SnsFeedComment>();
+            foreach (var result in new[] { await sns_db.GetFeedComments(feed.Fid), await sns_db.GetFeedCommentsDraft(feed.Fid) })
             {
-                var comment = new SnsFeedComment();
-                comment.FromDB(row);
-                if (drafts)
+                if (result != null)
                 {
-                    comment.Cid = -comment.Cid;
-                }
-                if (comment.FeedCommentType == FeedCommentType.kCommentTypeLike)
-                {
-                    likes.Add(comment);
-                }
-                else
-                {
-                    comments.Add(comment);
+                    comments.AddRange(result.Comments);
+                    likes.AddRange(result.Likes);
                 }
             }
+            if (feed.Comments == null)
+            {
+                feed.Comments = new SnsFeedCommentCollection { Count = comments.Count };
+            }
+            if (feed.Likes == null)
+            {
+                feed.Likes = new SnsFeedCommentCollection { Count = likes.Count };
+            }
+            feed.Comments.Comments = new ObservableCollection<SnsFeedComment>(comments);
+            feed.Likes.Comments = new ObservableCollection<SnsFeedComment>(likes);
+            feed.IsMyLike = likes.Any(l => l.Snser != null && SnsHelper.IsSelf(l.Snser.Uid, l.Snser.SnserType));
         }
     }
 }

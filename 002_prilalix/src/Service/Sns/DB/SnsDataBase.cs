@@ -753,7 +753,7 @@ namespace prilalix.Service.Sns.DB
             return result >= 0;
         }
 
-        private async Task<FeedCommentsResult> GetFeedComments(long fid)
+        internal async Task<FeedCommentsResult> GetFeedComments(long fid)
         {
             var comments = new List<SnsFeedComment>();
             var likes = new List<SnsFeedComment>();
@@ -780,7 +780,7 @@ namespace prilalix.Service.Sns.DB
             return new FeedCommentsResult(comments, likes);
         }
 
-        private async Task<FeedCommentsResult> GetFeedCommentsDraft(long fid)
+        internal async Task<FeedCommentsResult> GetFeedCommentsDraft(long fid)
         {
             var comments = new List<SnsFeedComment>();
             var likes = new List<SnsFeedComment>();
