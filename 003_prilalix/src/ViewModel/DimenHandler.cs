@@ -99,7 +99,7 @@ namespace prilalix.ViewModel
             // it.
             CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal, () =>
             {
-                new WebViewerController().Navigate(url);
+                    PrilalixWebViewHelper.NavigateToWebView(url);
             });
 
             return true;
@@ -137,7 +137,7 @@ namespace prilalix.ViewModel
 
             Windows.ApplicationModel.Core.CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal, () =>
             {
-                    new WebViewerController().Navigate(url);
+                    PrilalixWebViewHelper.NavigateToWebView(url);
             });
 
             return true;

@@ -389,11 +389,11 @@ namespace prilalix.ViewModel {
                     SnsFeedSDKShare share = cp.Parameter as SnsFeedSDKShare;
                     if (share.SubType == SDKShareSubType.kSDKShareTypeMusic)
                     {
-					    new prilalix.Common.Controls.WebViewerController().Navigate(share.ShareData.Url);
+					    prilalix.Common.Controls.PrilalixWebViewHelper.NavigateToWebView(share.ShareData.Url);
                     }
                     else
                     {
-                         new prilalix.Common.Controls.WebViewerController().Navigate(share.ShareData.Url);                    
+                         prilalix.Common.Controls.PrilalixWebViewHelper.NavigateToWebView(share.ShareData.Url);                    
                     }
                 });
             }

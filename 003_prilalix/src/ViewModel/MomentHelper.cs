@@ -24,7 +24,7 @@ namespace prilalix.ViewModel
                     // check below.
                     string url = p as string;
                     if (string.IsNullOrWhiteSpace(url)) return;
-                    new Common.Controls.WebViewerController().Navigate(url);
+                    Common.Controls.PrilalixWebViewHelper.NavigateToWebView(url);
                 });
 
         public static ICommand HyperLinkCommand

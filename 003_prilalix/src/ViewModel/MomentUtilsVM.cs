@@ -66,7 +66,7 @@ namespace prilalix.ViewModel
                         return;
                     }
                     var url = SnsHelper.GetPaUrl(sourceData.SourceFid);
-                    new WebViewerController().Navigate(url);
+                    PrilalixWebViewHelper.NavigateToWebView(url);
                 });
             }
         }
@@ -87,7 +87,7 @@ namespace prilalix.ViewModel
                     // as numbers.
                     if ((int)content.SubType == (int)SDKShareSubType.kSDKShareTypeURL)
                     {
-                        new WebViewerController().Navigate(content.ShareData.Url);
+                        PrilalixWebViewHelper.NavigateToWebView(content.ShareData.Url);
                     }
                     else if ((int)content.SubType == (int)SDKShareSubType.kSDKShareTypePACard)
                     {
@@ -104,7 +104,7 @@ namespace prilalix.ViewModel
                     }
                     else
                     {
-                        new WebViewerController().Navigate(content.ShareData.Url);
+                        PrilalixWebViewHelper.NavigateToWebView(content.ShareData.Url);
                     }
                 });
             }
@@ -125,7 +125,7 @@ namespace prilalix.ViewModel
                     var richTextItem = (para.Sender as FrameworkElement).DataContext as SnsFeedRichTextItem;
                     if (!string.IsNullOrWhiteSpace(richTextItem.Url))
                     {
-                        new WebViewerController().Navigate(richTextItem.Url);
+                        PrilalixWebViewHelper.NavigateToWebView(richTextItem.Url);
                         return;
                     }
                     // Without an item URL, falls back to the same official-account forward rule as
@@ -141,7 +141,7 @@ namespace prilalix.ViewModel
                         return;
                     }
                     var url = SnsHelper.GetPaUrl(sourceData.SourceFid);
-                    new WebViewerController().Navigate(url);
+                    PrilalixWebViewHelper.NavigateToWebView(url);
                 });
             }
         }

@@ -2911,6 +2911,7 @@ namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
                 userType.AddEnumValue("kMsgPosTip", (prilalix.Data.MsgPos)3);
                 userType.AddEnumValue("kMsgPosRemoteTip", (prilalix.Data.MsgPos)4);
                 userType.AddEnumValue("kMsgPosFileTransferTip", (prilalix.Data.MsgPos)5);
+                userType.AddEnumValue("kMsgPosNone", (prilalix.Data.MsgPos)(-1));
                 xamlType = userType;
                 break;
             case 415:
