@@ -2,6 +2,9 @@
 // The servers' answer codes. Values are those the callers compare against: 200 success, 403
 // forbidden, 404 no such id, 421 verification needed for a plain add, 416 friendship refused,
 // 806 team member limit, 815 invitee must confirm (CandidateVM, StartChatVM, SearchVM, TeamHelper).
+// FriendRegistration's names are the codes the other callers of the same calls compare: 403 for an
+// add with verification that needs a note (FriendAddFromPhoneVM, SessionPageVM, CandidateVM) or a
+// note refused, 416 for a note refused by the other side (CandidateVM, SessionPageVM).
 namespace nbiz.provider
 {
     public enum ResponseCode
@@ -15,8 +18,6 @@ namespace nbiz.provider
         kResponseELocked = 423,
         res_team_exceed_team_count_limit = 801,
         res_team_of_tmember_above_limit_failed = 806,
-        ALREADY_FRIEND = 809,
-        VERIFICATION_HAS_REPLIED = 810,
         res_team_memeber_exist = 815,
 
         OK = kResponseCodeSuccess,
@@ -26,5 +27,7 @@ namespace nbiz.provider
         kResponseCodeUserForbidden = RequestForbidden,
         kResponseCodeAddGoToVerify = VerifyNeeded,
         REQUEST_FRIEND_VERIFICATION = VerifyNeeded,
+        ALREADY_FRIEND = RequestForbidden,
+        VERIFICATION_HAS_REPLIED = kResponseCodeFriendshipBan,
     }
 }

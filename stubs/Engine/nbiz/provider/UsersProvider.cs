@@ -5,7 +5,8 @@
 // change, so their watchers hear of it. Friend requests follow the service's rules:
 // - a plain add succeeds when the other user already has this user as a friend, else 421 (verify);
 // - an add with verification does the same, else 403 (a request with a message is needed);
-// - a request with a message waits on the other side until accepted (CandidateProvider);
+// - a request with a message waits on the other side until accepted (CandidateProvider); to a
+//   friend (both ways) it gives 403, and accepting a request that is not there 416;
 // - a user who blacklisted this user refuses with 416; unknown users give 404.
 using System;
 using System.Collections.Generic;
@@ -231,10 +232,7 @@ namespace nbiz.provider
 
         public static void InvokeAddFriendNewWithVerify(string uid, FriendSource source, string name)
         {
-            EngineAccount me = Me();
-            uint code;
-            if (me != null && IsMutualFriend(me, uid)) code = (uint)ResponseCode.ALREADY_FRIEND;
-            else code = Add(uid, source, (uint)ResponseCode.RequestForbidden, name);
+            uint code = Add(uid, source, (uint)ResponseCode.RequestForbidden, name);
             Call(() => add_verify_cb_, new AddFriendParam { error_ = code, idn_ = uid });
         }
 

@@ -1,0 +1,50 @@
+using System.Collections.Concurrent;
+using System.Linq;
+using nbiz.provider;
+using prilalix.Service;
+using prilalix.Service.Helpers;
+using Xunit;
+
+namespace prilalix.Tests.ViewModels
+{
+    /// <summary>
+    /// Answers of the engine's replacement that carry a job on: a friend request from the user card,
+    /// a changed mobile at the next start, quiet hours switched off and on again.
+    /// </summary>
+    [Collection("Engine")]
+    public class EngineAnswersTests
+    {
+        // FriendRegistration's calls and comparisons (its handlers and editor need the host's dispatcher).
+        [Fact]
+        public void CardRequest_OpensTheNoteEditor_AndReachesTheOtherUser()
+        {
+            string other_mobile = EngineAccounts.NewMobile();
+            string other = EngineAccounts.SignUp(other_mobile, "pw2");
+            string me = EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw1");
+            var service = new UserService();
+            service.Onload();
+            try
+            {
+                var answers = new BlockingCollection<AddFriendEventArgs>();
+                service.AddFriendWithVerifyHandler += (s, e) => answers.Add(e);
+                service.VerifyHandler += (s, e) => answers.Add(e);
+                AddFriendEventArgs add, verify;
+
+                UsersProvider.InvokeAddFriendNewWithVerify(other, FriendSource.ManIn, string.Empty);
+                Assert.True(answers.TryTake(out add, 5000));
+                Assert.Equal((uint)ResponseCode.ALREADY_FRIEND, add.Error); // opens the note editor
+                UsersProvider.InvokeVerify(other, "hi, Lei here", (FriendSource)CandidateProvider.GetCandidateSourceType(add.Idn));
+                Assert.True(answers.TryTake(out verify, 5000));
+                Assert.Equal(200u, verify.Error);
+            }
+            finally
+            {
+                service.OnUnload();
+            }
+
+            LoginProvider.DoLogin(other_mobile, "pw2");
+            EngineAccounts.Until(() => PrilalixCoreProvider.GetUid() == other);
+            Assert.Equal("hi, Lei here", CandidateHelper.GetCandidateFriends().Single(c => c.Uid == me).Reason);
+        }
+    }
+}
