@@ -26,12 +26,18 @@ namespace prilalix.Tests.ViewModels
         public static string SignUp(string mobile, string password)
         {
             LoginProvider.InvokeFetchCode(mobile);
-            string log = File.ReadAllText(ToolProvider.GetAppDataPath() + ToolProvider.GetLogFilePath());
-            string code = Regex.Matches(log, "verification code for " + mobile + @" \(Register\): (\d{6})").Cast<Match>().Last().Groups[1].Value;
+            string code = LastCode(mobile, "Register");
             LoginProvider.ResisterNewAccount(new RegisterData { mobile_ = mobile, password_ = password, code_ = code, nickname_ = "n" + mobile });
             Until(() => PrilalixCoreProvider.IsLogin() && LoginProvider.GetCurrentLoginData().user_name_ == mobile);
             Drain(); // the sign-in's documents are loaded after the user name is set
             return PrilalixCoreProvider.GetUid();
+        }
+
+        /// <summary>The last code the engine "sent" to the mobile for the purpose (written to its log).</summary>
+        public static string LastCode(string mobile, string purpose)
+        {
+            string log = File.ReadAllText(ToolProvider.GetAppDataPath() + ToolProvider.GetLogFilePath());
+            return Regex.Matches(log, "verification code for " + mobile + @" \(" + purpose + @"\): (\d{6})").Cast<Match>().Last().Groups[1].Value;
         }
 
         /// <summary>

@@ -46,5 +46,21 @@ namespace prilalix.Tests.ViewModels
             EngineAccounts.Until(() => PrilalixCoreProvider.GetUid() == other);
             Assert.Equal("hi, Lei here", CandidateHelper.GetCandidateFriends().Single(c => c.Uid == me).Reason);
         }
+
+        // ChangeBindingVM's last two steps (the VM reads the host's resources), then the next start's sign-in.
+        [Fact]
+        public void ChangedMobile_SignsInAtTheNextStart()
+        {
+            string me = EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            string mobile = EngineAccounts.NewMobile();
+            AuthProvider.InvokeQueryBindMobileCode(MobileType.MOBILE_BIND, mobile);
+            AuthProvider.InvokeVerifyBindMobileCode(MobileType.MOBILE_BIND, mobile, EngineAccounts.LastCode(mobile, "BindMobile"));
+            LogoutProvider.DoLogout(LogoutType.NoMsgboxInfo);
+            EngineAccounts.Drain();
+
+            Assert.Equal(mobile, LoginProvider.GetCurrentLoginData().user_name_);
+            LoginProvider.DoAutoReloginOnce();
+            EngineAccounts.Until(() => PrilalixCoreProvider.IsLogin() && PrilalixCoreProvider.GetUid() == me);
+        }
     }
 }

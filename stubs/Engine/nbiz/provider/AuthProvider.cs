@@ -98,7 +98,7 @@ namespace nbiz.provider
             Call(() => query_bind_cb_, new QueryBindMobileCodeParam { type_ = type, error_code_ = result, mobile_ = mobile });
         }
 
-        /// <summary>Binds the number (or removes it) with its code; the profile document follows.</summary>
+        /// <summary>Binds the number (or removes it) with its code; the profile document and the kept sign-in data follow.</summary>
         public static void InvokeVerifyBindMobileCode(MobileType type, string mobile, string code)
         {
             EngineAccount account = Current();
@@ -119,6 +119,7 @@ namespace nbiz.provider
                     var p = new Property();
                     p.put_string((uint)UserProfileTopic.Mobile, now);
                     DocCenterProvider.Put(DocCenterProvider.UINFO, account.Uid, p);
+                    LoginProvider.UpdateUserMobile(account.Uid, now.Length == 0 ? now : mobile);
                 }
             }
             Call(() => verify_bind_cb_, new VerifyBindMobileCodeParam { type_ = type, error_code_ = result, mobile_ = mobile });

@@ -75,6 +75,17 @@ namespace nbiz.provider
             return true;
         }
 
+        /// <summary>Records the user's changed mobile (as the app gave it) as the name of their kept sign-in data.</summary>
+        internal static void UpdateUserMobile(string uid, string mobile)
+        {
+            lock (sync_)
+            {
+                if (string.IsNullOrEmpty(uid) || login_data_.user_id_ != uid) return;
+                login_data_.user_name_ = mobile ?? string.Empty;
+            }
+            EngineStore.Save();
+        }
+
         /// <summary>Sets up the link to the servers: FINAL 200, or 415 without a network.</summary>
         public static void SetupLinkConnect()
         {
