@@ -62,5 +62,26 @@ namespace prilalix.Tests.ViewModels
             LoginProvider.DoAutoReloginOnce();
             EngineAccounts.Until(() => PrilalixCoreProvider.IsLogin() && PrilalixCoreProvider.GetUid() == me);
         }
+
+        // NotificationSettingVM's sends: off is { 1: 0 }, on { 1: 1, 2: hours }, sent only when the hours
+        // differ from GetDDConfig's (the VM's settings data set reads the host's resources).
+        [Fact]
+        public void QuietHours_SwitchedOffAndOnAgain_StayOn()
+        {
+            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            var on = new Property();
+            on.put_int32(1u, 1);
+            on.put_string(2u, "22:00-08:00");
+            var off = new Property();
+            off.put_int32(1u, 0);
+
+            PushProvider.InvokeUpdateMetaData(on);
+            PushProvider.InvokeUpdateMetaData(off);
+            Assert.False(PushProvider.GetDDConfig().is_opend_);
+            Assert.NotEqual("22:00-08:00", PushProvider.GetDDConfig().time_span_);
+            PushProvider.InvokeUpdateMetaData(on);
+            Assert.True(PushProvider.GetDDConfig().is_opend_);
+            Assert.Equal("22:00-08:00", PushProvider.GetDDConfig().time_span_);
+        }
     }
 }

@@ -50,13 +50,15 @@ namespace nbiz.provider
             Update(VoipProtocal.Protocol.UI_SHOWDETAIL, show ? 1 : 0, null);
         }
 
-        /// <summary>Sets do-not-disturb: key 1 on (1) or off (0), key 2 its hours "HH:mm-HH:mm".</summary>
+        /// <summary>Sets do-not-disturb: key 1 on (1) or off (0, which drops the hours), key 2 its hours "HH:mm-HH:mm".</summary>
         public static void InvokeUpdateMetaData(Property meta)
         {
             if (meta == null) return;
             var p = new Property();
             if (meta.Has(VoipProtocal.Protocol.UI_DIT_LIST1)) p.put_int32(VoipProtocal.Protocol.UI_DIT_LIST1, meta.get_int32(VoipProtocal.Protocol.UI_DIT_LIST1) != 0 ? 1 : 0);
             if (meta.Has(VoipProtocal.Protocol.UI_DIT_LIST2)) p.put_string(VoipProtocal.Protocol.UI_DIT_LIST2, meta.get_string(VoipProtocal.Protocol.UI_DIT_LIST2));
+            // switched off, the servers keep no hours: switching on again sends them anew
+            if (p.Has(VoipProtocal.Protocol.UI_DIT_LIST1) && p.get_int32(VoipProtocal.Protocol.UI_DIT_LIST1) == 0) p.put_string(VoipProtocal.Protocol.UI_DIT_LIST2, string.Empty);
             Write(p);
         }
 
