@@ -31,6 +31,7 @@ namespace nbiz.provider
                 file_server_ = files;
                 feed_server_ = feeds;
                 pa_server_ = pas;
+                ProductServers.Start();
             }
         }
 

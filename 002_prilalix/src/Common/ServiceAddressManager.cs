@@ -114,7 +114,7 @@ namespace prilalix.Common
                     {
                         // Steps from the start tag into its text node before reading the content.
                         reader.Read();
-                        serviceName = reader.ReadContentAsString();
+                        serviceName = System.Environment.ExpandEnvironmentVariables(reader.ReadContentAsString());
                         break;
                     }
                 }
@@ -150,7 +150,7 @@ namespace prilalix.Common
                     if (IsStartElement(reader, srvType.ToString()))
                     {
                         reader.Read();
-                        serviceName = reader.ReadContentAsString();
+                        serviceName = System.Environment.ExpandEnvironmentVariables(reader.ReadContentAsString());
                     }
 
                     // Only the first SubPages block can be searched for the page; later blocks in

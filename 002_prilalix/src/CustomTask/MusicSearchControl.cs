@@ -35,7 +35,7 @@ namespace prilalix.CustomTask
             set { SetValue(SendButtonCommandProperty, value); }
         }
 
-        const string kCloudMusicUrlFormat = "http://s.music.163.com/search/get?src=prilalix&s={0}&type=1&limit={1}&offset={2}";
+        const string kCloudMusicUrlFormat = "%PRILALIX_MUSIC_SEARCH%search/get?src=prilalix&s={0}&type=1&limit={1}&offset={2}";
         const int kClounMusicSearchLimit = 10;
 
         const string kKeySearchResult = "result";
@@ -323,7 +323,7 @@ namespace prilalix.CustomTask
         {
             // The offset is the count of songs already received, e.g. after two pages of 10,
             // offset = 20 and the next page asks for items 20 to 29.
-            string url = string.Format(kCloudMusicUrlFormat, Uri.EscapeDataString(searchText ?? string.Empty), kClounMusicSearchLimit, _searchOffset);
+            string url = string.Format(Environment.ExpandEnvironmentVariables(kCloudMusicUrlFormat), Uri.EscapeDataString(searchText ?? string.Empty), kClounMusicSearchLimit, _searchOffset);
 
             System.IO.MemoryStream objMemStreamIn = new System.IO.MemoryStream();
             var prilalixWebClient = new PrilalixWebClient();
