@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using ICSharpCode.SharpZipLib.Zip;
+using nbiz.provider;
+using prilalix.Common;
+using prilalix.Common.Utilities;
+using prilalix.CustomTask;
+using prilalix.Data;
+using prilalix.Http;
+using prilalix.Service;
+using prilalix.Service.Helpers;
+using prilalix.Tests.ViewModels;
+using prilalix.ViewModel;
+using Xunit;
+
+namespace prilalix.Tests.Services
+{
+    /// <summary>
+    /// The product servers (sticker shop, star coins, call pages, update check) and the music search
+    /// the engine's replacement starts on the loopback, reached at the addresses the app reads
+    /// (the product URL file, the music search's address) through the first commit's callers.
+    /// </summary>
+    [Collection("Engine")]
+    public class ProductServersTests
+    {
+        private readonly StickerService stickers_;
+
+        public ProductServersTests()
+        {
+            new BizWPRTComponent().Init();
+            if (DataCenter.GetService<StickerService>() == null)
+                DataCenter.RegisterService(new StickerService());
+            stickers_ = DataCenter.GetService<StickerService>();
+        }
+
+        private static async Task<string> Get(string url)
+        {
+            using (var reader = new StreamReader(await new PrilalixWebClient().GetStreamAsync(url)))
+                return reader.ReadToEnd();
+        }
+
+        [Fact]
+        public async Task TheShopListsThePacks_AndAPackDownloadsInTheFormItIsUnpacked()
+        {
+            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            // RequestChartletListFromServer's request and reading (it then hands the list to the UI thread)
+            var response = await YxWebClientHelper.YxWebRequest(new Dictionary<string, object>(), stickers_.ChartletListServerUrl);
+            var listed = (IList<object>)StickerManager.RetrieveContentFromResponse(response, "categorys", false);
+            Assert.Equal(new[] { "mochi", "paperfox", "raincloud", "starowl" },
+                listed.Select(p => StickerManager.ParseChartletFromJSONData((Dictionary<string, object>)p).Name));
+
+            StickerInfoData pack = await stickers_.RequestChartletInfoFromServer("paperfox");
+            Assert.Equal(6, pack.PreviewsUrl.Count);
+            Assert.NotEmpty(await Get(pack.PreviewsUrl[5].NormalUrl));
+            // what the background download fetches and ZipUtil unpacks
+            var names = new List<string>();
+            using (var zip = new ZipInputStream(await new PrilalixWebClient().GetStreamAsync(pack.IosUrl)))
+                for (ZipEntry entry; (entry = zip.GetNextEntry()) != null;) names.Add(entry.Name);
+            Assert.Equal(pack.PreviewsUrl.Select(p => Path.GetFileName(p.NormalUrl)), names.Where(n => !n.Contains("/")));
+            Assert.Contains("thumbnail/paperfox006@2x.png", names);
+            Assert.Contains("SmallIcon/paperfox_s_normal@2x.png", names);
+            Assert.Null(await new PrilalixWebClient().GetStreamAsync((await stickers_.RequestChartletInfoFromServer("starowl")).IosUrl));
+        }
+
+        [Fact]
+        public async Task TheRecords_ListTheFreePacksTheUserDownloaded()
+        {
+            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            stickers_.NotifyDownloadSticker("starowl");
+            stickers_.NotifyDownloadSticker("raincloud");
+            for (int i = 0; i < 500 && (await stickers_.RequestChartletInfoFromServer("raincloud")).DlCount == 0; i++) await Task.Delay(10);
+
+            var records = new PurchaseRecordsVM();
+            await (Task)typeof(PurchaseRecordsVM).GetMethod("RequestPurchasedList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(records, null);
+            Assert.Equal(new[] { "raincloud" }, records.PuchasedChartletList.Select(r => r.StickerData.Name));
+        }
+
+        [Fact]
+        public async Task AStarCoinRedeem_IsRefused_AndTheBalanceStays()
+        {
+            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            uint balance = UsersProvider.GetUserStarCoinInfo().get_uint32((uint)StarCoinKey.kCount);
+            StickerInfoData owl = await stickers_.RequestChartletInfoFromServer("starowl");
+            Assert.True(owl.PrivilegeInfo.Price > balance);
+
+            RedeemProductResult redeemed = await StarCoinHelper.StartRequestRedeemProductWithID(owl.PrivilegeInfo.ID, null, null);
+            Assert.Equal(StarCoinError.RedeemProductError_InsufficientBalance, redeemed.Error);
+            Assert.Equal(balance, UsersProvider.GetUserStarCoinInfo().get_uint32((uint)StarCoinKey.kCount));
+            Assert.Contains("<b>" + balance + "</b>", await Get(StarCoinHelper.AssembleStarCoinUrl()));
+            Assert.False((await stickers_.RequestChartletInfoFromServer("starowl")).PrivilegeInfo.Purchased);
+        }
+
+        [Fact]
+        public async Task TheRemainingTimePage_ShowsTheEnginesMinutes()
+        {
+            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            VoipGetTimeLimitParam limit = VoipProvider.GetVoipTimeLimit();
+            // the page VoipRemainingTime opens in its web view
+            string page = await Get(VoipHelper.AssembleBalanceLimitUrl() + Utils.GetVersionSuffix());
+            Assert.Contains("<td>" + limit.inland_quota_ + "</td><td>" + (limit.inland_quota_ - limit.inland_balance_) + "</td><td>" + limit.inland_balance_ + "</td>", page);
+            Assert.Contains("<td>" + limit.inland_conf_quota_ + "</td><td>" + (limit.inland_conf_quota_ - limit.inland_conf_balance_) + "</td><td>" + limit.inland_conf_balance_ + "</td>", page);
+        }
+
+        /// <summary>
+        /// UpdateService.CheckUpdate's headers read the network state from the host (NetworkUtil), so
+        /// its address and answer are taken as it takes them, without the headers.
+        /// </summary>
+        [Fact]
+        public async Task TheUpdateCheck_OffersOnlyANewerVersion()
+        {
+            string uri = ServiceAddressManager.GetRemoteAddress(ServiceAddrType.Update, "CheckUpdate") + "?rd=" + TimeUtil.GetCurrentTimeStamp();
+            uint own = PrilalixCoreProvider.GetYXVersion();
+            Assert.Equal(own, Convert.ToUInt32(Json.JsonParser.FromJson(await Get(uri))["versionCode"]));
+            try
+            {
+                Environment.SetEnvironmentVariable("PRILALIX_NEWEST_VERSION", (own + 1).ToString());
+                Assert.Equal(own + 1, Convert.ToUInt32(Json.JsonParser.FromJson(await Get(uri))["versionCode"]));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PRILALIX_NEWEST_VERSION", null);
+            }
+        }
+
+        /// <summary>
+        /// MusicSearchControl is a host control, so its address and request are taken as its
+        /// WebRequest makes them and the answer read as its ParseSearch reads it.
+        /// </summary>
+        [Fact]
+        public async Task AMusicSearch_FindsTheTracksOfAKeyword()
+        {
+            var format = (string)typeof(MusicSearchControl).GetField("kCloudMusicUrlFormat", BindingFlags.NonPublic | BindingFlags.Static).GetRawConstantValue();
+            Func<string, int, Task<List<string>>> search = async (text, offset) =>
+            {
+                string url = string.Format(Environment.ExpandEnvironmentVariables(format), Uri.EscapeDataString(text), 10, offset);
+                var result = (Dictionary<string, object>)Json.JsonParser.FromJson(await new PrilalixWebClient().PostStringAsync(url, new MemoryStream()))["result"];
+                return ((List<object>)result["songs"]).Select(s => (string)((Dictionary<string, object>)s)["name"]).ToList();
+            };
+            Assert.Equal(new[] { "Copper Harbor Morning", "Paper Boats", "Slow River Waltz" }, await search("mira vale", 0));
+            Assert.Equal(new[] { "Lantern Street", "Night Market" }, await search("NIGHT", 0));
+            Assert.Equal(new[] { "Orbit Song" }, await search("orbit", 1));
+            Assert.Empty(await search("zebra", 0));
+        }
+    }
+}
