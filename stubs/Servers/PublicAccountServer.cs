@@ -1,16 +1,24 @@
 // Stands in for the service's public-account web server (the maker's server, which can't be had),
 // whose addresses PublicAccountProvider.GetPublicAccountURL gives. It answers from the public
-// accounts the engine knows (PublicAccountProvider.KnownAccounts: the records it kept and those the
-// client stored in "public_account_info"):
+// accounts the engine knows (PublicAccountProvider.KnownAccounts: the service's own, of its catalogue
+// PublicAccountCatalogue, the records it kept and those the client stored in "public_account_info"):
 //   GET /search?keyword=K&limit=L&offset=O   the accounts whose name, pid or signature hold K, by
 //                                            name, L from O on: {code, result:{total, list:[...]}}
+//   GET /category                            the catalogue's categories: {code, result:{list:[{cid,
+//                                            name, weight, createTime}]}}
+//   GET /category/accounts?cid=C&limit=L&offset=O   the accounts of category C, in the catalogue's
+//                                            order, L from O on, as the search answers them (404 for a
+//                                            category the catalogue doesn't hold)
 //   GET /history/PID                         the account's page (HTML): its name, icon, id, signature
 //                                            and authority
-// The engine's records hold no category, so the category addresses are not served (404); and no
-// account sends messages here (only the account itself could), so the history page has none to list.
+//   GET /icon/NAME                           an account's icon, a picture of the catalogue's folder
+// Each account listed carries the follow state of the user the request's "uid" header names: the
+// time tag of their follow ("timetag"), none when they don't follow it. No account sends messages
+// here (only the account itself could), so the history page has none to list.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -33,7 +41,32 @@ namespace nbiz.provider
                 var found = PublicAccountProvider.KnownAccounts().Where(r => Holds(r, keyword))
                     .OrderBy(r => Text(r, PaMetaFieldTagReadonly.meta_field_nick), StringComparer.CurrentCultureIgnoreCase)
                     .ThenBy(r => Pid(r), StringComparer.Ordinal).ToList();
-                return Json(Page(found, query));
+                return Json(Page(found, query, request.Headers["uid"]));
+            }
+            if (path == "/category")
+            {
+                var list = new JsonArray();
+                foreach (PublicAccountCatalogue.Category c in PublicAccountCatalogue.Categories())
+                {
+                    list.Add(new JsonObject { ["cid"] = c.Cid, ["name"] = c.Name, ["weight"] = c.Weight, ["createTime"] = c.CreateTime });
+                }
+                return Json(new JsonObject { ["code"] = kSuccess, ["result"] = new JsonObject { ["list"] = list } });
+            }
+            if (path == "/category/accounts")
+            {
+                int cid;
+                if (!int.TryParse(query["cid"], out cid) || !PublicAccountCatalogue.Categories().Any(c => c.Cid == cid))
+                {
+                    return new LoopbackHttpServer.Reply { Status = 404 };
+                }
+                List<Property> known = PublicAccountProvider.KnownAccounts();
+                var accounts = PublicAccountCatalogue.Pids(cid).Select(pid => known.First(r => Pid(r) == pid)).ToList();
+                return Json(Page(accounts, query, request.Headers["uid"]));
+            }
+            if (path.StartsWith("/icon/"))
+            {
+                string file = Path.Combine(PublicAccountCatalogue.Folder, Path.GetFileName(path.Substring("/icon/".Length)));
+                return File.Exists(file) ? new LoopbackHttpServer.Reply { Body = File.ReadAllBytes(file), ContentType = "image/png" } : new LoopbackHttpServer.Reply { Status = 404 };
             }
             if (path.StartsWith("/history/"))
             {
@@ -50,8 +83,8 @@ namespace nbiz.provider
                 .Any(s => s.IndexOf(keyword, StringComparison.CurrentCultureIgnoreCase) >= 0);
         }
 
-        /// <summary>limit accounts from offset on (all when limit is 0), with the total.</summary>
-        private static JsonObject Page(List<Property> accounts, NameValueCollection query)
+        /// <summary>limit accounts from offset on (all when limit is 0), with the total and uid's follows.</summary>
+        private static JsonObject Page(List<Property> accounts, NameValueCollection query, string uid)
         {
             int limit, offset;
             int.TryParse(query["limit"], out limit);
@@ -71,8 +104,10 @@ namespace nbiz.provider
                     ["vname"] = Text(r, PaMetaFieldTagReadonly.meta_field_vname),
                     ["vicon"] = Text(r, PaMetaFieldTagReadonly.meta_field_vicon30),
                     ["authinfo"] = r.get_string((uint)PaMetaFieldTagEditable.meta_field_authinfo),
-                    ["canUserCancelFocus"] = r.get_uint32((uint)PaMetaFieldTagEditable.meta_field_cancel_focus_flag) == 0,
+                    ["canUserCancelFocus"] = r.get_uint32((uint)PaMetaFieldTagEditable.meta_field_cancel_focus_flag) != 0,
                 };
+                uint followed = PublicAccountProvider.FollowTimeTag(uid, Pid(r));
+                if (followed != 0) item["timetag"] = followed;
                 // what the record doesn't hold is left out, as the client's own defaults stand then
                 foreach (string key in item.Where(kv => kv.Value.ToJsonString() == "\"\"").Select(kv => kv.Key).ToList()) item.Remove(key);
                 list.Add(item);
@@ -86,7 +121,7 @@ namespace nbiz.provider
             string icon = Text(r, PaMetaFieldTagReadonly.meta_field_icon);
             if (icon.Length > 0) html.Append("<img src=\"" + WebUtility.HtmlEncode(icon) + "\" width=\"60\" height=\"60\"/>");
             html.Append("<h1>" + WebUtility.HtmlEncode(Text(r, PaMetaFieldTagReadonly.meta_field_nick)) + "</h1>");
-            foreach (var line in new[] { Text(r, PaMetaFieldTagReadonly.meta_field_yid), Text(r, PaMetaFieldTagReadonly.meta_field_signature), Text(r, PaMetaFieldTagReadonly.meta_field_vname), Text(r, PaMetaFieldTagReadonly.meta_field_authority_desc) })
+            foreach (var line in new[] { Text(r, PaMetaFieldTagReadonly.meta_field_yid), Text(r, PaMetaFieldTagReadonly.meta_field_signature), Text(r, PaMetaFieldTagReadonly.meta_field_vname), r.get_string((uint)PaMetaFieldTagEditable.meta_field_authinfo) })
             {
                 if (line.Length > 0) html.Append("<p>" + WebUtility.HtmlEncode(line) + "</p>");
             }

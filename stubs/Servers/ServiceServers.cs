@@ -22,6 +22,7 @@ namespace nbiz.provider
             {
                 if (file_server_ != null) return;
                 FeedServer.Load();
+                PublicAccountCatalogue.Load();
                 var files = new LoopbackHttpServer("file server", FileServer.Handle);
                 files.Start();
                 var feeds = new LoopbackHttpServer("feed server", FeedServer.Handle);

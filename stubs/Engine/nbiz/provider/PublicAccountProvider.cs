@@ -1,7 +1,8 @@
 // Stands in for the messaging engine's PublicAccountProvider (the maker's native component, which
 // can't be had). Keeps, per user, the public accounts followed with the follower's own settings, and
 // the accounts' records (as the client stored them in the "public_account_info" document, kept here
-// so they outlive a sign-out); answers follow, cancel, settings, menu, report and message requests
+// so they outlive a sign-out); the service's own accounts are those of its catalogue
+// (PublicAccountCatalogue), whose records stand over what the client stored; answers follow, cancel, settings, menu, report and message requests
 // from that state through the callbacks the client registered, a round trip after the call
 // (EngineQueue), and reports every change of the follow list to the watchers of the "public_account_list" document.
 using System;
@@ -351,12 +352,12 @@ namespace nbiz.provider
 
         // ---- engine side ----
 
-        // The record of every account the engine knows: those it kept and those the client stored.
+        // The record of every account the engine knows: the catalogue's, those it kept and those the client stored.
         internal static List<Property> KnownAccounts()
         {
             lock (gate_)
             {
-                var pids = accounts_.Keys.Union(DocCenterProvider.Items(DocCenterProvider.PINFO).Select(kv => kv.Key)).ToList();
+                var pids = PublicAccountCatalogue.Pids().Union(accounts_.Keys).Union(DocCenterProvider.Items(DocCenterProvider.PINFO).Select(kv => kv.Key)).ToList();
                 return pids.Select(Record).Where(r => r.Keys.Any()).ToList();
             }
         }
@@ -366,6 +367,16 @@ namespace nbiz.provider
             if (!string.IsNullOrEmpty(pid))
             {
                 EngineQueue.Answer(() => teams_changed_cb_, new PublicAccountTeamsChangedParam { pid_ = pid });
+            }
+        }
+
+        // The time tag of uid's follow of the account, 0 when uid doesn't follow it.
+        internal static uint FollowTimeTag(string uid, string pid)
+        {
+            lock (gate_)
+            {
+                Follow f;
+                return pid != null && MyFollows(uid).TryGetValue(pid, out f) ? f.TimeTag : 0;
             }
         }
 
@@ -386,9 +397,9 @@ namespace nbiz.provider
                 {
                     error = kNotFound;
                 }
-                else if (Record(pid).get_uint32((uint)PaMetaFieldTagEditable.meta_field_cancel_focus_flag) != 0)
+                else if (Record(pid).get_uint32((uint)PaMetaFieldTagEditable.meta_field_cancel_focus_flag) == 0)
                 {
-                    // the account may not be unfollowed
+                    // the account may not be unfollowed (the flag, as the client reads it, lets its followers unfollow)
                     error = kForbidden;
                 }
                 else
@@ -454,7 +465,8 @@ namespace nbiz.provider
         }
 
         // Caller holds gate_. The account's record: what the service knows of it, updated with what
-        // the client last stored in the "public_account_info" document.
+        // the client last stored in the "public_account_info" document; the catalogue's entry of one of
+        // the service's own accounts stands over both.
         private static Property Record(string pid)
         {
             Property known;
@@ -469,7 +481,9 @@ namespace nbiz.provider
                 known.put_string((uint)PaMetaFieldTagEditable.meta_field_pid, pid);
                 accounts_[pid] = known;
             }
-            return known.Clone();
+            Property record = known.Clone();
+            record.Merge(PublicAccountCatalogue.Record(pid));
+            return record;
         }
 
         private static Property ListItem(string uid, Follow f)
