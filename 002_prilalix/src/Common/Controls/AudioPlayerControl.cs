@@ -35,6 +35,13 @@ namespace prilalix.Common.Controls
         /// </summary>
         public event EventHandler<PlayStateChangingEventArgs> PlayStateChanging;
 
+        public AudioPlayerControl()
+        {
+            this.DefaultStyleKey = typeof(AudioPlayerControl);
+            this.Loaded += AudioPlayerControl_Loaded;
+            this.Unloaded += AudioPlayerControl_Unloaded;
+        }
+
         /// <summary>
         /// This is a cached or local file path for the clip. When it is blank, playback falls back
         /// to AudioUri.

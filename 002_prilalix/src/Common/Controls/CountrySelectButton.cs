@@ -36,6 +36,12 @@ namespace prilalix.Common.Controls
             set { SetValue(AreaCodeSpaceProperty, value); }
         }
 
+        public CountrySelectButton()
+        {
+            this.DefaultStyleKey = typeof(CountrySelectButton);
+            this.Click += CountrySelectButton_Click;
+        }
+
         private ContentControl _areaCodeContent;
         private ContentControl _countryNameContent;
         /// <summary>

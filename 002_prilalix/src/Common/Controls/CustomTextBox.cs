@@ -28,6 +28,7 @@ namespace prilalix.Common.Controls
 
         public CustomTextBox()
         {
+            this.DefaultStyleKey = typeof(CustomTextBox);
             TextChanged += CustomTextBox_TextChanged;
         }
 

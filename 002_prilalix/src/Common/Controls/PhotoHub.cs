@@ -119,6 +119,13 @@ namespace prilalix.Common.Controls
 
         public event EventHandler<PhotoHubSelectOutOfRangeEventArgs> PhotoHubSelectOutOfRange;
 
+        public PhotoHub()
+        {
+            this.DefaultStyleKey = typeof(PhotoHub);
+            this.Loaded += PhotoHub_Loaded;
+            this.Unloaded += PhotoHub_Unloaded;
+        }
+
         public List<AlphaKeyGroup<Media>> GroupedPhotos
         {
             get

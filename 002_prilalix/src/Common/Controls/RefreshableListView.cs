@@ -43,6 +43,11 @@ namespace prilalix.Common.Controls
 
         private double max_stretching;
 
+        public RefreshableListView()
+        {
+            this.DefaultStyleKey = typeof(RefreshableListView);
+        }
+
         protected override void OnApplyTemplate()
         {
             base.OnApplyTemplate();

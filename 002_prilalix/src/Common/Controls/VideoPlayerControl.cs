@@ -38,6 +38,13 @@ namespace prilalix.Common.Controls
             DependencyProperty.Register("Source", typeof(Uri), typeof(VideoPlayerControl),
             new PropertyMetadata(null, new PropertyChangedCallback(OnSourcePropertyChanged)));
 
+        public VideoPlayerControl()
+        {
+            this.DefaultStyleKey = typeof(VideoPlayerControl);
+            this.Loaded += VideoPlayerControl_Loaded;
+            this.Unloaded += VideoPlayerControl_Unloaded;
+        }
+
         public StorageFolder CachedFolder { get; set; }
         public string CachedFolderPath { get; set; }
 
