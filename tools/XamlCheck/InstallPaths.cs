@@ -1,5 +1,5 @@
 // Files and folders the code opens from the install folder (paths relative to the app's output folder),
-// found by going through every ms-appx:///, Package.Current.InstalledLocation, StoreFolderAccess.PackageInstalledFolder
+// found by going through every ms-appx:///, ms-appx-web:///, Package.Current.InstalledLocation, StoreFolderAccess.PackageInstalledFolder
 // and FileUtilex.GetAppInstallStorageFolder call that opens a file (pictures only shown through a URI are not opened).
 // kind: 'f' a file that must exist, 'd' a folder that must exist and hold something.
 static class InstallPaths
@@ -32,6 +32,7 @@ static class InstallPaths
         ("prilalix.Core/Common/JsBridge/WebViewJsonRPC.js.txt", 'f', "002 Common/JsBridge/WebViewJsonRPC.cs"),
         ("prilalix.Core/Common/JsBridge/ServiceConfig.json", 'f', "002 Common/JsBridge/ServiceManager.cs"),
         ("prilalix.Core/Common/Controls/PrilalixWebViewer/DarkThemeCover.js", 'f', "002 Common/Controls/WebViewComponent.xaml.cs"),
+        ("prilalix.Core/Common/Controls/PrilalixWebViewer/SimpleHtmlPage.html", 'f', "002 Common/UserAgentHelper.cs GetDefaultUserAgent (ms-appx-web)"),
         // default pictures opened as files
         ("Assets/PublicAccount/ImageViewerBk.jpg", 'f', "002 Data/RemoteThumbnailedImage.cs, WebViewThumbnailedImage.cs DefaultImage"),
         ("Assets/Faces/default/male_big.png", 'f', "003 ViewModel/HeadIconViewerVM.cs (DefaultImage), TeamMobileAddressBookVM.cs (SaveContactAsync)"),
