@@ -12,6 +12,9 @@
 //  5. Every {StaticResource K}/{ThemeResource K} in a .xaml is a key of an enclosing dictionary of that file, of App.xaml's
 //     or Generic.xaml's, or one the host holds (HostKeys); so is every Current.Resources["K"] of the code; each
 //     BitmapImage's ms-appx UriSource ships.
+//  6. Each name a templated control of 002/003 looks up with GetTemplateChild (a literal or a const string of its file) is an
+//     x:Name in the ControlTemplate it gets: the key-less Style of its type (DefaultStyleKey) in Generic.xaml or App.xaml, or
+//     the Style it takes by key (this.Style = Application.Current.Resources["K"]).
 // Usage (repo root): dotnet run --project tools/XamlCheck [-- <app output folder>]
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -106,6 +109,9 @@ static class Program
         Console.WriteLine("5. resource keys");
         CheckResourceKeys(root, output, sources);
 
+        Console.WriteLine("6. template parts");
+        CheckTemplateParts(root);
+
         Console.WriteLine(problems == 0 ? "OK: no problems" : $"FAILED: {problems} problem(s)");
         return problems == 0 ? 0 : 1;
     }
@@ -177,6 +183,66 @@ static class Program
                         Problem(Path.GetRelativePath(root, cs), $"Resources[\"{k.Groups[1].Value}\"]: no such application resource");
                 }
         Console.WriteLine($"   {uses} keys used, {global.Count} in App.xaml and Generic.xaml");
+    }
+
+    static void CheckTemplateParts(string root)
+    {
+        var styles = new[] { Path.Combine(root, "002_prilalix", "src", "Themes", "Generic.xaml"), Path.Combine(root, "003_prilalix", "src", "App.xaml") }
+            .SelectMany(p => XDocument.Load(p).Descendants(XName.Get("Style", PresentationNs))).ToList();
+        var code = new[] { "002_prilalix", "003_prilalix" }.SelectMany(d => Directory.GetFiles(Path.Combine(root, d, "src"), "*.*", SearchOption.AllDirectories))
+            .Where(f => f.EndsWith(".cs") || f.EndsWith(".xaml")).ToDictionary(f => f, File.ReadAllText);
+        int controls = 0, parts = 0;
+        foreach (var (cs, text) in code.Where(c => c.Key.EndsWith(".cs") && c.Value.Contains("GetTemplateChild(")))
+        {
+            string file = Path.GetRelativePath(root, cs);
+            var consts = Regex.Matches(text, @"const string (\w+) = ""([^""]*)""").GroupBy(m => m.Groups[1].Value).ToDictionary(g => g.Key, g => g.First().Groups[2].Value);
+            var classes = Regex.Matches(text, @"^[\w \t]*\bclass (\w+)", RegexOptions.Multiline).Select(c => (name: c.Groups[1].Value, start: c.Index, end: BlockEnd(text, c.Index))).ToList();
+            foreach (var calls in Regex.Matches(text, @"GetTemplateChild\((\w+|""[^""]+"")\)").GroupBy(m => classes.Last(c => c.start < m.Index && m.Index < c.end).name))
+            {
+                string cls = calls.Key, full = Regex.Match(text, @"namespace ([\w.]+)").Groups[1].Value + "." + cls;
+                var key = Regex.Match(text, @"\.Style = Application\.Current\.Resources\[""(\w+)""\]");
+                var style = key.Success ? styles.FirstOrDefault(s => (string)s.Attribute(XName.Get("Key", XamlNs)) == key.Groups[1].Value)
+                    : !Regex.IsMatch(text, $@"DefaultStyleKey = typeof\({cls}\)") ? null
+                    : styles.FirstOrDefault(s => s.Attribute(XName.Get("Key", XamlNs)) == null && StyleTarget(s)?.FullName == full);
+                if (style == null)
+                {
+                    if (code.Values.Any(t => Regex.IsMatch(t, $@"new {cls}\(|<\w+:{cls}[\s/>]|: ?{cls}\b")))
+                        Problem(file, $"{cls} gets no template (no DefaultStyleKey with a Style of its type, no Style by key)");
+                    else Console.WriteLine($"   built nowhere: {full}");
+                    continue;
+                }
+                controls++;
+                var names = style.Descendants(XName.Get("ControlTemplate", PresentationNs)).SelectMany(t => t.Descendants())
+                    .Select(e => (string)(e.Attribute(XName.Get("Name", XamlNs)) ?? e.Attribute("Name"))).Where(n => n != null).ToHashSet();
+                foreach (var name in calls.Select(m => m.Groups[1].Value).Distinct())
+                {
+                    parts++;
+                    string part = name.StartsWith("\"") ? name.Trim('"') : consts.GetValueOrDefault(name);
+                    if (part == null) Problem(file, $"{cls}: GetTemplateChild({name}), no const string {name} in the file");
+                    else if (!names.Contains(part))
+                        Problem(file, $"{cls}: no part x:Name=\"{part}\" in the template of {(key.Success ? "Style " + key.Groups[1].Value : "its default Style")}");
+                }
+            }
+        }
+        Console.WriteLine($"   {controls} templated controls, {parts} parts");
+    }
+
+    /// <summary>Where the block opened by the first '{' after start closes.</summary>
+    static int BlockEnd(string text, int start)
+    {
+        int depth = 0;
+        for (int i = text.IndexOf('{', start); i >= 0 && i < text.Length; i++)
+            if (text[i] == '{') depth++;
+            else if (text[i] == '}' && --depth == 0) return i;
+        return text.Length;
+    }
+
+    static Type StyleTarget(XElement style)
+    {
+        string t = (string)style.Attribute("TargetType") ?? "";
+        int colon = t.IndexOf(':');
+        var ns = colon < 0 ? style.GetDefaultNamespace() : style.GetNamespaceOfPrefix(t.Substring(0, colon));
+        return ns == null ? null : Resolve(ns + t.Substring(colon + 1), style, out _);
     }
 
     static string FindRoot()
