@@ -1,4 +1,5 @@
 using nbiz.provider;
+using prilalix.Data;
 using prilalix.Service;
 using prilalix.Service.Helpers;
 using prilalix.ViewModel;
@@ -8,7 +9,7 @@ namespace prilalix.Tests.ViewModels
 {
     /// <summary>
     /// The jobs that stopped inside the engine's replacement, through the first commit's callers:
-    /// alias change and calls. Every answer is waited for.
+    /// alias change, adding a phone contact and calls. Every answer is waited for.
     /// </summary>
     [Collection("Engine")]
     public class EngineJobsTests
@@ -38,6 +39,39 @@ namespace prilalix.Tests.ViewModels
             finally
             {
                 service.OnUnload();
+            }
+        }
+
+        [Fact]
+        public void AddFreindCommand_AddsAPhoneContactWhoKeepsUsAsFriend()
+        {
+            string other = EngineAccounts.SignUpWithFriend();
+            UsersProvider.InvokeModifyFriendFlag(other, (uint)FriendBasicFlag.kDeleted); // only our side is removed
+            EngineAccounts.Drain();
+            var service = new UserService();
+            DataCenter.RegisterService(service); // the page's view model reads the phone book from it
+            try
+            {
+                var answers = new System.Collections.Concurrent.BlockingCollection<AddFriendEventArgs>();
+                service.AddFriendHandler += (s, e) => answers.Add(e);
+
+                // the view model observes its search on the context it is built on (the page's UI thread);
+                // xunit's own context would wait for that subscription to end
+                var xunit_context = System.Threading.SynchronizationContext.Current;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
+                var vm = new FriendAddFromPhoneVM();
+                System.Threading.SynchronizationContext.SetSynchronizationContext(xunit_context);
+                vm.AddFreindCommand.Execute(new Stranger { Sid = other, Name = "Lei", UserState = UserState.kPrilalixStranger });
+
+                AddFriendEventArgs answer;
+                Assert.True(answers.TryTake(out answer, 5000));
+                Assert.Equal(200u, (uint)answer.Error);
+                Assert.Equal((uint)FriendBasicFlag.kNormalFriend, UsersProvider.GetFriendBasicType(other));
+                Assert.Equal("Lei", UsersProvider.GetUserAlias(other));
+            }
+            finally
+            {
+                DataCenter.UnregisterService(typeof(UserService));
             }
         }
 
