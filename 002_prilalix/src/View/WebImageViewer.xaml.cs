@@ -31,6 +31,7 @@ namespace prilalix.View
             ImageViewer.Visibility = Visibility.Collapsed;
             WebImageViewerParam param = e.Parameter as WebImageViewerParam;
             _imgaeViewerDataContext = new ImageViewerData(param);
+            ImageViewer.ItemDisplayed += _imgaeViewerDataContext.OnItemDisplayedChanged;
             // On a return (Back), the saved index replaces the one from the navigation parameter.
             if (e.NavigationMode == NavigationMode.Back)
             {
@@ -53,6 +54,7 @@ namespace prilalix.View
         protected override void OnNavigatedFrom(NavigationEventArgs e)
         {
             base.OnNavigatedFrom(e);
+            ImageViewer.ItemDisplayed -= _imgaeViewerDataContext.OnItemDisplayedChanged;
             // The index is stored only when leaving for a new page, such as the picker, not when
             // the viewer is closed by going back.
             if (e.NavigationMode == NavigationMode.New)
