@@ -70,7 +70,7 @@ namespace prilalix.Data
             // are ignored.
             var image = sender as Windows.UI.Xaml.Controls.Image;
             if (image != null)
-                image.Source = new Windows.UI.Xaml.Media.Imaging.BitmapImage(new Uri("/Assets/faces/default/pa_big.png", UriKind.Relative));
+                image.Source = new Windows.UI.Xaml.Media.Imaging.BitmapImage(new Uri("ms-appx:///Assets/faces/default/pa_big.png", UriKind.Absolute));
         }
         #endregion
 

@@ -276,6 +276,7 @@ namespace prilalix.Service
         {
             DataCenter.PublicAccountsListHandler += PublicAccountsListChangedHanlder;
             DataCenter.PublicAccountInfoHandler += PublicAccountInfoChangedHandler;
+            DataCenter.PhotoHandler += OnPaHeadIconChanged;
 
             PublicAccountProvider.SetDownloadRecommendPAlistCallback(OnDownloadRecommendCategoryList);
             PublicAccountProvider.SetPATeamsChangedCallback(OnGetPATeamsFinished);
@@ -292,6 +293,7 @@ namespace prilalix.Service
         {
             DataCenter.PublicAccountsListHandler -= PublicAccountsListChangedHanlder;
             DataCenter.PublicAccountInfoHandler -= PublicAccountInfoChangedHandler;
+            DataCenter.PhotoHandler -= OnPaHeadIconChanged;
 
             PublicAccountProvider.SetDownloadRecommendPAlistCallback(null);
             PublicAccountProvider.SetPATeamsChangedCallback(null);
