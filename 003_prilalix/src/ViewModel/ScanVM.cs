@@ -707,6 +707,7 @@ namespace prilalix.ViewModel
 			// Registered after the preview starts and removed first on leaving, so visibility
 			// changes only drive the camera while this page is shown.
 			Window.Current.VisibilityChanged += Current_VisibilityChanged;
+			Application.Current.Suspending += App_Suspending;
 
 			//绑定返回异步消息事件
 			var service = DataCenter.GetService<DimenService>();
@@ -717,6 +718,7 @@ namespace prilalix.ViewModel
 			// Unhooked before the preview stops, so a late visibility event cannot restart the
 			// camera after leaving.
 			Window.Current.VisibilityChanged -= Current_VisibilityChanged;
+			Application.Current.Suspending -= App_Suspending;
             base.OnNavigatingFrom(e);
 			try
 			{
