@@ -167,10 +167,9 @@ namespace prilalix.View
                 {
                     var service = DataCenter.GetService<StickerService>();
                     StickerInfoData stickerData = null;
-                    // Only a pack already in the query map fills the detail data here.
                     if (!service.StickerInfoQueryMap.TryGetValue(theStickerName, out stickerData))
                     {
-                        await service.RequestChartletInfoFromServer(theStickerName);
+                        stickerData = await service.RequestChartletInfoFromServer(theStickerName);
                     }
 
                     if (stickerData != null)
