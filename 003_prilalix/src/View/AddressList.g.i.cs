@@ -39,6 +39,7 @@ namespace prilalix.View
                 break;
             case 5:
                 ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnFriendClick;
+                ((global::Windows.UI.Xaml.UIElement)(target)).Holding += this.OnFriendHolding;
                 break;
             }
             this._contentLoaded = true;

@@ -1,5 +1,7 @@
 using Windows.UI.Xaml;
+using Windows.UI.Input;
 using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Input;
 using prilalix.Data;
 using prilalix.ViewModel;
 
@@ -27,6 +29,19 @@ namespace prilalix.View
             {
                 var frame = Window.Current.Content as Frame;
                 frame.Navigate(typeof(UserCard), friend.Uid);
+            }
+        }
+
+        /// <summary>
+        /// The home page's DeleteFriendCommand asks, then deletes the friend held.
+        /// </summary>
+        private void OnFriendHolding(object sender, HoldingRoutedEventArgs e)
+        {
+            var home = (Window.Current.Content as Frame).Content as FrameworkElement;
+            var vm = home == null ? null : home.DataContext as HomePivotVM;
+            if (e.HoldingState == HoldingState.Started && vm != null)
+            {
+                vm.DeleteFriendCommand.Execute((sender as FrameworkElement).DataContext as Friend);
             }
         }
 

@@ -32,6 +32,12 @@ namespace prilalix
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public void Connect(int connectionId, object target)
         {
+            switch(connectionId)
+            {
+            case 1:
+                ((global::Windows.UI.Xaml.Controls.Pivot)(target)).SelectionChanged += this.OnHomePivotSelectionChanged;
+                break;
+            }
             this._contentLoaded = true;
         }
     }

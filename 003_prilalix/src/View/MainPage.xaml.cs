@@ -1,4 +1,6 @@
 using Windows.UI.Xaml;
+using Windows.UI.Xaml.Controls;
+using prilalix.Data;
 using prilalix.ViewModel;
 
 namespace prilalix
@@ -33,6 +35,17 @@ namespace prilalix
                     feature.UserControl.DataContext = _vm;
                 }
             }
+        }
+
+        /// <summary>
+        /// The app bar is the chats item's (AppBarStates); the other items show none. The pivot is
+        /// locked while the chats are in multiple selection, so this starts the chats' bar afresh.
+        /// </summary>
+        private void OnHomePivotSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var feature = HomePivot.SelectedItem as Feature;
+            _vm.AppBarStates = feature != null && feature.FetureType == FeatureType.kSessionList
+                ? AppBarState.kSessionListInit : AppBarState.kInvisible;
         }
     }
 }

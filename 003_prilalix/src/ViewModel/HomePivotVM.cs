@@ -44,6 +44,12 @@ namespace prilalix.ViewModel
                 new Feature { FetureType = FeatureType.kMine, Title = AppResources.Current["Mine.Text"], UserControl = new Mine() },
                 new Feature { FetureType = FeatureType.kVoip, Title = AppResources.Current["Voip.Text"], UserControl = new Voip() },
             };
+            // The chats item's header shows the unread total as its Msg.
+            PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == "NewMsgNotify")
+                    Features[FeatureType.kSessionList].Msg = NewMsgNotify;
+            };
         }
 
         private static TSet GetDataSet<TService, TSet>(Func<TService, TSet> get)
