@@ -62,7 +62,7 @@ namespace prilalix.Data {
         return _receieveingMessage;
       }
 
-      private set {
+      set {
         if (_receieveingMessage != value) {
           _receieveingMessage = value;
           RaisePropertyChanged(() => ReceieveingMessage);

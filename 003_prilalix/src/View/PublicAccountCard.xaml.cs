@@ -28,6 +28,8 @@ namespace prilalix.View
                 this.DataContext = _vm;
                 this.Loaded += (s, a) => _vm.OnLoaded();
                 this.Unloaded += (s, a) => _vm.OnUnload();
+                // The switch shows the value OnMsgRemindStatusChanded sends, and sets it before that handler runs.
+                this.MsgRemindSwitch.Toggled += (s, a) => ((PublicAccountBasicInfo)_vm.PublicAccountInfo.BaseInfo).ReceieveingMessage = this.MsgRemindSwitch.IsOn;
                 this.MsgRemindSwitch.Toggled += _vm.OnMsgRemindStatusChanded;
             }
             base.OnNavigatedTo(e);
