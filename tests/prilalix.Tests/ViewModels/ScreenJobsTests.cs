@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading.Tasks;
+using nbiz.provider;
+using prilalix.Data;
+using prilalix.Service;
+using prilalix.Service.Helpers;
+using prilalix.ViewModel;
+using Xunit;
+
+namespace prilalix.Tests.ViewModels
+{
+    /// <summary>
+    /// The view models behind the chats header's other client, the public account card's message
+    /// switch and the team settings' name, through the engine's replacement. The services are
+    /// registered only while the test runs: their other callbacks switch to the host's dispatcher.
+    /// </summary>
+    [Collection("Engine")]
+    public class ScreenJobsTests
+    {
+        [Fact]
+        public async Task AnotherSignedInClient_IsSignedOutFromLoginedClient()
+        {
+            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            // A PC client shows its sign-in code (only the other party could) and this phone lets it
+            // in, as LoginedClientVM.StartLoginCommand does after a scan.
+            string code = (string)typeof(DimenProvider).GetMethod("OpenWebLogin", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            AuthProvider.InvokeBindDimen(code, true);
+            EngineAccounts.Drain();
+
+            var service = new AuthService();
+            DataCenter.RegisterService(service);
+            try
+            {
+                // What AuthHelper.RefreshLoginedClient gives the chats header (for a PC client it also
+                // shows the file transfer, whose name is one of the host's strings).
+                var client = new LoginedClient();
+                Assert.True(AuthHelper.GetLoginedOtherClient(client));
+                service.DataSet.HasOtherClients = AuthProvider.HasOtherOnlineClients();
+                service.DataSet.LoginOtherClient = client;
+                Assert.True(service.DataSet.HasSessionHeader);
+
+                // The header's tap opens LoginedClient without a parameter: it signs that client out.
+                // The command then waits for the answer through the page's handler, not hooked here, so
+                // it runs off the test's context, which would wait for it.
+                var vm = new LoginedClientVM();
+                Assert.Same(client, vm.LoginOtherClient);
+                await Task.Run(() => vm.KickoutCommand.Execute(null));
+                Assert.False(AuthProvider.HasOtherOnlineClients());
+            }
+            finally
+            {
+                DataCenter.UnregisterService(typeof(AuthService));
+            }
+        }
+
+        [Fact]
+        public void CardMessageSwitch_SendsTheValueItSets()
+        {
+            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            string pid = "pa" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            var record = new Property();
+            record.put_string((uint)PaUinfoTag.DATA_PID, pid);
+            PrilalixCoreProvider.SetDataItem("public_account_info", pid, record);
+            PublicAccountProvider.InvokeAddFollow(pid, 0);
+            EngineAccounts.Drain();
+
+            var service = new PublicAccountService();
+            DataCenter.RegisterService(service);
+            try
+            {
+                // The followed account as LoadPublicAccountsList lists it (that reads the host's strings).
+                var account = new PublicAccount(pid);
+                account.CreateBaseInfo();
+                service.DataSet.PADictionary[pid] = account;
+                service.DataSet.PublicAccountCollection = new PublicAccountCollection { account };
+
+                var vm = new PublicAccountCardVM(pid);
+                Assert.True(vm.PublicAccountInfo.BaseInfo.ReceieveingMessage);
+                // PublicAccountCard's switch turned off: it sets the value, then the handler runs.
+                ((PublicAccountBasicInfo)vm.PublicAccountInfo.BaseInfo).ReceieveingMessage = false;
+                vm.OnMsgRemindStatusChanded(null, null);
+                uint bits = PublicAccountProvider.GetAccountBaseInfo(pid).config_bits_;
+                Assert.NotEqual(0u, bits & (uint)PaConfigTag.kUser_Config_Account_Msg_Tips_Bit);
+            }
+            finally
+            {
+                DataCenter.UnregisterService(typeof(PublicAccountService));
+            }
+        }
+
+        [Fact]
+        public void TeamRename_IsShownByTheSettingsBuiltOnReturn()
+        {
+            string friend = EngineAccounts.SignUpWithFriend();
+            string tid = null;
+            TeamProvider.SetCreateTeamCallBack(p => tid = p.GetTid());
+            TeamProvider.InvokeCreateTeam("Old name", new List<string> { friend });
+            EngineAccounts.Until(() => !string.IsNullOrEmpty(tid));
+            TeamProvider.SetCreateTeamCallBack(null);
+
+            // My card name in the team (without one the settings show the host's "not set" string),
+            // then ModifyTeamName's save, answered before that page goes back.
+            TeamProvider.InvokeUpdateTeamCard(tid, "me");
+            var name = new Property();
+            name.put_string(2, "New name");
+            TeamProvider.InvokeUpdateTeamInfo(tid, name);
+            EngineAccounts.Drain();
+
+            DataCenter.RegisterService(new TeamService());
+            try
+            {
+                // Going back builds TeamSetting again (its page is not cached), with a new TeamInfoVM.
+                Assert.Equal("New name", new TeamInfoVM(tid).TeamName);
+            }
+            finally
+            {
+                DataCenter.UnregisterService(typeof(TeamService));
+            }
+        }
+    }
+}
