@@ -13,6 +13,7 @@ using prilalix.Common.Controls;
 using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Resources;
+using prilalix.View;
 
 namespace prilalix.Service.Helpers
 {
