@@ -70,16 +70,6 @@ namespace prilalix.Data
                 value = prop.get_string(tag);
             else if (type == typeof(uint))
                 value = prop.get_uint32(tag);
-            else if (type == typeof(int))
-                value = prop.get_int32(tag);
-            else if (type == typeof(ulong))
-                value = prop.get_uint64(tag);
-            else if (type == typeof(long))
-                value = (long)prop.get_uint64(tag);
-            else if (type == typeof(ushort))
-                value = prop.get_uint16(tag);
-            else if (type == typeof(bool))
-                value = prop.get_uint32(tag) != 0;
             else if (type.GetTypeInfo().IsEnum)
                 value = Enum.ToObject(type, prop.get_uint32(tag));
             else
