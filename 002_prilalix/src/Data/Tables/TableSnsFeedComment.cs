@@ -9,8 +9,6 @@ namespace prilalix.Data.Tables
     /// </summary>
     public class TableSnsFeedComment
     {
-        public static readonly string Name = "comments";
-
         public static readonly string kSQLCreate = @"CREATE TABLE IF NOT EXISTS comments(serial INTEGER PRIMARY KEY, 
                             id INTEGER UNIQUE, fid INTEGER, uid TEXT,utype INTEGER,nick TEXT,timetag INTEGER,
                             content TEXT, replyid TEXT,replytype INTEGER,replynick TEXT ,type INTEGER,audio TEXT, 

@@ -9,8 +9,6 @@ namespace prilalix.Data.Tables
     /// </summary>
     public class TableSnsFeedCommentDraft
     {
-        public static readonly string Name = "comments_draft";
-
         public static readonly string kSQLCreate = @"CREATE TABLE IF NOT EXISTS comments_draft(id INTEGER PRIMARY KEY, fid INTEGER, uid TEXT,utype INTEGER,nick TEXT,timetag INTEGER, 
                             content TEXT, replyid TEXT,replytype INTEGER,replynick TEXT ,type INTEGER,audio TEXT, 
                             icon TEXT, param TEXT)";

@@ -12,8 +12,6 @@ namespace prilalix.Data.Tables
     /// </summary>
     public class TableSnsFeedDraft
     {
-        public static readonly string Name = "sns_feed_draft";
-
         public static readonly string kSQLCreate = "CREATE TABLE IF NOT EXISTS sns_feed_draft(fid INTEGER PRIMARY KEY, uid TEXT, utype INTEGER, nick TEXT, " +
             "timetag INTEGER, content BLOB, uuid INTEGER, state INTEGER, share_fid INTEGER, text TEXT, type INTEGER, value TEXT, " +
             "timestamp INTEGER, geo_lat REAL, geo_lng REAL, geo_address TEXT)";

@@ -10,8 +10,6 @@ namespace prilalix.Data.Tables
     /// </summary>
     public class TableSnsFeedLikeCache
     {
-        public static readonly string Name = "mylikes";
-
         public static readonly string kSQLCreate = @"CREATE TABLE IF NOT EXISTS mylikes(serial INTEGER PRIMARY KEY, 
                             id INTEGER, fid INTEGER UNIQUE,invalid INTEGER,timetag INTEGER,param TEXT)";
 

@@ -8,8 +8,6 @@ namespace prilalix.Data.Tables
     /// </summary>
     public class TableSnsLatestComment
     {
-        public static readonly string Name = "comments_last";
-
         public static readonly string kSQLCreate = @"CREATE TABLE IF NOT EXISTS comments_last(serial INTEGER PRIMARY KEY, 
                             id INTEGER UNIQUE, fid INTEGER, uid TEXT,utype INTEGER,nick TEXT,timetag INTEGER,
                             content TEXT, replyid TEXT,replytype INTEGER,replynick TEXT ,type INTEGER,audio TEXT, 
