@@ -99,7 +99,7 @@ namespace prilalix.ViewModel
             // it.
             CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal, () =>
             {
-                    PrilalixWebViewHelper.NavigateToWebView(url);
+                PrilalixWebViewHelper.NavigateToWebView(url);
             });
 
             return true;
