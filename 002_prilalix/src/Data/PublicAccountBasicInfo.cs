@@ -62,7 +62,7 @@ namespace prilalix.Data {
         return _receieveingMessage;
       }
 
-      set {
+      private set {
         if (_receieveingMessage != value) {
           _receieveingMessage = value;
           RaisePropertyChanged(() => ReceieveingMessage);

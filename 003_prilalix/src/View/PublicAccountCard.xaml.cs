@@ -28,8 +28,14 @@ namespace prilalix.View
                 this.DataContext = _vm;
                 this.Loaded += (s, a) => _vm.OnLoaded();
                 this.Unloaded += (s, a) => _vm.OnUnload();
-                // The switch shows the value OnMsgRemindStatusChanded sends, and sets it before that handler runs.
-                this.MsgRemindSwitch.Toggled += (s, a) => ((PublicAccountBasicInfo)_vm.PublicAccountInfo.BaseInfo).ReceieveingMessage = this.MsgRemindSwitch.IsOn;
+                // The switch shows the value OnMsgRemindStatusChanded sends (ReceieveingMessage); its config bit,
+                // from which that value is read, is set before that handler runs.
+                this.MsgRemindSwitch.Toggled += (s, a) =>
+                {
+                    var info = (PublicAccountBasicInfo)_vm.PublicAccountInfo.BaseInfo;
+                    uint tips = (uint)nbiz.provider.PaConfigTag.kUser_Config_Account_Msg_Tips_Bit;
+                    info.ConfigBits = this.MsgRemindSwitch.IsOn ? info.ConfigBits & ~tips : info.ConfigBits | tips;
+                };
                 this.MsgRemindSwitch.Toggled += _vm.OnMsgRemindStatusChanded;
             }
             base.OnNavigatedTo(e);

@@ -78,8 +78,10 @@ namespace prilalix.Tests.ViewModels
 
                 var vm = new PublicAccountCardVM(pid);
                 Assert.True(vm.PublicAccountInfo.BaseInfo.ReceieveingMessage);
-                // PublicAccountCard's switch turned off: it sets the value, then the handler runs.
-                ((PublicAccountBasicInfo)vm.PublicAccountInfo.BaseInfo).ReceieveingMessage = false;
+                // PublicAccountCard's switch turned off: it sets the config bit, then the handler runs.
+                var info = (PublicAccountBasicInfo)vm.PublicAccountInfo.BaseInfo;
+                info.ConfigBits |= (uint)PaConfigTag.kUser_Config_Account_Msg_Tips_Bit;
+                Assert.False(info.ReceieveingMessage);
                 vm.OnMsgRemindStatusChanded(null, null);
                 uint bits = PublicAccountProvider.GetAccountBaseInfo(pid).config_bits_;
                 Assert.NotEqual(0u, bits & (uint)PaConfigTag.kUser_Config_Account_Msg_Tips_Bit);
