@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 
@@ -135,19 +134,9 @@ namespace nbiz.provider
 
         internal static LoopbackHttpServer.Reply Handle(HttpListenerRequest request, byte[] body)
         {
-            if (request.HttpMethod != "POST") return Plain(405, kParamInvalid);
-            string key = PrilalixCoreProvider.GetSessionKey();
-            if (string.IsNullOrWhiteSpace(key)) key = "12345678";
-            JsonObject json = null;
-            try
-            {
-                json = JsonNode.Parse(ToolProvider.DESDecrypt(body.ToList(), key)) as JsonObject;
-            }
-            catch (Exception)
-            {
-                json = null;
-            }
-            if (json == null) return Plain(401, kAuthFailed);
+            if (request.HttpMethod != "POST") return ProductServers.Json(Code(kParamInvalid), 405);
+            JsonObject json = ProductServers.Decrypted(body);
+            if (json == null) return ProductServers.Json(Code(kAuthFailed), 401);
             JsonObject head = json["head"] as JsonObject ?? json;
             string uid = Str(head, "uid");
             JsonObject answer;
@@ -163,10 +152,9 @@ namespace nbiz.provider
                     answer = Answer(name, uid, head, json);
                     Save();
                 }
-                if (answer == null) return Plain(404, kParamInvalid);
+                if (answer == null) return ProductServers.Json(Code(kParamInvalid), 404);
             }
-            byte[] bytes = ToolProvider.DESEncrypt(answer.ToJsonString(), key).ToArray();
-            return new LoopbackHttpServer.Reply { Body = bytes };
+            return ProductServers.Encrypted(answer);
         }
 
         private static JsonObject Answer(string name, string uid, JsonObject head, JsonObject json)
@@ -204,13 +192,13 @@ namespace nbiz.provider
                 if (shared == null || !CanSee(uid, shared.Uid)) return Code(kNotExist);
                 shared.Shares++;
             }
-            var feed = new Feed { Fid = next_fid_++, Uid = uid, Time = Now(), Content = content.ToJsonString() };
+            var feed = new Feed { Fid = next_fid_++, Uid = uid, Time = MsgLogProvider.Now(), Content = content.ToJsonString() };
             feeds_[feed.Fid] = feed;
             // The timeline's feeds newer than the newest one the poster holds come back with the answer.
             long recent = Long(head, "recentfid");
             int limit = (int)Long(head, "limit");
             var newer = recent <= 0 ? new List<Feed>()
-                : Page(Timeline(uid).Where(f => f.Fid > recent && f.Fid != feed.Fid), limit);
+                : Page(Visible(uid).Where(f => f.Fid > recent && f.Fid != feed.Fid), limit);
             var answer = Code(kSuccess);
             answer["fid"] = feed.Fid;
             answer["time"] = feed.Time;
@@ -222,7 +210,7 @@ namespace nbiz.provider
         private static JsonObject GetFeedCount(string uid)
         {
             long seen = Lists(uid).FeedsSeen;
-            var unread = Timeline(uid).Where(f => f.Uid != uid && f.Fid > seen).ToList();
+            var unread = Visible(uid).Where(f => f.Uid != uid && f.Fid > seen).ToList();
             var answer = Code(kSuccess);
             answer["count"] = unread.Count;
             answer["uid"] = unread.Count == 0 ? string.Empty : unread.Last().Uid;
@@ -235,7 +223,7 @@ namespace nbiz.provider
             bool self = Bool(json, "self");
             string feed_uid = Str(json, "feedUid");
             long min_fid = Long(json, "minfid"), max_fid = Long(json, "maxfid");
-            IEnumerable<Feed> feeds = self ? Visible(uid).Where(f => f.Uid == feed_uid) : Timeline(uid);
+            IEnumerable<Feed> feeds = Visible(uid).Where(f => !self || f.Uid == feed_uid);
             var page = Page(feeds.Where(f => (min_fid <= 0 || f.Fid > min_fid) && (max_fid <= 0 || f.Fid < max_fid)), (int)Long(json, "limit"));
             if (!self && max_fid <= 0 && page.Count > 0)
                 Lists(uid).FeedsSeen = Math.Max(Lists(uid).FeedsSeen, page[0].Fid);
@@ -266,7 +254,7 @@ namespace nbiz.provider
             Feed feed = Find(fid);
             if (feed == null) return Code(kNotExist);
             if (feed.Uid != uid) return Code(kDeleteFailed);
-            feed.DelTime = Now();
+            feed.DelTime = MsgLogProvider.Now();
             var answer = Code(kSuccess);
             answer["deltime"] = feed.DelTime;
             return answer;
@@ -316,7 +304,7 @@ namespace nbiz.provider
                 Type = type,
                 Content = text,
                 ReplyTo = string.IsNullOrEmpty(reply_to) || reply_to == "0" ? null : reply_to,
-                Time = Now(),
+                Time = MsgLogProvider.Now(),
             };
             comments_[comment.Cid] = comment;
             var answer = Code(kSuccess);
@@ -382,7 +370,7 @@ namespace nbiz.provider
             // A comment goes by its writer or the feed's owner; a like only by whoever gave it.
             bool may = comment.Uid == uid || (is_comment && feed != null && feed.Uid == uid);
             if (!may) return Code(kDeleteFailed);
-            comment.DelTime = Now();
+            comment.DelTime = MsgLogProvider.Now();
             var answer = Code(kSuccess);
             answer["deltime"] = comment.DelTime;
             return answer;
@@ -426,12 +414,6 @@ namespace nbiz.provider
         private static IEnumerable<Feed> Visible(string viewer)
         {
             return feeds_.Values.Where(f => f.DelTime == 0 && CanSee(viewer, f.Uid));
-        }
-
-        /// <summary>The viewer's timeline: their own feeds and their friends', oldest first.</summary>
-        private static IEnumerable<Feed> Timeline(string viewer)
-        {
-            return Visible(viewer);
         }
 
         /// <summary>Newest first, at most limit (all when limit is 0).</summary>
@@ -478,7 +460,7 @@ namespace nbiz.provider
                     ["fid"] = feed.Fid,
                     ["uid"] = feed.Uid,
                     ["utype"] = 0,
-                    ["nick"] = Nick(feed.Uid),
+                    ["nick"] = UsersProvider.GetUserNickname(feed.Uid),
                     ["time"] = feed.Time,
                     ["content"] = feed.Content,
                     ["ccount"] = comments.Count,
@@ -503,7 +485,7 @@ namespace nbiz.provider
                     ["fid"] = c.Fid,
                     ["uid"] = c.Uid,
                     ["utype"] = 0,
-                    ["nick"] = Nick(c.Uid),
+                    ["nick"] = UsersProvider.GetUserNickname(c.Uid),
                     ["time"] = c.Time,
                     ["type"] = c.Type,
                 };
@@ -513,18 +495,11 @@ namespace nbiz.provider
                 {
                     item["replyto"] = c.ReplyTo;
                     item["replyutype"] = 0;
-                    item["replynick"] = Nick(c.ReplyTo);
+                    item["replynick"] = UsersProvider.GetUserNickname(c.ReplyTo);
                 }
                 list.Add(item);
             }
             return list;
-        }
-
-        private static string Nick(string uid)
-        {
-            EngineAccount account = EngineServer.FindByUid(uid);
-            if (account == null) return string.Empty;
-            lock (EngineServer.Sync) return account.Nickname;
         }
 
         private static JsonNode ParseOrNull(string text)
@@ -536,16 +511,6 @@ namespace nbiz.provider
         private static JsonObject Code(int code)
         {
             return new JsonObject { ["code"] = code };
-        }
-
-        private static LoopbackHttpServer.Reply Plain(int status, int code)
-        {
-            return new LoopbackHttpServer.Reply { Status = status, Body = Encoding.UTF8.GetBytes(Code(code).ToJsonString()), ContentType = "application/json" };
-        }
-
-        private static uint Now()
-        {
-            return (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         }
 
         // ---- request fields (numbers may come as text and the other way round) ----

@@ -12,7 +12,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
-using System.Text;
 using System.Text.Json.Nodes;
 
 namespace nbiz.provider
@@ -56,7 +55,7 @@ namespace nbiz.provider
             var answer = Stored(md5);
             answer["etag"] = md5;
             answer["dup"] = dup;
-            return Json(answer);
+            return ProductServers.Json(answer);
         }
 
         private static LoopbackHttpServer.Reply CacheUpload(string uid, string sid, string offset_text, string complete_text, string md5,
@@ -72,7 +71,7 @@ namespace nbiz.provider
                 lock (sync_) pending_.Remove(PendingKey(uid, md5));
                 var dup = Stored(md5);
                 dup["dup"] = true;
-                return Json(dup);
+                return ProductServers.Json(dup);
             }
             bool complete = string.Equals(complete_text, "true", StringComparison.OrdinalIgnoreCase);
             byte[] whole = null;
@@ -88,14 +87,14 @@ namespace nbiz.provider
                 if (offset != upload.Bytes.Length)
                 {
                     var wrong = new JsonObject { ["error"] = "offset mismatch", ["offset"] = upload.Bytes.Length };
-                    return Json(wrong);
+                    return ProductServers.Json(wrong);
                 }
                 upload.Bytes.Write(body, 0, body.Length);
                 upload.ContentType = upload.ContentType ?? content_type;
                 if (!complete)
                 {
                     var answer = new JsonObject { ["offset"] = upload.Bytes.Length, ["bucket"] = kBucket, ["object"] = md5 };
-                    return Json(answer);
+                    return ProductServers.Json(answer);
                 }
                 pending_.Remove(PendingKey(uid, md5));
                 whole = upload.Bytes.ToArray();
@@ -106,7 +105,7 @@ namespace nbiz.provider
             Store(md5, whole, type);
             var done = Stored(md5);
             done["etag"] = md5;
-            return Json(done);
+            return ProductServers.Json(done);
         }
 
         private static LoopbackHttpServer.Reply BreakQuery(string uid, string sid, string md5)
@@ -118,7 +117,7 @@ namespace nbiz.provider
             {
                 var dup = Stored(md5);
                 dup["isdup"] = true;
-                return Json(dup);
+                return ProductServers.Json(dup);
             }
             long offset = 0;
             lock (sync_)
@@ -126,7 +125,7 @@ namespace nbiz.provider
                 PendingUpload upload;
                 if (pending_.TryGetValue(PendingKey(uid, md5), out upload)) offset = upload.Bytes.Length;
             }
-            return Json(new JsonObject { ["offset"] = offset, ["bucket"] = kBucket, ["object"] = md5, ["isdup"] = false });
+            return ProductServers.Json(new JsonObject { ["offset"] = offset, ["bucket"] = kBucket, ["object"] = md5, ["isdup"] = false });
         }
 
         private static LoopbackHttpServer.Reply Download(string path, string range)
@@ -192,14 +191,7 @@ namespace nbiz.provider
 
         private static LoopbackHttpServer.Reply Error(string error, int status)
         {
-            var reply = Json(new JsonObject { ["error"] = error });
-            reply.Status = status;
-            return reply;
-        }
-
-        private static LoopbackHttpServer.Reply Json(JsonObject answer)
-        {
-            return new LoopbackHttpServer.Reply { Body = Encoding.UTF8.GetBytes(answer.ToJsonString()), ContentType = "application/json; charset=utf-8" };
+            return ProductServers.Json(new JsonObject { ["error"] = error }, status);
         }
     }
 }

@@ -79,16 +79,11 @@ namespace nbiz.provider
         private static JsonObject Search(System.Collections.Specialized.NameValueCollection query)
         {
             string keyword = (query["s"] ?? string.Empty).Trim();
-            int limit, offset;
-            int.TryParse(query["limit"], out limit);
-            int.TryParse(query["offset"], out offset);
             List<Track> found = keyword.Length == 0 ? new List<Track>()
                 : tracks_.Where(t => new[] { t.Name, t.Artist.Name, t.Album.Name }.Any(s => s.IndexOf(keyword, StringComparison.CurrentCultureIgnoreCase) >= 0)).ToList();
-            IEnumerable<Track> page = found.Skip(Math.Max(offset, 0));
-            if (limit > 0) page = page.Take(limit);
             string address = ProductServers.MusicAddress;
             var songs = new JsonArray();
-            foreach (Track t in page)
+            foreach (Track t in ProductServers.Page(found, query))
             {
                 songs.Add(new JsonObject
                 {

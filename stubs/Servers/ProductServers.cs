@@ -9,6 +9,8 @@
 // "/call/..." to CallPageServer and "/update/..." to UpdateServer. Their made-up content (sticker
 // packs, tracks) is read from the data files in stubs/Servers/Data, which ship beside the app.
 using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -65,7 +67,7 @@ namespace nbiz.provider
             }
         }
 
-        // ---- shared by the product servers ----
+        // ---- shared by the product servers and the service's servers (FileServer, FeedServer, PublicAccountServer) ----
 
         /// <summary>A data file of stubs/Servers/Data as shipped beside the app.</summary>
         internal static string DataFile(string name)
@@ -93,23 +95,38 @@ namespace nbiz.provider
         /// </summary>
         internal static JsonObject SignedBody(byte[] body)
         {
-            JsonObject json;
-            try
-            {
-                json = JsonNode.Parse(ToolProvider.DESDecrypt(body.ToList(), Key())) as JsonObject;
-            }
-            catch (Exception)
-            {
-                return null;
-            }
+            JsonObject json = Decrypted(body);
             string uid = PrilalixCoreProvider.GetUid();
             if (json == null || string.IsNullOrEmpty(uid)) return null;
             return json["uid"] == null || json["uid"].ToString() == uid ? json : null;
         }
 
-        internal static LoopbackHttpServer.Reply Json(JsonObject answer)
+        /// <summary>The JSON object of a body DES-encrypted with the session key (SnsProtocol, YxWebRequest), or null when it doesn't decrypt to one.</summary>
+        internal static JsonObject Decrypted(byte[] body)
         {
-            return new LoopbackHttpServer.Reply { Body = Encoding.UTF8.GetBytes(answer.ToJsonString()), ContentType = "application/json; charset=utf-8" };
+            try
+            {
+                return JsonNode.Parse(ToolProvider.DESDecrypt(body.ToList(), Key())) as JsonObject;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        internal static LoopbackHttpServer.Reply Json(JsonObject answer, int status = 200)
+        {
+            return new LoopbackHttpServer.Reply { Status = status, Body = Encoding.UTF8.GetBytes(answer.ToJsonString()), ContentType = "application/json; charset=utf-8" };
+        }
+
+        /// <summary>limit items from offset on (the query's "limit" and "offset"; all when limit is 0).</summary>
+        internal static List<T> Page<T>(IEnumerable<T> items, NameValueCollection query)
+        {
+            int limit, offset;
+            int.TryParse(query["limit"], out limit);
+            int.TryParse(query["offset"], out offset);
+            IEnumerable<T> page = items.Skip(Math.Max(offset, 0));
+            return (limit > 0 ? page.Take(limit) : page).ToList();
         }
 
         /// <summary>The answer DES-encrypted with the session key, as the client decrypts it.</summary>

@@ -41,7 +41,7 @@ namespace nbiz.provider
                 var found = PublicAccountProvider.KnownAccounts().Where(r => Holds(r, keyword))
                     .OrderBy(r => Text(r, PaMetaFieldTagReadonly.meta_field_nick), StringComparer.CurrentCultureIgnoreCase)
                     .ThenBy(r => Pid(r), StringComparer.Ordinal).ToList();
-                return Json(Page(found, query, request.Headers["uid"]));
+                return ProductServers.Json(Page(found, query, request.Headers["uid"]));
             }
             if (path == "/category")
             {
@@ -50,7 +50,7 @@ namespace nbiz.provider
                 {
                     list.Add(new JsonObject { ["cid"] = c.Cid, ["name"] = c.Name, ["weight"] = c.Weight, ["createTime"] = c.CreateTime });
                 }
-                return Json(new JsonObject { ["code"] = kSuccess, ["result"] = new JsonObject { ["list"] = list } });
+                return ProductServers.Json(new JsonObject { ["code"] = kSuccess, ["result"] = new JsonObject { ["list"] = list } });
             }
             if (path == "/category/accounts")
             {
@@ -61,7 +61,7 @@ namespace nbiz.provider
                 }
                 List<Property> known = PublicAccountProvider.KnownAccounts();
                 var accounts = PublicAccountCatalogue.Pids(cid).Select(pid => known.First(r => Pid(r) == pid)).ToList();
-                return Json(Page(accounts, query, request.Headers["uid"]));
+                return ProductServers.Json(Page(accounts, query, request.Headers["uid"]));
             }
             if (path.StartsWith("/icon/"))
             {
@@ -72,7 +72,7 @@ namespace nbiz.provider
             {
                 string pid = path.Substring("/history/".Length);
                 Property record = PublicAccountProvider.KnownAccounts().FirstOrDefault(r => Pid(r) == pid);
-                return record == null ? Html(404, "<p>No such public account.</p>", pid) : Html(200, Card(record), Text(record, PaMetaFieldTagReadonly.meta_field_nick));
+                return record == null ? ProductServers.Html(404, pid, "<p>No such public account.</p>") : ProductServers.Html(200, Text(record, PaMetaFieldTagReadonly.meta_field_nick), Card(record));
             }
             return new LoopbackHttpServer.Reply { Status = 404 };
         }
@@ -86,13 +86,8 @@ namespace nbiz.provider
         /// <summary>limit accounts from offset on (all when limit is 0), with the total and uid's follows.</summary>
         private static JsonObject Page(List<Property> accounts, NameValueCollection query, string uid)
         {
-            int limit, offset;
-            int.TryParse(query["limit"], out limit);
-            int.TryParse(query["offset"], out offset);
-            IEnumerable<Property> page = accounts.Skip(Math.Max(offset, 0));
-            if (limit > 0) page = page.Take(limit);
             var list = new JsonArray();
-            foreach (Property r in page)
+            foreach (Property r in ProductServers.Page(accounts, query))
             {
                 var item = new JsonObject
                 {
@@ -120,7 +115,6 @@ namespace nbiz.provider
             var html = new StringBuilder();
             string icon = Text(r, PaMetaFieldTagReadonly.meta_field_icon);
             if (icon.Length > 0) html.Append("<img src=\"" + WebUtility.HtmlEncode(icon) + "\" width=\"60\" height=\"60\"/>");
-            html.Append("<h1>" + WebUtility.HtmlEncode(Text(r, PaMetaFieldTagReadonly.meta_field_nick)) + "</h1>");
             foreach (var line in new[] { Text(r, PaMetaFieldTagReadonly.meta_field_yid), Text(r, PaMetaFieldTagReadonly.meta_field_signature), Text(r, PaMetaFieldTagReadonly.meta_field_vname), r.get_string((uint)PaMetaFieldTagEditable.meta_field_authinfo) })
             {
                 if (line.Length > 0) html.Append("<p>" + WebUtility.HtmlEncode(line) + "</p>");
@@ -136,18 +130,6 @@ namespace nbiz.provider
         private static string Text(Property r, PaMetaFieldTagReadonly tag)
         {
             return r.get_string((uint)tag);
-        }
-
-        private static LoopbackHttpServer.Reply Json(JsonObject answer)
-        {
-            return new LoopbackHttpServer.Reply { Body = Encoding.UTF8.GetBytes(answer.ToJsonString()), ContentType = "application/json; charset=utf-8" };
-        }
-
-        private static LoopbackHttpServer.Reply Html(int status, string content, string title)
-        {
-            string page = "<!DOCTYPE html><html><head><meta charset=\"utf-8\"/><meta name=\"viewport\" content=\"width=device-width\"/><title>"
-                + WebUtility.HtmlEncode(title) + "</title></head><body>" + content + "</body></html>";
-            return new LoopbackHttpServer.Reply { Status = status, Body = Encoding.UTF8.GetBytes(page), ContentType = "text/html; charset=utf-8" };
         }
     }
 }

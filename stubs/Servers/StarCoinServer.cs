@@ -40,7 +40,7 @@ namespace nbiz.provider
             JsonObject asked = session ? ProductServers.SignedBody(body) : null;
             if (asked == null)
             {
-                return new LoopbackHttpServer.Reply { Status = 401, Body = Encoding.UTF8.GetBytes("{\"code\":" + kAuthError + "}"), ContentType = "application/json" };
+                return ProductServers.Json(new JsonObject { ["code"] = kAuthError }, 401);
             }
             long id;
             long.TryParse(asked["id"]?.ToString(), out id);
