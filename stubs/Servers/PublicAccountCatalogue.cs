@@ -1,6 +1,6 @@
 // Stands in for what the service's public-account server holds (the maker's server, which can't be
 // had): a small made-up catalogue of public accounts and the categories they fall in, read from
-// Servers/PublicAccounts/catalogue.json beside the program when the servers start (Load). Each
+// stubs/Servers/PublicAccounts/catalogue.json, shipped at that path beside the app, when the servers start (Load). Each
 // account has its id (pid), chosen id (yid), name, signature, authority text, icon (a blank placeholder
 // picture in that folder, served by PublicAccountServer at /icon/NAME), category, whether its
 // followers may unfollow it, and the menu its chat shows (if any). PublicAccountProvider knows these
@@ -37,10 +37,10 @@ namespace nbiz.provider
         private static List<Category> categories_ = new List<Category>();
         private static List<Account> accounts_ = new List<Account>();
 
-        /// <summary>The catalogue's folder beside the program: the data file and the icons.</summary>
+        /// <summary>The catalogue's folder as shipped beside the app: the data file and the icons.</summary>
         internal static string Folder
         {
-            get { return Path.Combine(AppContext.BaseDirectory, "Servers", "PublicAccounts"); }
+            get { return Path.Combine(AppContext.BaseDirectory, "stubs", "Servers", "PublicAccounts"); }
         }
 
         /// <summary>Reads the catalogue (nothing held when the file can't be read).</summary>
