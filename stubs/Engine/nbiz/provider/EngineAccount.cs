@@ -52,8 +52,6 @@ namespace nbiz.provider
         internal string Dimen { get; set; }
         internal bool DimenBound { get; set; }
         internal uint SignInCount { get; set; }
-        /// <summary>The push channel of the device the account last signed in on.</summary>
-        internal string PushToken { get; set; }
 
         internal string Nickname
         {

@@ -1,6 +1,6 @@
 // Part of the stand-in for the messaging engine (the maker's native component, which can't be had):
 // what the engine keeps across runs. The accounts (sign-in data, profile, friends, friend requests,
-// privacy bits, trusted devices, push settings and channel, QR code, star coins), the last sign-in data
+// privacy bits, trusted devices, push settings, QR code, star coins), the last sign-in data
 // and what the providers keep besides (message log, sessions, teams, public-account follows, calls,
 // allowances, ...; each provider's part is its own data structures as they are, written under its
 // lock) are written as JSON to prilalix_engine_state.json beside the engine log, and read back when
@@ -57,7 +57,7 @@ namespace nbiz.provider
 
         private sealed class AccountState
         {
-            public string Uid, Mobile, PasswordSalt, PasswordHash, Dimen, PushToken;
+            public string Uid, Mobile, PasswordSalt, PasswordHash, Dimen;
             public bool DimenBound;
             public uint StarCoins, StarCoinsUnread, SignInCount;
             public Dictionary<uint, object> Profile, Push;
@@ -97,7 +97,6 @@ namespace nbiz.provider
                     Fill(account.TrustedDevices, a.TrustedDevices);
                     account.Dimen = a.Dimen;
                     account.DimenBound = a.DimenBound;
-                    account.PushToken = a.PushToken;
                     account.StarCoins = a.StarCoins;
                     account.StarCoinsUnread = a.StarCoinsUnread;
                     account.SignInCount = a.SignInCount;
@@ -144,7 +143,6 @@ namespace nbiz.provider
                             TrustedDevices = ToTable(account.TrustedDevices),
                             Dimen = account.Dimen,
                             DimenBound = account.DimenBound,
-                            PushToken = account.PushToken,
                             StarCoins = account.StarCoins,
                             StarCoinsUnread = account.StarCoinsUnread,
                             SignInCount = account.SignInCount,

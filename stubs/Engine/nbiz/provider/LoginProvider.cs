@@ -240,7 +240,7 @@ namespace nbiz.provider
             PrilalixCoreProvider.BeginSession(account.Uid);
             PrilalixCoreProvider.SetLogin(true);
             AuthProvider.SessionStarted(account);
-            PushProvider.RegisterToken(account);
+            PushProvider.RegisterToken();
             VoipProvider.SignedIn(account.Uid);
             lock (EngineServer.Sync) account.SignInCount++;
             lock (sync_)

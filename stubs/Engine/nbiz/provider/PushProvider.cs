@@ -24,7 +24,7 @@ namespace nbiz.provider
         {
             EngineAccount account = EngineServer.FindByUid(PrilalixCoreProvider.GetUid());
             if (account == null) return;
-            RegisterToken(account);
+            RegisterToken();
         }
 
         /// <summary>Tells the servers the app went to the background (pushes wanted) or came back, with the unread count.</summary>
@@ -99,12 +99,10 @@ namespace nbiz.provider
             get { lock (sync_) return registered_token_; }
         }
 
-        /// <summary>Registers the device's push channel for the account (its own request, and at every sign-in).</summary>
-        internal static void RegisterToken(EngineAccount account)
+        /// <summary>Registers the device's push channel for the signed-in account (its own request, and at every sign-in).</summary>
+        internal static void RegisterToken()
         {
-            string token = BizWPRTComponent.DeviceToken;
-            lock (sync_) registered_token_ = token;
-            lock (EngineServer.Sync) account.PushToken = token;
+            lock (sync_) registered_token_ = BizWPRTComponent.DeviceToken;
         }
 
         /// <summary>Puts the account's push settings into the push document (sign-in).</summary>
