@@ -60,8 +60,8 @@ namespace nbiz.provider
             public string Uid, Mobile, PasswordSalt, PasswordHash, Dimen;
             public bool DimenBound;
             public uint StarCoins, StarCoinsUnread, SignInCount;
-            public Dictionary<uint, object> Profile, Push;
-            public Dictionary<string, Dictionary<uint, object>> Friends, Candidates, TrustedDevices;
+            public Property Profile, Push;
+            public Dictionary<string, Property> Friends, Candidates, TrustedDevices;
         }
 
         internal static string FilePath
@@ -90,8 +90,8 @@ namespace nbiz.provider
                 {
                     var account = new EngineAccount(a.Uid, a.Mobile, string.Empty, string.Empty);
                     account.PasswordHash = new[] { a.PasswordSalt, a.PasswordHash };
-                    account.Profile.Merge(ToProperty(a.Profile));
-                    account.Push.Merge(ToProperty(a.Push));
+                    account.Profile.Merge(a.Profile);
+                    account.Push.Merge(a.Push);
                     Fill(account.Friends, a.Friends);
                     Fill(account.Candidates, a.Candidates);
                     Fill(account.TrustedDevices, a.TrustedDevices);
@@ -136,8 +136,8 @@ namespace nbiz.provider
                             Mobile = account.Mobile,
                             PasswordSalt = password[0],
                             PasswordHash = password[1],
-                            Profile = account.Profile.GetInsideData() as Dictionary<uint, object>,
-                            Push = account.Push.GetInsideData() as Dictionary<uint, object>,
+                            Profile = account.Profile.Clone(),
+                            Push = account.Push.Clone(),
                             Friends = ToTable(account.Friends),
                             Candidates = ToTable(account.Candidates),
                             TrustedDevices = ToTable(account.TrustedDevices),
@@ -218,17 +218,16 @@ namespace nbiz.provider
             }
         }
 
-        private static Dictionary<string, Dictionary<uint, object>> ToTable(Dictionary<string, Property> items)
+        // A copy of the account's items, written after its lock is left.
+        private static Dictionary<string, Property> ToTable(Dictionary<string, Property> items)
         {
-            var table = new Dictionary<string, Dictionary<uint, object>>();
-            foreach (var kv in items) table[kv.Key] = kv.Value.GetInsideData() as Dictionary<uint, object>;
-            return table;
+            return items.ToDictionary(kv => kv.Key, kv => kv.Value.Clone());
         }
 
-        private static void Fill(Dictionary<string, Property> items, Dictionary<string, Dictionary<uint, object>> table)
+        private static void Fill(Dictionary<string, Property> items, Dictionary<string, Property> kept)
         {
-            if (table == null) return;
-            foreach (var kv in table) items[kv.Key] = ToProperty(kv.Value);
+            if (kept == null) return;
+            foreach (var kv in kept) items[kv.Key] = kv.Value;
         }
 
         // A Property holds numbers (as long) and strings; JSON gives them back as elements.
