@@ -1,6 +1,6 @@
-// Part of the stand-in for the service's file and feed servers (the maker's servers, which can't be
+// Part of the stand-ins for the service's and the product's servers (the maker's servers, which can't be
 // had): a small HTTP server on this machine's loopback at a free port, which hands each request to
-// the server's handler and writes the answer back. The file server and the feed server each run one.
+// the server's handler and writes the answer back. Each of them (ServiceServers, ProductServers) runs one.
 using System;
 using System.IO;
 using System.Net;
