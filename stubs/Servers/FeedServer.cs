@@ -403,10 +403,8 @@ namespace nbiz.provider
         private static bool CanSee(string viewer, string author)
         {
             if (viewer == author) return true;
-            EngineAccount v = EngineServer.FindByUid(viewer), a = EngineServer.FindByUid(author);
-            if (v == null || a == null) return false;
-            lock (EngineServer.Sync)
-                if (!v.IsFriend(author) || !a.IsFriend(viewer)) return false;
+            EngineAccount v = EngineServer.FindByUid(viewer);
+            if (v == null || !UsersProvider.IsMutualFriend(v, author)) return false;
             return !Lists(viewer).Blocks.Contains(author) && !Lists(author).Blacks.Contains(viewer);
         }
 

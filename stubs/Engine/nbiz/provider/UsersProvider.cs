@@ -460,7 +460,7 @@ namespace nbiz.provider
             }
         }
 
-        private static bool IsMutualFriend(EngineAccount me, string uid)
+        internal static bool IsMutualFriend(EngineAccount me, string uid)
         {
             EngineAccount other = EngineServer.FindByUid(uid);
             lock (EngineServer.Sync) return other != null && me.IsFriend(uid) && other.IsFriend(me.Uid);
