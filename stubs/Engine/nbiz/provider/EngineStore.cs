@@ -1,6 +1,6 @@
 // Part of the stand-in for the messaging engine (the maker's native component, which can't be had):
 // what the engine keeps across runs. The accounts (sign-in data, profile, friends, friend requests,
-// privacy bits, trusted devices, push settings and channel, QR code, star coins), the last sign-in data
+// privacy bits, trusted devices, push settings, QR code, star coins), the last sign-in data
 // and what the providers keep besides (message log, sessions, teams, public-account follows, calls,
 // allowances, ...; each provider's part is its own data structures as they are, written under its
 // lock) are written as JSON to prilalix_engine_state.json beside the engine log, and read back when
@@ -57,11 +57,11 @@ namespace nbiz.provider
 
         private sealed class AccountState
         {
-            public string Uid, Mobile, PasswordSalt, PasswordHash, Dimen, PushToken;
+            public string Uid, Mobile, PasswordSalt, PasswordHash, Dimen;
             public bool DimenBound;
             public uint StarCoins, StarCoinsUnread, SignInCount;
-            public Dictionary<uint, object> Profile, Push;
-            public Dictionary<string, Dictionary<uint, object>> Friends, Candidates, TrustedDevices;
+            public Property Profile, Push;
+            public Dictionary<string, Property> Friends, Candidates, TrustedDevices;
         }
 
         internal static string FilePath
@@ -90,14 +90,13 @@ namespace nbiz.provider
                 {
                     var account = new EngineAccount(a.Uid, a.Mobile, string.Empty, string.Empty);
                     account.PasswordHash = new[] { a.PasswordSalt, a.PasswordHash };
-                    account.Profile.Merge(ToProperty(a.Profile));
-                    account.Push.Merge(ToProperty(a.Push));
+                    account.Profile.Merge(a.Profile);
+                    account.Push.Merge(a.Push);
                     Fill(account.Friends, a.Friends);
                     Fill(account.Candidates, a.Candidates);
                     Fill(account.TrustedDevices, a.TrustedDevices);
                     account.Dimen = a.Dimen;
                     account.DimenBound = a.DimenBound;
-                    account.PushToken = a.PushToken;
                     account.StarCoins = a.StarCoins;
                     account.StarCoinsUnread = a.StarCoinsUnread;
                     account.SignInCount = a.SignInCount;
@@ -137,14 +136,13 @@ namespace nbiz.provider
                             Mobile = account.Mobile,
                             PasswordSalt = password[0],
                             PasswordHash = password[1],
-                            Profile = account.Profile.GetInsideData() as Dictionary<uint, object>,
-                            Push = account.Push.GetInsideData() as Dictionary<uint, object>,
+                            Profile = account.Profile.Clone(),
+                            Push = account.Push.Clone(),
                             Friends = ToTable(account.Friends),
                             Candidates = ToTable(account.Candidates),
                             TrustedDevices = ToTable(account.TrustedDevices),
                             Dimen = account.Dimen,
                             DimenBound = account.DimenBound,
-                            PushToken = account.PushToken,
                             StarCoins = account.StarCoins,
                             StarCoinsUnread = account.StarCoinsUnread,
                             SignInCount = account.SignInCount,
@@ -220,17 +218,16 @@ namespace nbiz.provider
             }
         }
 
-        private static Dictionary<string, Dictionary<uint, object>> ToTable(Dictionary<string, Property> items)
+        // A copy of the account's items, written after its lock is left.
+        private static Dictionary<string, Property> ToTable(Dictionary<string, Property> items)
         {
-            var table = new Dictionary<string, Dictionary<uint, object>>();
-            foreach (var kv in items) table[kv.Key] = kv.Value.GetInsideData() as Dictionary<uint, object>;
-            return table;
+            return items.ToDictionary(kv => kv.Key, kv => kv.Value.Clone());
         }
 
-        private static void Fill(Dictionary<string, Property> items, Dictionary<string, Dictionary<uint, object>> table)
+        private static void Fill(Dictionary<string, Property> items, Dictionary<string, Property> kept)
         {
-            if (table == null) return;
-            foreach (var kv in table) items[kv.Key] = ToProperty(kv.Value);
+            if (kept == null) return;
+            foreach (var kv in kept) items[kv.Key] = kv.Value;
         }
 
         // A Property holds numbers (as long) and strings; JSON gives them back as elements.
