@@ -34,7 +34,6 @@ namespace nbiz.provider
 
         public uint get_uint32(uint key) { return unchecked((uint)GetInteger(key)); }
         public int get_int32(uint key) { return unchecked((int)GetInteger(key)); }
-        public ushort get_uint16(uint key) { return unchecked((ushort)GetInteger(key)); }
         public ulong get_uint64(uint key) { return unchecked((ulong)GetInteger(key)); }
         public byte get_uint8(uint key) { return unchecked((byte)GetInteger(key)); }
 
