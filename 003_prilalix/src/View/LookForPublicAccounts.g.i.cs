@@ -17,8 +17,6 @@ namespace prilalix.View
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.Controls.TextBlock TitleTextBlock; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
-        private global::prilalix.Common.Controls.CustomTextBox SearchKeywordBox; 
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private bool _contentLoaded;
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
@@ -37,7 +35,6 @@ namespace prilalix.View
             pivot = (global::Windows.UI.Xaml.Controls.Pivot)this.FindName("pivot");
             SearchResultList = (global::prilalix.Common.Controls.RefreshableListView)this.FindName("SearchResultList");
             TitleTextBlock = (global::Windows.UI.Xaml.Controls.TextBlock)this.FindName("TitleTextBlock");
-            SearchKeywordBox = (global::prilalix.Common.Controls.CustomTextBox)this.FindName("SearchKeywordBox");
         }
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]

@@ -17,8 +17,6 @@ namespace prilalix.View
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::prilalix.Common.Controls.RefreshableListView FeedList; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
-        private global::Windows.UI.Xaml.Controls.TextBox CommentBox; 
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::prilalix.Common.Controls.AudioRecordPanel CommentRecordPanel; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private bool _contentLoaded;
@@ -39,7 +37,6 @@ namespace prilalix.View
             loadingRotateTransform = (global::Windows.UI.Xaml.Media.RotateTransform)this.FindName("loadingRotateTransform");
             loadingTranslateTransform = (global::Windows.UI.Xaml.Media.TranslateTransform)this.FindName("loadingTranslateTransform");
             FeedList = (global::prilalix.Common.Controls.RefreshableListView)this.FindName("FeedList");
-            CommentBox = (global::Windows.UI.Xaml.Controls.TextBox)this.FindName("CommentBox");
             CommentRecordPanel = (global::prilalix.Common.Controls.AudioRecordPanel)this.FindName("CommentRecordPanel");
         }
 

@@ -9,8 +9,6 @@ namespace prilalix.View
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.Controls.Grid LayoutRoot; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
-        private global::Windows.UI.Xaml.Controls.TextBox CommentBox; 
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::prilalix.Common.Controls.AudioRecordPanel CommentRecordPanel; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private bool _contentLoaded;
@@ -27,7 +25,6 @@ namespace prilalix.View
 
             page = (global::prilalix.AwarePage)this.FindName("page");
             LayoutRoot = (global::Windows.UI.Xaml.Controls.Grid)this.FindName("LayoutRoot");
-            CommentBox = (global::Windows.UI.Xaml.Controls.TextBox)this.FindName("CommentBox");
             CommentRecordPanel = (global::prilalix.Common.Controls.AudioRecordPanel)this.FindName("CommentRecordPanel");
         }
 

@@ -15,10 +15,6 @@ namespace prilalix.View
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::prilalix.Common.Controls.CustomTextBox InputBox; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
-        private global::prilalix.Common.Controls.EmojiKeyboard EmojiKeyboard; 
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
-        private global::prilalix.Common.Controls.MediaKeyboard MediaKeyboard; 
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::prilalix.Common.Controls.AudioRecordPanel AudioRecordPanel; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private bool _contentLoaded;
@@ -38,8 +34,6 @@ namespace prilalix.View
             MsgListView = (global::prilalix.Common.Controls.RefreshableListView)this.FindName("MsgListView");
             PublicAccountMenuPanel = (global::prilalix.Common.Controls.PublicAccountMenuUI)this.FindName("PublicAccountMenuPanel");
             InputBox = (global::prilalix.Common.Controls.CustomTextBox)this.FindName("InputBox");
-            EmojiKeyboard = (global::prilalix.Common.Controls.EmojiKeyboard)this.FindName("EmojiKeyboard");
-            MediaKeyboard = (global::prilalix.Common.Controls.MediaKeyboard)this.FindName("MediaKeyboard");
             AudioRecordPanel = (global::prilalix.Common.Controls.AudioRecordPanel)this.FindName("AudioRecordPanel");
         }
 
