@@ -789,7 +789,8 @@ namespace nbiz.provider
             }
             if (tags.Count > 0)
             {
-                DocCenterProvider.Notify(DocCenterProvider.TINFO, tid, tags, DocChangeType.Updated);
+                // Told as an item changed, with the changed tags: the app reloads a team it knows (TeamService).
+                DocCenterProvider.Notify(DocCenterProvider.TINFO, tid, tags, DocChangeType.kDocItemChanged);
             }
             EngineQueue.Answer(() => update_team_info_cb_, new UpdateTeamParam { error_ = error, tid_ = tid });
             if (tags.Contains((uint)EnumTInfo.TINFO_KEY_STR_NAME))
