@@ -11,7 +11,8 @@ namespace prilalix.Tests.ViewModels
     /// The public account search's reply as the search page lists it: each account read from the
     /// reply, marked followed when the signed-in user follows it (so the page shows its follow or
     /// unfollow button), after a follow through the engine's replacement answered to
-    /// PublicAccountService's listeners.
+    /// PublicAccountService's listeners; and the followed list's new row after a follow, with the
+    /// account's name and icon.
     /// </summary>
     [Collection("Engine")]
     public class PublicAccountFollowTests
@@ -60,6 +61,29 @@ namespace prilalix.Tests.ViewModels
             Assert.Equal(other, second.Pid);
             Assert.Equal(PublicAccountAuthIconUrls.GreenIconUrl, second.VIcon);
             Assert.Equal(0u, second.BaseInfo.TimeTag);
+        }
+
+        [Fact]
+        public void CatalogueFollow_GivesTheNewRowItsNameAndIcon()
+        {
+            new BizWPRTComponent().Init();
+            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            var service = new PublicAccountService();
+            // What PublicAccountService's list and info handlers (DataCenter.Initialize hooks them to
+            // these watchers) do on the host's dispatcher: the list's insert adds the account with its
+            // base info; an info change fills its details.
+            DocCenterProvider.AddDocWatcher(DocChangedNotification.DOC_NOTIFY_ADD_PUBLICACCOUNTS_LIST, (doc, item, tags, type) =>
+            {
+                if (type == DocChangeType.InsertItem) { var a = new PublicAccount(item); a.CreateBaseInfo(); service.DataSet.PADictionary[item] = a; }
+            });
+            DocCenterProvider.AddDocWatcher(DocChangedNotification.DOC_NOTIFY_ADD_PUBLIC_INFO, (doc, item, tags, type) => service.FindPAccount(item)?.CreateDetailInfo());
+
+            // a catalogue account, followed from a category as RecommendAccount.SubscribeAccount does
+            PublicAccountProvider.InvokeAddFollow("pa1001", 0);
+            EngineAccounts.Drain();
+            PublicAccount row = service.FindPAccount("pa1001");
+            Assert.Equal("City Morning", row.DetailInfo.Name);
+            Assert.EndsWith("/icon/blank.png", row.DetailInfo.Icon);
         }
     }
 }

@@ -170,9 +170,10 @@ namespace nbiz.provider
             string self = PrilalixCoreProvider.GetUid();
             uint error;
             Follow added = null;
+            Property record;
             lock (gate_)
             {
-                Property record = string.IsNullOrEmpty(pid) ? new Property() : Record(pid);
+                record = string.IsNullOrEmpty(pid) ? new Property() : Record(pid);
                 Dictionary<string, Follow> mine = MyFollows(self);
                 if (string.IsNullOrEmpty(self))
                 {
@@ -212,6 +213,8 @@ namespace nbiz.provider
             if (added != null)
             {
                 DocCenterProvider.Put(DocCenterProvider.PLIST, pid, ListItem(self, added));
+                // The account's record comes with the follow: the new row reads its name and icon from it.
+                DocCenterProvider.Notify(DocCenterProvider.PINFO, pid, record.Keys.ToList(), DocChangeType.Updated);
             }
             Answer(TagProtocolCmd.TAG_PUB_SUBSCRIBE_RSP, (uint)type, error, pid);
         }
