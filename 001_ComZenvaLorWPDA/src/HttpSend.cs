@@ -98,10 +98,10 @@ namespace Com.ZenvaLor.WPDA
 
         async private void HttpClientSend()
         {
-            string strUri = "http://receiver.example:80/receiver";
+            string strUri = "%PRILALIX_ANALYTICS_SERVER%receiver";
             
             Uri resourceUri;
-            TryGetUri(strUri, out resourceUri);
+            TryGetUri(Environment.ExpandEnvironmentVariables(strUri), out resourceUri);
 
             // Compression comes before encryption, because encrypted bytes barely compress.
             byte[] TempBuffer = CommonInfo.ZipData(m_strContent);

@@ -6,7 +6,8 @@
 //                             addresses begin with it; ServiceAddressReader expands it)
 //   PRILALIX_MUSIC_SEARCH     the music search's "http://127.0.0.1:PORT/" (MusicSearchControl)
 // The product server hands "/chartlet/..." to StickerShopServer, "/starcoin/..." to StarCoinServer,
-// "/call/..." to CallPageServer and "/update/..." to UpdateServer. Their made-up content (sticker
+// "/call/..." to CallPageServer and "/update/..." to UpdateServer; "/yixinpublic/..." (a sent sticker's
+// public picture, StickerService.QueryStickerUrl) to StickerShopServer. Their made-up content (sticker
 // packs, tracks) is read from the data files in stubs/Servers/Data, which ship beside the app.
 using System;
 using System.Collections.Generic;
@@ -63,6 +64,7 @@ namespace nbiz.provider
                 case "starcoin": return StarCoinServer.Handle(request, body, rest);
                 case "call": return CallPageServer.Handle(rest);
                 case "update": return UpdateServer.Handle(rest);
+                case "yixinpublic": return StickerShopServer.PublicPicture(rest);
                 default: return new LoopbackHttpServer.Reply { Status = 404 };
             }
         }

@@ -3,7 +3,11 @@
 // (FileServer, FeedServer, PublicAccountServer) when the engine starts, and gives LbsProvider and
 // PublicAccountProvider their addresses. A request is the signed-in user's when its uid and sid are
 // those of the engine's session. Stored files, and the feeds, comments and lists (servers/sns.json),
-// are kept beside the engine's log and read back at the start.
+// are kept beside the engine's log and read back at the start. It also starts the product servers
+// (ProductServers) and the feedback and analytics receivers (FeedbackReceiver, AnalyticsReceiver), whose
+// addresses it puts in the settings the app reads them from (PRILALIX_FEEDBACK_SERVER,
+// PRILALIX_ANALYTICS_SERVER).
+using System;
 using System.IO;
 
 namespace nbiz.provider
@@ -33,6 +37,12 @@ namespace nbiz.provider
                 feed_server_ = feeds;
                 pa_server_ = pas;
                 ProductServers.Start();
+                var feedback = new LoopbackHttpServer("feedback receiver", FeedbackReceiver.Handle);
+                feedback.Start();
+                Environment.SetEnvironmentVariable(FeedbackReceiver.kSetting, feedback.Address);
+                var analytics = new LoopbackHttpServer("analytics receiver", AnalyticsReceiver.Handle);
+                analytics.Start();
+                Environment.SetEnvironmentVariable(AnalyticsReceiver.kSetting, analytics.Address);
             }
         }
 

@@ -17,6 +17,8 @@
 //                                       StickerDetailControl unpacks (ZipUtil) and StickerService.
 //                                       EnumRoamingStickerData reads: the stickers at the top,
 //                                       thumbnail/NAME001@2x.png..., SmallIcon/NAME_s_{normal,pressed}@2x.png
+// and, outside "/chartlet", "/yixinpublic/pr_6_NAME_FILE": the pack's picture FILE, the public address
+// a sticker sent in chat or a Moment's emoticon carries (StickerService.QueryStickerUrl of "NAME/FILE").
 // A pack's entry has the fields StickerInfoData reads. Star-coin packs (starinfo) are only had by
 // redeeming star coins, which the star-coin stand-in refuses (nothing is bought here): their download
 // is refused (403) and a download notice for one is answered 403; codes: 200, 401 not the signed-in
@@ -271,6 +273,15 @@ namespace nbiz.provider
             pictures.AddRange(Stickers(pack).Select(s => "thumb_" + Path.GetFileNameWithoutExtension(s) + "@2x.png"));
             if (!pictures.Contains(file)) return new LoopbackHttpServer.Reply { Status = 404 };
             return new LoopbackHttpServer.Reply { Body = ProductServers.Picture(), ContentType = "image/png" };
+        }
+
+        /// <summary>"pr_6_NAME_FILE": the picture FILE of the pack NAME (PackFile), as a sticker's public address names it.</summary>
+        internal static LoopbackHttpServer.Reply PublicPicture(string path)
+        {
+            const string prefix = "pr_6_";
+            int split = path.IndexOf('_', prefix.Length);
+            if (!path.StartsWith(prefix) || split < 0) return new LoopbackHttpServer.Reply { Status = 404 };
+            return PackFile(path.Substring(prefix.Length, split - prefix.Length) + "/" + path.Substring(split + 1));
         }
 
         /// <summary>NAME001.png ... (StickerInfoData's names for the pack's stickers).</summary>

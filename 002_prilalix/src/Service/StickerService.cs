@@ -937,7 +937,7 @@ namespace prilalix.Service
                 string file = stickerFullName.Substring(split + 1);
                 // For example, "pk/a01.gif" gives ".../pr_6_pk_a01.gif"; the file part keeps its
                 // extension.
-                stickerUrl = string.Format("http://files.example/yixinpublic/pr_6_{0}_{1}", name, file);
+                stickerUrl = string.Format(System.Environment.ExpandEnvironmentVariables("%PRILALIX_PRODUCT_SERVER%yixinpublic/pr_6_{0}_{1}"), name, file);
                 return true;
             }
             return false;

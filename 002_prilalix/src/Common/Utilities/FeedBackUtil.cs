@@ -25,7 +25,7 @@ namespace prilalix.Common.Utilities
         /// <summary>
         /// Target for the JSON feedback post; the zipped log goes to a separate upload URL first.
         /// </summary>
-        private readonly string FeedbackUrl = "http://fb.feedback.example/from_client";
+        private readonly string FeedbackUrl = "%PRILALIX_FEEDBACK_SERVER%from_client";
         private readonly uint ClientTypeWindowsPhone = 520000u;
         private readonly string StatResponseOK = "stat ok";
         /// <summary>
@@ -315,7 +315,7 @@ namespace prilalix.Common.Utilities
             byte[] requestDataArray = ToolProvider.UnicodeToMBCS(jsonString);
             MemoryStream memoryStream = new MemoryStream(requestDataArray);
             helper.ParseResponseStringMethod = ParaseResponse;
-            helper.HttpPost(FeedbackUrl, memoryStream, null, "application/json");
+            helper.HttpPost(System.Environment.ExpandEnvironmentVariables(FeedbackUrl), memoryStream, null, "application/json");
         }
 
         /// <summary>
