@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using Com.ZenvaLor.WPDA;
 using nbiz.provider;
 using prilalix.Common.Utilities;
-using prilalix.Data;
 using prilalix.Http;
 using prilalix.Service;
 using prilalix.Tests.ViewModels;
