@@ -223,14 +223,12 @@ namespace prilalix.CustomTask
                 // query.
                 await System.Threading.Tasks.Task.Delay(500);
 
+                // These run before the request builds its URL. A new query therefore always
+                // starts at offset 0 and replaces the list instead of appending.
+                _searchMore = false;
+                _searchOffset = 0;
                 WebRequest((sender as TextBox).Text);
             }
-
-            // These run as soon as the delay starts, before the request builds its URL. A new
-            // query therefore always starts at offset 0 and replaces the list instead of
-            // appending.
-            _searchMore = false;
-            _searchOffset = 0;
         }
 
         private void ShowResultPanel(bool show)

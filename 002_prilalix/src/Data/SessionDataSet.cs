@@ -137,6 +137,14 @@ namespace prilalix.Data
         }
 
         /// <summary>
+        /// Tells the watchers (the home page's unread total) that a session's unread count changed.
+        /// </summary>
+        public void RaiseUnReadChanged()
+        {
+            RaisePropertyChanged("UnRead");
+        }
+
+        /// <summary>
         /// Sets SessionCollection to null rather than emptying it, so readers must check for null.
         /// Folded sessions, quotas and NewMsg are left as they are.
         /// </summary>

@@ -368,6 +368,7 @@ namespace prilalix.Service
                     DataSet.SessionCollection.AddSession(temp, 0);
                 }
                 temp.UnRead = temp.UnRead + (uint)(shouldAddUnread ? 1 : 0);
+                DataSet.RaiseUnReadChanged();
                 if (is_last)
                 {
                     temp.Content = SessionHelper.FilterMessage(sid, type, sender_id, content, content_type);
@@ -411,6 +412,7 @@ namespace prilalix.Service
                 if (DataSet.CurrentSession == null || DataSet.CurrentSession.Sid != sid)
                 {
                     temp.UnRead = temp.UnRead + (uint)(shouldAddUnread ? 1 : 0);
+                    DataSet.RaiseUnReadChanged();
                 }
                 // PrePrasePublicAccountSession returns the fold card when this account is folded.
                 // Only then are the folded list and the card's sender name and unread flag
@@ -638,6 +640,7 @@ namespace prilalix.Service
                 if (temp != null)
                 {
                     temp.UnRead = 0;
+                    DataSet.RaiseUnReadChanged();
                 }
             });
         }

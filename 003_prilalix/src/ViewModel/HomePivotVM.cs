@@ -50,6 +50,12 @@ namespace prilalix.ViewModel
                 if (e.PropertyName == "NewMsgNotify")
                     Features[FeatureType.kSessionList].Msg = NewMsgNotify;
             };
+            // A message arriving, a chat read or the list loaded changes the total.
+            SessionDataSet.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == "UnRead" || e.PropertyName == "SessionCollection")
+                    RaisePropertyChanged("NewMsgNotify");
+            };
         }
 
         private static TSet GetDataSet<TService, TSet>(Func<TService, TSet> get)
@@ -589,18 +595,19 @@ namespace prilalix.ViewModel
         }
 
         /// <summary>
-        /// Opens the beginner guide page of the calls.
+        /// Opens the page given as parameter (the calls' introduction, CallIntroduceUrl), without
+        /// one the beginner guide page of the calls.
         /// </summary>
         public ICommand YxCallNewbieGuideCommand
         {
             get
             {
-                return new DelegateCommand(() =>
+                return new DelegateCommand<string>(url =>
                 {
                     var param = new WebViewerNavigationParam()
                     {
                         ShowPageTitle = true,
-                        TargetUrl = VoipHelper.AssembleYxCallBeginnerGuideUrl()
+                        TargetUrl = url ?? VoipHelper.AssembleYxCallBeginnerGuideUrl()
                     };
                     new WebViewerController().Navigate(param);
                 });

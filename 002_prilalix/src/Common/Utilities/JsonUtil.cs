@@ -126,6 +126,10 @@ namespace prilalix.Common.Utilities
             {
                 property.SetValue(outputObj, Convert.ToInt64(value));
             }
+            else if (propType == typeof(UInt64))
+            {
+                property.SetValue(outputObj, Convert.ToUInt64(value));
+            }
             else if (propType == typeof(double))
             {
                 property.SetValue(outputObj, Convert.ToDouble(value));

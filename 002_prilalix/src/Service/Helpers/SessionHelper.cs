@@ -339,6 +339,7 @@ namespace prilalix.Service.Helpers
             if (ds != null && ds.CurrentSession != null)
             {
                 ds.CurrentSession.UnRead = 0;
+                ds.RaiseUnReadChanged();
             }
         }
 
