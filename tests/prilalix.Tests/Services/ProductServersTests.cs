@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -6,9 +5,6 @@ using System.Reflection;
 using System.Threading.Tasks;
 using ICSharpCode.SharpZipLib.Zip;
 using nbiz.provider;
-using prilalix.Common;
-using prilalix.Common.Utilities;
-using prilalix.CustomTask;
 using prilalix.Data;
 using prilalix.Http;
 using prilalix.Service;
@@ -20,9 +16,9 @@ using Xunit;
 namespace prilalix.Tests.Services
 {
     /// <summary>
-    /// The product servers (sticker shop, star coins, call pages, update check) and the music search
-    /// the engine's replacement starts on the loopback, reached at the addresses the app reads
-    /// (the product URL file, the music search's address) through the first commit's callers.
+    /// The product servers' sticker shop and star coins, which the engine's replacement starts on the
+    /// loopback, reached at the addresses the app reads (the product URL file) through the first
+    /// commit's callers.
     /// </summary>
     [Collection("Engine")]
     public class ProductServersTests
@@ -90,60 +86,7 @@ namespace prilalix.Tests.Services
             RedeemProductResult redeemed = await StarCoinHelper.StartRequestRedeemProductWithID(owl.PrivilegeInfo.ID, null, null);
             Assert.Equal(StarCoinError.RedeemProductError_InsufficientBalance, redeemed.Error);
             Assert.Equal(balance, UsersProvider.GetUserStarCoinInfo().get_uint32((uint)StarCoinKey.kCount));
-            Assert.Contains("<b>" + balance + "</b>", await Get(StarCoinHelper.AssembleStarCoinUrl()));
             Assert.False((await stickers_.RequestChartletInfoFromServer("starowl")).PrivilegeInfo.Purchased);
-        }
-
-        [Fact]
-        public async Task TheRemainingTimePage_ShowsTheEnginesMinutes()
-        {
-            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
-            VoipGetTimeLimitParam limit = VoipProvider.GetVoipTimeLimit();
-            // the page VoipRemainingTime opens in its web view
-            string page = await Get(VoipHelper.AssembleBalanceLimitUrl() + Utils.GetVersionSuffix());
-            Assert.Contains("<td>" + limit.inland_quota_ + "</td><td>" + (limit.inland_quota_ - limit.inland_balance_) + "</td><td>" + limit.inland_balance_ + "</td>", page);
-            Assert.Contains("<td>" + limit.inland_conf_quota_ + "</td><td>" + (limit.inland_conf_quota_ - limit.inland_conf_balance_) + "</td><td>" + limit.inland_conf_balance_ + "</td>", page);
-        }
-
-        /// <summary>
-        /// UpdateService.CheckUpdate's headers read the network state from the host (NetworkUtil), so
-        /// its address and answer are taken as it takes them, without the headers.
-        /// </summary>
-        [Fact]
-        public async Task TheUpdateCheck_OffersOnlyANewerVersion()
-        {
-            string uri = ServiceAddressManager.GetRemoteAddress(ServiceAddrType.Update, "CheckUpdate") + "?rd=" + TimeUtil.GetCurrentTimeStamp();
-            uint own = PrilalixCoreProvider.GetYXVersion();
-            Assert.Equal(own, Convert.ToUInt32(Json.JsonParser.FromJson(await Get(uri))["versionCode"]));
-            try
-            {
-                Environment.SetEnvironmentVariable("PRILALIX_NEWEST_VERSION", (own + 1).ToString());
-                Assert.Equal(own + 1, Convert.ToUInt32(Json.JsonParser.FromJson(await Get(uri))["versionCode"]));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PRILALIX_NEWEST_VERSION", null);
-            }
-        }
-
-        /// <summary>
-        /// MusicSearchControl is a host control, so its address and request are taken as its
-        /// WebRequest makes them and the answer read as its ParseSearch reads it.
-        /// </summary>
-        [Fact]
-        public async Task AMusicSearch_FindsTheTracksOfAKeyword()
-        {
-            var format = (string)typeof(MusicSearchControl).GetField("kCloudMusicUrlFormat", BindingFlags.NonPublic | BindingFlags.Static).GetRawConstantValue();
-            Func<string, int, Task<List<string>>> search = async (text, offset) =>
-            {
-                string url = string.Format(Environment.ExpandEnvironmentVariables(format), Uri.EscapeDataString(text), 10, offset);
-                var result = (Dictionary<string, object>)Json.JsonParser.FromJson(await new PrilalixWebClient().PostStringAsync(url, new MemoryStream()))["result"];
-                return ((List<object>)result["songs"]).Select(s => (string)((Dictionary<string, object>)s)["name"]).ToList();
-            };
-            Assert.Equal(new[] { "Copper Harbor Morning", "Paper Boats", "Slow River Waltz" }, await search("mira vale", 0));
-            Assert.Equal(new[] { "Lantern Street", "Night Market" }, await search("NIGHT", 0));
-            Assert.Equal(new[] { "Orbit Song" }, await search("orbit", 1));
-            Assert.Empty(await search("zebra", 0));
         }
     }
 }

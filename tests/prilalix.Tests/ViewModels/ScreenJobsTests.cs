@@ -56,7 +56,7 @@ namespace prilalix.Tests.ViewModels
         }
 
         [Fact]
-        public void CardMessageSwitch_SendsTheValueItSets()
+        public void CardMessageSwitch_SendsTheValueItShows()
         {
             EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
             string pid = "pa" + Guid.NewGuid().ToString("N").Substring(0, 12);
@@ -78,13 +78,13 @@ namespace prilalix.Tests.ViewModels
 
                 var vm = new PublicAccountCardVM(pid);
                 Assert.True(vm.PublicAccountInfo.BaseInfo.ReceieveingMessage);
-                // PublicAccountCard's switch turned off: it sets the config bit, then the handler runs.
-                var info = (PublicAccountBasicInfo)vm.PublicAccountInfo.BaseInfo;
-                info.ConfigBits |= (uint)PaConfigTag.kUser_Config_Account_Msg_Tips_Bit;
-                Assert.False(info.ReceieveingMessage);
+                // The account's messages are off on the engine while the card shows them on, as after
+                // the switch (a host control) is turned on: its handler sends the value shown.
+                PublicAccountProvider.InvokeUpdateFollow(pid, PaUpdateTag.MSG_LEBEL, false);
+                EngineAccounts.Drain();
                 vm.OnMsgRemindStatusChanded(null, null);
                 uint bits = PublicAccountProvider.GetAccountBaseInfo(pid).config_bits_;
-                Assert.NotEqual(0u, bits & (uint)PaConfigTag.kUser_Config_Account_Msg_Tips_Bit);
+                Assert.Equal(0u, bits & (uint)PaConfigTag.kUser_Config_Account_Msg_Tips_Bit);
             }
             finally
             {
