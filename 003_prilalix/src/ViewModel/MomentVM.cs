@@ -1076,19 +1076,6 @@ namespace prilalix.ViewModel
             {
                 return new DelegateCommand<SnsFeedComment>(p =>
                 {
-                    // One's own comment, deleted once confirmed, as a tap on it does (CommentTap).
-                    if (null == p || !SnsHelper.IsSelf(p.Snser.Uid, p.Snser.SnserType))
-                    {
-                        return;
-                    }
-
-                    YxMessageBox.Show(AppResources.Current["SnsCommentDeleteTip"], string.Empty, delegate(bool confirm)
-                    {
-                        if (confirm)
-                        {
-                            SnsHelper.RemoveFeedComment(p.Fid, p.Cid, true).ConfigureAwait(true);
-                        }
-                    });
                 });
             }
         }
