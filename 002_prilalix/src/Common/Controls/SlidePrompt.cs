@@ -88,13 +88,9 @@ namespace prilalix.Common.Controls
         {
             //存储弹出提示窗口的根节点
             var currentPage = Window.Current.Content as Frame;
-            // The page shown now: when it goes, its notices go with it (_currentPage_Unloaded). Before
-            // the first page (the splash) the window holds no frame.
-            _currentPage = currentPage == null ? null : currentPage.Content as Page;
-            if (_currentPage != null)
-            {
-                _currentPage.Unloaded += _currentPage_Unloaded;
-            }
+            // The page shown now: when it goes, its notices go with it (_currentPage_Unloaded).
+            _currentPage = currentPage.Content as Page;
+            _currentPage.Unloaded += _currentPage_Unloaded;
             var _popupContainer = new Popup();
             
             //生成提示窗口

@@ -12,10 +12,6 @@ namespace prilalix.Common.Controls
     public class HorizontalPanel:StackPanel
     {
         private Size? _availableSize = null;
-        public HorizontalPanel()
-        {
-            this.SizeChanged += MyPanel_SizeChanged;
-        }
         private void MyPanel_SizeChanged(object sender, SizeChangedEventArgs e)
         {
            var NewSize = e.NewSize;
