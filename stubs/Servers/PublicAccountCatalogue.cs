@@ -1,10 +1,11 @@
 // Stands in for what the service's public-account server holds (the maker's server, which can't be
 // had): a small made-up catalogue of public accounts and the categories they fall in, read from
-// stubs/Servers/PublicAccounts/catalogue.json, shipped at that path beside the app, when the servers start (Load). Each
-// account has its id (pid), chosen id (yid), name, signature, authority text, icon (a blank placeholder
-// picture in that folder, served by PublicAccountServer at /icon/NAME), category, whether its
-// followers may unfollow it, and the menu its chat shows (if any). PublicAccountProvider knows these
-// accounts as the service's own; PublicAccountServer lists and searches them.
+// stubs/Servers/PublicAccounts/catalogue.json, shipped at that path beside the app, when the
+// servers start (Load). Each account has its id (pid), chosen id (yid), name, signature, authority
+// text, icon (a blank placeholder picture in that folder, served by PublicAccountServer at
+// /icon/NAME), category, whether its followers may unfollow it, and the menu its chat shows (if
+// any). PublicAccountProvider knows these accounts as the service's own; PublicAccountServer lists
+// and searches them.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -2,6 +2,7 @@ using Windows.UI.Xaml;
 using Windows.UI.Xaml.Navigation;
 using prilalix.ViewModel;
 using prilalix.Data;
+using nbiz.provider;
 
 namespace prilalix.View
 {
@@ -33,7 +34,7 @@ namespace prilalix.View
                 this.MsgRemindSwitch.Toggled += (s, a) =>
                 {
                     var info = (PublicAccountBasicInfo)_vm.PublicAccountInfo.BaseInfo;
-                    uint tips = (uint)nbiz.provider.PaConfigTag.kUser_Config_Account_Msg_Tips_Bit;
+                    uint tips = (uint)PaConfigTag.kUser_Config_Account_Msg_Tips_Bit;
                     info.ConfigBits = this.MsgRemindSwitch.IsOn ? info.ConfigBits & ~tips : info.ConfigBits | tips;
                 };
                 this.MsgRemindSwitch.Toggled += _vm.OnMsgRemindStatusChanded;

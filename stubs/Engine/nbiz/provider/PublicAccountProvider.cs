@@ -1,10 +1,11 @@
 // Stands in for the messaging engine's PublicAccountProvider (the maker's native component, which
-// can't be had). Keeps, per user, the public accounts followed with the follower's own settings, and
-// the accounts' records (as the client stored them in the "public_account_info" document, kept here
-// so they outlive a sign-out); the service's own accounts are those of its catalogue
-// (PublicAccountCatalogue), whose records stand over what the client stored; answers follow, cancel, settings, menu, report and message requests
-// from that state through the callbacks the client registered, a round trip after the call
-// (EngineQueue), and reports every change of the follow list to the watchers of the "public_account_list" document.
+// can't be had). Keeps, per user, the public accounts followed with the follower's own settings,
+// and the accounts' records (as the client stored them in the "public_account_info" document, kept
+// here so they outlive a sign-out); the service's own accounts are those of its catalogue
+// (PublicAccountCatalogue), whose records stand over what the client stored; answers follow,
+// cancel, settings, menu, report and message requests from that state through the callbacks the
+// client registered, a round trip after the call (EngineQueue), and reports every change of the
+// follow list to the watchers of the "public_account_list" document.
 using System;
 using System.Collections.Generic;
 using System.Linq;
