@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Threading.Tasks;
 using nbiz.provider;
+using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Service;
 using prilalix.Service.Helpers;
@@ -13,7 +14,7 @@ namespace prilalix.Tests.ViewModels
 {
     /// <summary>
     /// The view models behind the chats header's other client, the public account card's message
-    /// switch and the team settings' name, through the engine's replacement. The services are
+    /// switch and a team's new name in the team list and the team settings, through the engine's replacement. The services are
     /// registered only while the test runs: their other callbacks switch to the host's dispatcher.
     /// </summary>
     [Collection("Engine")]
@@ -93,7 +94,7 @@ namespace prilalix.Tests.ViewModels
         }
 
         [Fact]
-        public void TeamRename_IsShownByTheSettingsBuiltOnReturn()
+        public void TeamRename_IsShownByTheTeamList_AndTheSettingsBuiltOnReturn_AndBack()
         {
             string friend = EngineAccounts.SignUpWithFriend();
             string tid = null;
@@ -101,24 +102,40 @@ namespace prilalix.Tests.ViewModels
             TeamProvider.InvokeCreateTeam("Old name", new List<string> { friend });
             EngineAccounts.Until(() => !string.IsNullOrEmpty(tid));
             TeamProvider.SetCreateTeamCallBack(null);
-
-            // My card name in the team (without one the settings show the host's "not set" string),
-            // then ModifyTeamName's save, answered before that page goes back.
+            // My card name in the team (without one the settings show the host's "not set" string).
             TeamProvider.InvokeUpdateTeamCard(tid, "me");
-            var name = new Property();
-            name.put_string(2, "New name");
-            TeamProvider.InvokeUpdateTeamInfo(tid, name);
             EngineAccounts.Drain();
 
-            DataCenter.RegisterService(new TeamService());
-            try
+            // TeamService's team as the handler's reset creates it (LoadTeams reads Constant, which
+            // reads the host's strings), and what its tinfo handler (DataCenter.Initialize hooks it to
+            // this watcher) does on the host's dispatcher for a known team's change that carries the
+            // changed tags: it reloads the team, which the team list and the chat title show.
+            var service = new TeamService();
+            service.DataSet.TeamCollection = new TeamCollection { [tid] = Team.Create(tid) };
+            DocCenterProvider.AddDocWatcher(DocChangedNotification.DOC_NOTIFY_ADD_T_INFO, (doc, item, tags, type) =>
             {
-                // Going back builds TeamSetting again (its page is not cached), with a new TeamInfoVM.
-                Assert.Equal("New name", new TeamInfoVM(tid).TeamName);
-            }
-            finally
+                if (type == DocChangeType.Insert && tags.Count > 0) service.DataSet.TeamCollection.TryGetValue(item)?.ReloadTeam();
+            });
+            foreach (string name in new[] { "New name", "Old name" })
             {
-                DataCenter.UnregisterService(typeof(TeamService));
+                // ModifyTeamName and TeamInfoVM.ModifyTeamName send only a name other than the team's;
+                // the save is answered before ModifyTeamName goes back.
+                Assert.NotEqual(name, service.DataSet.TeamCollection[tid].Name);
+                var p = new Property();
+                p.put_string(2, name);
+                TeamProvider.InvokeUpdateTeamInfo(tid, p);
+                EngineAccounts.Drain();
+                Assert.Equal(name, service.DataSet.TeamCollection[tid].Name);
+                DataCenter.RegisterService(new TeamService());
+                try
+                {
+                    // Going back builds TeamSetting again (its page is not cached), with a new TeamInfoVM.
+                    Assert.Equal(name, new TeamInfoVM(tid).TeamName);
+                }
+                finally
+                {
+                    DataCenter.UnregisterService(typeof(TeamService));
+                }
             }
         }
     }
