@@ -18,19 +18,22 @@ namespace prilalix.Tests.Services
     /// <summary>
     /// The product servers' sticker shop and star coins, which the engine's replacement starts on the
     /// loopback, reached at the addresses the app reads (the product URL file) through the first
-    /// commit's callers.
+    /// commit's callers. The sticker service is registered only while a test runs.
     /// </summary>
     [Collection("Engine")]
-    public class ProductServersTests
+    public class ProductServersTests : System.IDisposable
     {
-        private readonly StickerService stickers_;
+        private readonly StickerService stickers_ = new StickerService();
 
         public ProductServersTests()
         {
             new BizWPRTComponent().Init();
-            if (DataCenter.GetService<StickerService>() == null)
-                DataCenter.RegisterService(new StickerService());
-            stickers_ = DataCenter.GetService<StickerService>();
+            DataCenter.RegisterService(stickers_);
+        }
+
+        public void Dispose()
+        {
+            DataCenter.UnregisterService(typeof(StickerService));
         }
 
         private static async Task<string> Get(string url)
@@ -51,6 +54,8 @@ namespace prilalix.Tests.Services
 
             StickerInfoData pack = await stickers_.RequestChartletInfoFromServer("paperfox");
             Assert.Equal(6, pack.PreviewsUrl.Count);
+            Assert.Equal(1422748800000UL, pack.Timetag); // stubs/Servers/Data/stickers.json
+            Assert.True(pack.Size > 0);
             Assert.NotEmpty(await Get(pack.PreviewsUrl[5].NormalUrl));
             // what the background download fetches and ZipUtil unpacks
             var names = new List<string>();
@@ -59,6 +64,13 @@ namespace prilalix.Tests.Services
             Assert.Equal(pack.PreviewsUrl.Select(p => Path.GetFileName(p.NormalUrl)), names.Where(n => !n.Contains("/")));
             Assert.Contains("thumbnail/paperfox006@2x.png", names);
             Assert.Contains("SmallIcon/paperfox_s_normal@2x.png", names);
+            // a sticker of the pack as EnumRoamingStickerData names it, sent in chat or a moment: its
+            // public address (QueryStickerUrl) answers; a sticker the pack lacks has none
+            string url;
+            Assert.True(stickers_.QueryStickerUrl("paperfox/" + names[0], out url));
+            Assert.NotEmpty(await Get(url));
+            stickers_.QueryStickerUrl("paperfox/paperfox999.png", out url);
+            Assert.Null(await new PrilalixWebClient().GetStreamAsync(url));
             Assert.Null(await new PrilalixWebClient().GetStreamAsync((await stickers_.RequestChartletInfoFromServer("starowl")).IosUrl));
         }
 

@@ -74,7 +74,12 @@ namespace prilalix.Tests.ViewModels
             // base info; an info change fills its details.
             DocCenterProvider.AddDocWatcher(DocChangedNotification.DOC_NOTIFY_ADD_PUBLICACCOUNTS_LIST, (doc, item, tags, type) =>
             {
-                if (type == DocChangeType.InsertItem) { var a = new PublicAccount(item); a.CreateBaseInfo(); service.DataSet.PADictionary[item] = a; }
+                if (type == DocChangeType.InsertItem)
+                {
+                    var a = new PublicAccount(item);
+                    a.CreateBaseInfo();
+                    service.DataSet.PADictionary[item] = a;
+                }
             });
             DocCenterProvider.AddDocWatcher(DocChangedNotification.DOC_NOTIFY_ADD_PUBLIC_INFO, (doc, item, tags, type) => service.FindPAccount(item)?.CreateDetailInfo());
 

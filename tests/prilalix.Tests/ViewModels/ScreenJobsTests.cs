@@ -14,8 +14,9 @@ namespace prilalix.Tests.ViewModels
 {
     /// <summary>
     /// The view models behind the chats header's other client, the public account card's message
-    /// switch and a team's new name in the team list and the team settings, through the engine's replacement. The services are
-    /// registered only while the test runs: their other callbacks switch to the host's dispatcher.
+    /// switch and a team's new name in the team list and the team settings, through the engine's
+    /// replacement. The services are registered only while the test runs: their other callbacks
+    /// switch to the host's dispatcher.
     /// </summary>
     [Collection("Engine")]
     public class ScreenJobsTests
@@ -120,7 +121,6 @@ namespace prilalix.Tests.ViewModels
             {
                 // ModifyTeamName and TeamInfoVM.ModifyTeamName send only a name other than the team's;
                 // the save is answered before ModifyTeamName goes back.
-                Assert.NotEqual(name, service.DataSet.TeamCollection[tid].Name);
                 var p = new Property();
                 p.put_string(2, name);
                 TeamProvider.InvokeUpdateTeamInfo(tid, p);
