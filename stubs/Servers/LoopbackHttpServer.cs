@@ -1,6 +1,8 @@
 // Part of the stand-ins for the service's and the product's servers (the maker's servers, which can't be
 // had): a small HTTP server on this machine's loopback at a free port, which hands each request to
 // the server's handler and writes the answer back. Each of them (ServiceServers, ProductServers) runs one.
+// A server takes its port of the last start again when it is free (kept in servers/ports/ beside the
+// engine's log), so the addresses kept with the data (feeds, icons, stickers) still answer.
 using System;
 using System.IO;
 using System.Net;
@@ -33,12 +35,13 @@ namespace nbiz.provider
         /// <summary>"http://127.0.0.1:PORT/" once started, "" before.</summary>
         internal string Address { get; private set; } = string.Empty;
 
-        /// <summary>Listens on a free loopback port (a port taken between probe and start is tried again).</summary>
+        /// <summary>Listens on its port of the last start when free, else on a free loopback port (a port taken between probe and start is tried again).</summary>
         internal void Start()
         {
+            string kept = Path.Combine(ServiceServers.DataFolder("ports"), name_);
             for (int tries = 0; listener_ == null; tries++)
             {
-                int port = FreePort();
+                int port = tries == 0 && File.Exists(kept) ? int.Parse(File.ReadAllText(kept)) : FreePort();
                 var listener = new HttpListener();
                 listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
                 try
@@ -53,6 +56,7 @@ namespace nbiz.provider
                 }
                 listener_ = listener;
                 Address = "http://127.0.0.1:" + port + "/";
+                File.WriteAllText(kept, port.ToString());
             }
             LogProvider.LogKer(name_ + " listening at " + Address);
             Task.Run(AcceptLoop);

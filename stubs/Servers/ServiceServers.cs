@@ -6,7 +6,9 @@
 // are kept beside the engine's log and read back at the start. It also starts the product servers
 // (ProductServers) and the feedback and analytics receivers (FeedbackReceiver, AnalyticsReceiver), whose
 // addresses it puts in the settings the app reads them from (PRILALIX_FEEDBACK_SERVER,
-// PRILALIX_ANALYTICS_SERVER).
+// PRILALIX_ANALYTICS_SERVER), and the file server's as the host of the app's file addresses
+// (PRILALIX_NOS_HOST, "http://127.0.0.1:PORT", which Constant.kNosHostUrl/kNosHostNewUrl and
+// Utils.kNosHostUrl name).
 using System;
 using System.IO;
 
@@ -34,6 +36,7 @@ namespace nbiz.provider
                 var pas = new LoopbackHttpServer("public account server", PublicAccountServer.Handle);
                 pas.Start();
                 file_server_ = files;
+                Environment.SetEnvironmentVariable("PRILALIX_NOS_HOST", files.Address.TrimEnd('/'));
                 feed_server_ = feeds;
                 pa_server_ = pas;
                 ProductServers.Start();

@@ -234,8 +234,8 @@ namespace prilalix.Data
 
 
         //NOS tags
-        public static string kNosHostUrl = "http://nos.example";
-        public static string kNosHostNewUrl = "http://nos-new.example";
+        public static string kNosHostUrl = "%PRILALIX_NOS_HOST%";
+        public static string kNosHostNewUrl = "%PRILALIX_NOS_HOST%";
         public static string kNosUploadUrl = "{0}/nos/upload?uid={1}&sid={2}";
         public static string kNosBreakQueryUrl = "{0}/nos/breakquery?uid={1}&sid={2}&md5={3}";
         /// <summary>

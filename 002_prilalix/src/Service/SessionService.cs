@@ -1446,7 +1446,7 @@ namespace prilalix.Service
                         }
                         // The media url is host + "/" + bucket + "/" + object. For example, "h",
                         // "b" and "o" give "h/b/o". Missing fields become empty segments.
-                        url = Constant.kNosHostNewUrl + "/" + bucket_value + "/" + object_value;
+                        url = Environment.ExpandEnvironmentVariables(Constant.kNosHostNewUrl) + "/" + bucket_value + "/" + object_value;
                         temp.put_string((uint)MsgLogKeyTypes.EParam2, url);
                         MsgLogProvider.SetMsglogParam2(response.ResourceID, temp);
                         // The url is persisted before sending, so a later resend can skip the

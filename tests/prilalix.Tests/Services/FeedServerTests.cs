@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using nbiz.provider;
-using prilalix.Common.Utilities;
 using prilalix.Data;
-using prilalix.Http;
 using prilalix.Service;
 using prilalix.Service.Sns.Protocol;
 using prilalix.Tests.ViewModels;
@@ -15,8 +12,8 @@ using Xunit;
 namespace prilalix.Tests.Services
 {
     /// <summary>
-    /// The feed and file servers the engine's replacement starts on the loopback, reached through
-    /// the feed protocol (SnsProtocol) and the upload and download requests of the core.
+    /// The feed server the engine's replacement starts on the loopback, reached through the feed
+    /// protocol (SnsProtocol).
     /// </summary>
     [Collection("Engine")]
     public class FeedServerTests
@@ -107,20 +104,6 @@ namespace prilalix.Tests.Services
 
             var result = (GetFeedByIdsResult)await Within(SnsProtocol.GetFeedByIds(new long[] { posted.Feed.Fid }));
             Assert.Equal(SnsError.kNotExist, result.SnsError);
-        }
-
-        [Fact]
-        public async Task APictureUploaded_IsNamedUnderTheFileHost()
-        {
-            EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
-            var picture = new byte[300 * 1024];
-            new Random().NextBytes(picture);
-
-            // The upload address and the reading of its answer that MyDetailInfoVM uses: the answer
-            // names the stored file.
-            HttpCustomResponse sent = await Within(SnsProtocol.YxWebRequest(Utils.GetNosUploadUrl(), new MemoryStream(picture), null));
-            string url = Utils.PraseUploadResponseString(new StreamReader(sent.ContentStream).ReadToEnd());
-            Assert.StartsWith(Utils.kNosHostUrl + "/", url);
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -8,8 +10,11 @@ using System.Threading.Tasks;
 using Com.ZenvaLor.WPDA;
 using nbiz.provider;
 using prilalix.Common.Utilities;
+using prilalix.Data;
 using prilalix.Http;
 using prilalix.Service;
+using prilalix.Service.Helpers;
+using prilalix.Service.Sns.Protocol;
 using prilalix.Tests.ViewModels;
 using Xunit;
 
@@ -17,7 +22,8 @@ namespace prilalix.Tests.Services
 {
     /// <summary>
     /// The jobs whose first-commit addresses named a placeholder host: feedback, the analytics kit's
-    /// upload and a sticker's public picture, reached at the settings the engine's replacement fills.
+    /// upload, a sticker's public picture, a moment's picture and one's icon, reached at the settings
+    /// the engine's replacement fills.
     /// Where the caller's own request goes through the host (HttpRequestHelper's headers read the
     /// network state, the kit posts with the host's HttpClient), the request is made with the
     /// caller's address and body and its answer read by the caller's code.
@@ -100,6 +106,56 @@ namespace prilalix.Tests.Services
             string url;
             Assert.True(stickers.QueryStickerUrl("paperfox/" + Path.GetFileName(picture), out url));
             Assert.Equal(await Bytes(picture), await Bytes(url));
+        }
+
+        [Fact]
+        public void AMomentsPictureAndTheIcon_AnswerAtTheAddressesShown_InThisStartAndTheNext()
+        {
+            // two starts on one fresh engine folder, each a process of its own (Main below)
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            foreach (string start in new[] { "first", "next" })
+            {
+                var run = Process.Start(new ProcessStartInfo("dotnet", new[] { "exec", typeof(PlaceholderHostsTests).Assembly.Location, folder, start }) { RedirectStandardError = true });
+                string errors = run.StandardError.ReadToEnd();
+                run.WaitForExit();
+                Assert.True(run.ExitCode == 0, start + " start: " + errors);
+            }
+        }
+
+        /// <summary>
+        /// One start of the engine on the folder given. The first signs up, uploads a picture and makes it its
+        /// icon as MyDetailInfoVM.UploadHeadIcon does, and a moment's picture (SnsDownloadTask names the upload
+        /// the same way, on Constant's host, whose other strings need the host here); the next signs in with
+        /// the kept data (AutoLoginProcessor). Each fetches the picture from the icon MyDetailInfo shows
+        /// (UserService's Self) and from the moment's picture Url the feed server lists.
+        /// </summary>
+        private static void Main(string[] args)
+        {
+            Environment.SetEnvironmentVariable("TMPDIR", args[0]);
+            new BizWPRTComponent().Init();
+            byte[] picture = { 137, 80, 78, 71 };
+            if (args[1] == "first")
+                EngineAccounts.SignUp(EngineAccounts.NewMobile(), "pw");
+            else
+                LoginProvider.DoAutoReloginOnce();
+            EngineAccounts.Until(PrilalixCoreProvider.IsLogin);
+            DataCenter.RegisterService(new SnsService()); // the poster's entry known beforehand, as in FeedServerTests
+            DataCenter.GetService<SnsService>().DataSet.SnserCollection[Snser.CreateSid(PrilalixCoreProvider.GetUid(), SnserType.kSNSerTYpeUser)]
+                = new Snser { Uid = PrilalixCoreProvider.GetUid(), SnserType = SnserType.kSNSerTYpeUser };
+            if (args[1] == "first")
+            {
+                string url = Utils.PraseUploadResponseString(new PrilalixWebClient().PostStringAsync(Utils.GetNosUploadUrl(), new MemoryStream(picture)).Result);
+                var icon = new Property();
+                icon.put_string((uint)InfoTag.ICON, url);
+                UsersProvider.InvokeUpdateUInfo(icon);
+                SnsProtocol.AddFeed(new SnsFeedContent { Images = new List<SnsFeedMedia> { new SnsFeedImage { Url = url } } }, 0, 0, 0, 0).Wait();
+            }
+            EngineAccounts.Drain();
+            // MyDetailInfo's icon: UserService's Self, made as LoadUsers makes it (the rest of LoadUsers needs the host)
+            DataCenter.RegisterService(new UserService());
+            var feeds = (GetFeedsResult)SnsProtocol.GetFeeds(new Snser { Uid = "0", SnserType = SnserType.kSNSerTYpeUser }, 0, 0, 0, 0, 20).Result;
+            Assert.Equal(picture, Bytes(UsersHelper.Create(PrilalixCoreProvider.GetUid()).Icon).Result);
+            Assert.Equal(picture, Bytes(feeds.Feeds.Single().FeedContent.Images.Single().Url).Result);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace prilalix.Common.Utilities
                 "(/[a-zA-Z0-9\\.\\-~!@#$%^&*+?:_/=<>]*)?)|(www.[a-zA-Z0-9\\.\\-]+\\.([a-zA-Z0-9]+)" +
                 "(:\\d+)?(/[a-zA-Z0-9\\.\\-~!@#$%^&*+?:_/=<>]*)?)";
 
-        public const string kNosHostUrl = "http://nos.zenvalor.com";
+        public const string kNosHostUrl = "%PRILALIX_NOS_HOST%";
         private static string _verSuffix = null;
         public static bool IsMobileNumber(string input)
         {
@@ -278,7 +278,7 @@ namespace prilalix.Common.Utilities
                 return string.Empty;
             }
 
-            string nosHostUrl = kNosHostUrl;
+            string nosHostUrl = Environment.ExpandEnvironmentVariables(kNosHostUrl);
             var url = string.Format("{0}/{1}/{2}", nosHostUrl, bucket_key, object_key);
             return url;
         }

@@ -143,7 +143,7 @@ namespace prilalix.Service.Sns.Protocol
                     // empty Url, e.g. bucket "b" and object "o" give kNosHostUrl + "/b/o".
                     if (!String.IsNullOrWhiteSpace(bucket) && !String.IsNullOrWhiteSpace(obj))
                     {
-                        media_url = Data.Constant.kNosHostUrl + '/' + bucket + '/' + obj;
+                        media_url = Environment.ExpandEnvironmentVariables(Data.Constant.kNosHostUrl) + '/' + bucket + '/' + obj;
                     }
                 }
                 return new UploadResult(error_code, media_url);
