@@ -46,6 +46,15 @@ namespace prilalix.View.Bubbles
             case 6:
                 ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnMessageButtonClicked;
                 break;
+            case 7:
+                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnMessageButtonClicked;
+                break;
+            case 8:
+                ((global::Windows.UI.Xaml.UIElement)(target)).Tapped += this.OnMessageItemTapped;
+                break;
+            case 9:
+                ((global::Windows.UI.Xaml.UIElement)(target)).Tapped += this.OnMessageItemTapped;
+                break;
             }
             this._contentLoaded = true;
         }
