@@ -56,6 +56,8 @@ namespace prilalix.Tests.Services
             Assert.Equal(6, pack.PreviewsUrl.Count);
             Assert.Equal(1422748800000UL, pack.Timetag); // stubs/Servers/Data/stickers.json
             Assert.True(pack.Size > 0);
+            // the shop's row shows the pack's title (StickerShop.xaml binds its Data through StickerNameConverter)
+            Assert.Equal("Paper Fox", new StickerNameConverter().Convert(new StickerShopListItemData(pack).Data, typeof(string), null, null));
             Assert.NotEmpty(await Get(pack.PreviewsUrl[5].NormalUrl));
             // what the background download fetches and ZipUtil unpacks
             var names = new List<string>();
