@@ -14,7 +14,7 @@ namespace prilalix.Tests.ViewModels
 {
     /// <summary>
     /// The view models behind the chats header's other client, the public account card's message
-    /// switch and a team's new name in the team list and the team settings, through the engine's replacement. The services are
+    /// switch and a team's new name and mute in the team list and the team settings, through the engine's replacement. The services are
     /// registered only while the test runs: their other callbacks switch to the host's dispatcher.
     /// </summary>
     [Collection("Engine")]
@@ -94,7 +94,7 @@ namespace prilalix.Tests.ViewModels
         }
 
         [Fact]
-        public void TeamRename_IsShownByTheTeamList_AndTheSettingsBuiltOnReturn_AndBack()
+        public void TeamRenameAndMute_AreShownByTheTeamList_AndTheSettings_AndBack()
         {
             string friend = EngineAccounts.SignUpWithFriend();
             string tid = null;
@@ -116,6 +116,26 @@ namespace prilalix.Tests.ViewModels
             {
                 if (type == DocChangeType.Insert && tags.Count > 0) service.DataSet.TeamCollection.TryGetValue(item)?.ReloadTeam();
             });
+
+            // TeamSetting's 全员禁言 tapped twice: its TeamInfoVM holds TeamService's team and sends the
+            // opposite of the team's mute.
+            TeamInfoVM settings;
+            DataCenter.RegisterService(new TeamService());
+            try
+            {
+                DataCenter.GetService<TeamService>().DataSet.TeamCollection = service.DataSet.TeamCollection;
+                settings = new TeamInfoVM(tid);
+            }
+            finally
+            {
+                DataCenter.UnregisterService(typeof(TeamService));
+            }
+            foreach (bool muted in new[] { true, false })
+            {
+                settings.SetTeamMuted();
+                EngineAccounts.Drain();
+                Assert.Equal(muted, TeamProvider.IsTeamMuted(tid));
+            }
             foreach (string name in new[] { "New name", "Old name" })
             {
                 // ModifyTeamName and TeamInfoVM.ModifyTeamName send only a name other than the team's;

@@ -542,7 +542,7 @@ namespace nbiz.provider
                 {
                     DocCenterProvider.Notify(DocCenterProvider.TLIST, tid + ":" + uid, new List<uint>(), DocChangeType.Remove);
                 }
-                ReportInfo(tid, DocChangeType.Updated, EnumTInfo.TINFO_KEY_INT_FILLED);
+                ReportInfo(tid, DocChangeType.kDocItemChanged, EnumTInfo.TINFO_KEY_INT_FILLED);
                 Command(TeamCommand.REMOVE, self, tid, removed);
             }
             foreach (KickUserParam p in results)
@@ -703,7 +703,7 @@ namespace nbiz.provider
             }
             if (error == kOk)
             {
-                ReportInfo(tid, DocChangeType.Updated, EnumTInfo.TINFO_KEY_INT_MUTE);
+                ReportInfo(tid, DocChangeType.kDocItemChanged, EnumTInfo.TINFO_KEY_INT_MUTE);
             }
             EngineQueue.Answer(() => set_team_mute_cb_, new SetTeamMuteParam { error_ = error, tid_ = tid, is_mute_ = mute });
         }
@@ -1069,7 +1069,7 @@ namespace nbiz.provider
             }
             if (added.Count > 0)
             {
-                ReportInfo(tid, DocChangeType.Updated, EnumTInfo.TINFO_KEY_INT_FILLED);
+                ReportInfo(tid, DocChangeType.kDocItemChanged, EnumTInfo.TINFO_KEY_INT_FILLED);
             }
             EngineQueue.Answer(() => invite_user_cb_, new InviteUserParam(error, tid, error == kOk && !verification ? added : asked));
             if (added.Count > 0)
@@ -1124,11 +1124,12 @@ namespace nbiz.provider
             }
             else
             {
-                ReportInfo(tid, DocChangeType.Updated, EnumTInfo.TINFO_KEY_INT_FILLED);
+                ReportInfo(tid, DocChangeType.kDocItemChanged, EnumTInfo.TINFO_KEY_INT_FILLED);
                 Command(TeamCommand.KICK, uid, tid, new List<string> { uid });
             }
         }
 
+        // The mute and the member count are told as an item changed with the tag, like a rename: the app reloads a team it knows (TeamService).
         private static void ReportInfo(string tid, DocChangeType type, EnumTInfo tag)
         {
             DocCenterProvider.Notify(DocCenterProvider.TINFO, tid, new List<uint> { (uint)tag }, type);
