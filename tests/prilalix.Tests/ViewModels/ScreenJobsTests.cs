@@ -136,6 +136,8 @@ namespace prilalix.Tests.ViewModels
                 settings.SetTeamMuted();
                 EngineAccounts.Drain();
                 Assert.Equal(muted, TeamProvider.IsTeamMuted(tid));
+                // What the page's 全员禁言 switch shows.
+                Assert.Equal(muted, settings.ThisTeam.TeamMuted);
             }
             foreach (string name in new[] { "New name", "Old name" })
             {

@@ -29,5 +29,17 @@ namespace prilalix.Tests.ViewModels
             Assert.Equal(Visibility.Collapsed, converter.Convert(0, null, null, null));
             Assert.Equal(Visibility.Collapsed, converter.Convert("not a flag", null, null, null));
         }
+
+        [Fact]
+        public void LoginedClient_ShowsAFailedSignInOnly()
+        {
+            // LoginedClient.xaml's failure line; kLoginFailed's text may be kLoginForbidden, which shares its number.
+            var converter = new EnumVisibleConverter();
+            const string failed = "kLoginFailed,kLoginForbidden";
+
+            Assert.Equal(Visibility.Visible, converter.Convert(MultiLoginState.kLoginFailed, null, failed, null));
+            Assert.Equal(Visibility.Collapsed, converter.Convert(MultiLoginState.kLogined, null, failed, null));
+            Assert.Equal(Visibility.Collapsed, converter.Convert(MultiLoginState.kLoginConfirm, null, failed, null));
+        }
     }
 }

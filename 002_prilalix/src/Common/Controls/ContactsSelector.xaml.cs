@@ -83,6 +83,8 @@ namespace prilalix.Common.Controls
         public ContactsSelector(bool hideMutedTeams)
         {
             this.InitializeComponent();
+            // The label the selection handler gives the button at zero picks, until the first pick.
+            OKButton.Content = AppResources.Current["Ok"];
             _mode = ContactSelectorMode.Multi;
             _hideMutedTeams = hideMutedTeams;
             _parentContainer = new SelectorUIBase();
