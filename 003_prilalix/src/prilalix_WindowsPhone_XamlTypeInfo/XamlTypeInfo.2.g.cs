@@ -852,6 +852,11 @@ namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
             return new global::prilalix.View.DialBack();
         }
 
+        private object Activate_580_WebViewTextStringBehavior()
+        {
+            return new global::prilalix.Common.WebViewTextStringBehavior();
+        }
+
         private void VectorAdd_127_List(object instance, object item)
         {
             global::System.Collections.Generic.ICollection<prilalix.ViewModel.VoipExtraItem> collection = (global::System.Collections.Generic.ICollection<prilalix.ViewModel.VoipExtraItem>)instance;

@@ -4041,6 +4041,16 @@ namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
                 userType.SetIsLocalType();
                 xamlType = userType;
                 break;
+            case 580:
+                userType = new XamlUserType(this, typeName, type, GetXamlTypeByName("prilalix.Common.Behavior`1<Windows.UI.Xaml.Controls.WebView>"));
+                userType.Activator = Activate_580_WebViewTextStringBehavior;
+                userType.AddMemberName("TextString");
+                xamlType = userType;
+                break;
+            case 581:
+                userType = new XamlUserType(this, typeName, type, GetXamlTypeByName("prilalix.Common.Behavior"));
+                xamlType = userType;
+                break;
             }
             return xamlType;
         }

@@ -8,7 +8,7 @@ namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
     {
         private void InitTypeTables()
         {
-            this._typeNameTable = new string[580];
+            this._typeNameTable = new string[582];
             this._typeNameTable[0]="prilalix.Data.VisibilityConverter";
             this._typeNameTable[1]="Object";
             this._typeNameTable[2]="prilalix.Data.VisibilityEqualConverter";
@@ -621,7 +621,9 @@ namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
             this._typeNameTable[577]="prilalix.View.VoipRemainingTime";
             this._typeNameTable[578]="prilalix.View.VoipSpecification";
             this._typeNameTable[579]="prilalix.View.DialBack";
-            this._typeTable = new global::System.Type[580];
+            this._typeNameTable[580]="prilalix.Common.WebViewTextStringBehavior";
+            this._typeNameTable[581]="prilalix.Common.Behavior`1<Windows.UI.Xaml.Controls.WebView>";
+            this._typeTable = new global::System.Type[582];
             this._typeTable[0]=typeof(global::prilalix.Data.VisibilityConverter);
             this._typeTable[1]=typeof(global::System.Object);
             this._typeTable[2]=typeof(global::prilalix.Data.VisibilityEqualConverter);
@@ -1202,6 +1204,8 @@ namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
             this._typeTable[577]=typeof(global::prilalix.View.VoipRemainingTime);
             this._typeTable[578]=typeof(global::prilalix.View.VoipSpecification);
             this._typeTable[579]=typeof(global::prilalix.View.DialBack);
+            this._typeTable[580]=typeof(global::prilalix.Common.WebViewTextStringBehavior);
+            this._typeTable[581]=typeof(global::prilalix.Common.Behavior<global::Windows.UI.Xaml.Controls.WebView>);
         }
     }
 }

@@ -4565,6 +4565,15 @@ namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
                 xamlMember.Getter = get_734_CallRecordDetailVM_AddToPhoneBookCommand;
                 xamlMember.SetIsReadOnly();
                 break;
+            case "prilalix.Common.WebViewTextStringBehavior.TextString":
+                _ = (XamlUserType)GetXamlTypeByName("prilalix.Common.WebViewTextStringBehavior");
+                xamlMember = new XamlMember(this, "TextString", "String");
+                xamlMember.SetTargetTypeName("Windows.UI.Xaml.DependencyObject");
+                xamlMember.SetIsDependencyProperty();
+                xamlMember.SetIsAttachable();
+                xamlMember.Getter = get_735_WebViewTextStringBehavior_TextString;
+                xamlMember.Setter = set_735_WebViewTextStringBehavior_TextString;
+                break;
             }
             return xamlMember;
         }
@@ -8314,6 +8323,12 @@ namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
         private object get_734_CallRecordDetailVM_AddToPhoneBookCommand(object instance) {
             global::prilalix.ViewModel.CallRecordDetailVM that = (global::prilalix.ViewModel.CallRecordDetailVM)instance;
             return that.AddToPhoneBookCommand;
+        }
+        private object get_735_WebViewTextStringBehavior_TextString(object instance) {
+            return global::prilalix.Common.WebViewTextStringBehavior.GetTextString((global::Windows.UI.Xaml.DependencyObject)instance);
+        }
+        private void set_735_WebViewTextStringBehavior_TextString(object instance, object Value) {
+            global::prilalix.Common.WebViewTextStringBehavior.SetTextString((global::Windows.UI.Xaml.DependencyObject)instance, (global::System.String)Value);
         }
     }
 }

@@ -211,20 +211,20 @@ namespace prilalix.Common.Controls
                     if (lastIndex == -1)
                         break;
 
-                    var inline = RichTextBlockBehavior.CreateEmot(text.Substring(headIndex + 12, lastIndex - headIndex - 12), emot_width, emot_height);
+                    var inline = RichTextBlockBehavior.CreateEmot(text.Substring(headIndex + 15, lastIndex - headIndex - 15), emot_width, emot_height);
                     if (inline != null)
                         paragraph.Add(inline);
 
-                    currIndex = (lastIndex + 13);
+                    currIndex = (lastIndex + 16);
                     headIndex = text.IndexOf("<prilalix_emot>", currIndex);
                 }
 
                 if (lastIndex != -1)
                 {
                     //插入emot尾之后的字符
-                    if ((lastIndex + 13) < text.Length)
+                    if ((lastIndex + 16) < text.Length)
                     {
-                        var temp = CreateText(text.Substring(lastIndex + 13));
+                        var temp = CreateText(text.Substring(lastIndex + 16));
                         if (temp != null)
                             paragraph.Add(temp);
                     }

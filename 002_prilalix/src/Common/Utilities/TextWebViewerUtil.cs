@@ -214,20 +214,20 @@ namespace prilalix.Common.Utilities
                         // that tag on is dropped.
                         break;
                     }
-                    // 12 and 13 are the lengths of "<prilalix_emot>" and "</prilalix_emot>"; the name is
+                    // 15 and 16 are the lengths of "<prilalix_emot>" and "</prilalix_emot>"; the name is
                     // the text between them.
-                    string emoticon_string = CreateImageString(text.Substring(pos + 12, right_index - pos - 12), emot_width, emot_height);
+                    string emoticon_string = CreateImageString(text.Substring(pos + 15, right_index - pos - 15), emot_width, emot_height);
                     if (emoticon_string != null)
                     {
                         paragraph.Add(emoticon_string);
                     }                    
-                    left_index = right_index + 13;
+                    left_index = right_index + 16;
                     pos = text.IndexOf("<prilalix_emot>", left_index);
                 }
                 // Adds what follows the last closing tag, unless nothing is left.
-                if (right_index != -1 && right_index + 13 < text.Length)
+                if (right_index != -1 && right_index + 16 < text.Length)
                 {
-                    string text_right = text.Substring(right_index + 13);
+                    string text_right = text.Substring(right_index + 16);
                     if (text_right != null)
                     {
                         paragraph.Add(text_right);
