@@ -30,23 +30,19 @@ namespace prilalix.Common.Controls
         /// </summary>
         public StickerDataSet DataSet { get; set; }
 
-        private int _currentStickerIndex;
         /// <summary>
         /// 类别选择索引
+        /// The data set's page index, which StickerService also sets.
         /// </summary>
         public int CurrentStickerIndex
         {
             get
             {
-                return _currentStickerIndex;
+                return DataSet.StickerKBFlipViewIndex;
             }
             set
             {
-                if (_currentStickerIndex != value)
-                {
-                    _currentStickerIndex = value;
-                    this.RaisePropertyChanged(() => this.CurrentStickerIndex);
-                }
+                DataSet.StickerKBFlipViewIndex = value;
             }
         }
 
@@ -120,6 +116,15 @@ namespace prilalix.Common.Controls
             // The view model shares the service's data set instance, so the service's updates
             // appear in the bindings.
             DataSet = service.StickerDataSet;
+            // The page index changes here and when StickerService picks a page (UpdateData,
+            // ReposStickerFlipview); either way the flip view follows.
+            DataSet.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == "StickerKBFlipViewIndex")
+                {
+                    this.RaisePropertyChanged(() => this.CurrentStickerIndex);
+                }
+            };
         }
 
         public void InitData(EmojiKBType type)
