@@ -35,7 +35,10 @@ namespace nbiz.provider
         /// <summary>"http://127.0.0.1:PORT/" once started, "" before.</summary>
         internal string Address { get; private set; } = string.Empty;
 
-        /// <summary>Listens on its port of the last start when free, else on a free loopback port (a port taken between probe and start is tried again).</summary>
+        /// <summary>
+        /// Listens on its port of the last start when free, else on a free loopback port (a port taken
+        /// between probe and start is tried again).
+        /// </summary>
         internal void Start()
         {
             string kept = Path.Combine(ServiceServers.DataFolder("ports"), name_);

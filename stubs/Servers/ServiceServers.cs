@@ -16,6 +16,8 @@ namespace nbiz.provider
 {
     internal static class ServiceServers
     {
+        internal const string kNosHostSetting = "PRILALIX_NOS_HOST";
+
         private static readonly object sync_ = new object();
         private static LoopbackHttpServer file_server_;
         private static LoopbackHttpServer feed_server_;
@@ -36,7 +38,7 @@ namespace nbiz.provider
                 var pas = new LoopbackHttpServer("public account server", PublicAccountServer.Handle);
                 pas.Start();
                 file_server_ = files;
-                Environment.SetEnvironmentVariable("PRILALIX_NOS_HOST", files.Address.TrimEnd('/'));
+                Environment.SetEnvironmentVariable(kNosHostSetting, files.Address.TrimEnd('/'));
                 feed_server_ = feeds;
                 pa_server_ = pas;
                 ProductServers.Start();

@@ -240,7 +240,8 @@ namespace prilalix.Service
             StickerService ss = DataCenter.GetService<StickerService>();
             if (ss != null)
             {
-                // the kept newest time tag first, so the shop's packs parsed from now on are marked new against it
+                // The kept newest time tag comes first, so the shop's packs parsed from now on are marked
+                // new against it.
                 await ss.LoadNewStickerTimetagData();
                 await ss.EnumStickerData();
                 ss.NotifyStickerNewFlag();

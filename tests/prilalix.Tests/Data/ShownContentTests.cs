@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using nbiz.provider;
 using prilalix.Data;
 using prilalix.Service.Helpers;
 using prilalix.Service.Sns.Protocol;
@@ -15,7 +14,7 @@ namespace prilalix.Tests.Data
     /// </summary>
     public class ShownContentTests
     {
-        static PASubMessageBase Parse(int subtype, string data)
+        private static PASubMessageBase Parse(int subtype, string data)
         {
             var msg = new SessionMsgData(MsgPos.kMsgPosLeft)
             {

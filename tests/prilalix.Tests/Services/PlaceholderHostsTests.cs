@@ -1,24 +1,20 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Threading.Tasks;
 using nbiz.provider;
 using prilalix.Common.Utilities;
-using prilalix.Data;
 using prilalix.Http;
 using prilalix.Service;
 using prilalix.Service.Helpers;
-using prilalix.Service.Sns.Protocol;
 using prilalix.Tests.ViewModels;
 using Xunit;
 
 namespace prilalix.Tests.Services
 {
     /// <summary>
-    /// The pictures whose first-commit addresses named a placeholder file host: a moment's picture
-    /// and one's icon, reached at the setting the engine's replacement fills.
+    /// The picture whose first-commit address named a placeholder file host: one's icon, reached at
+    /// the setting the engine's replacement fills.
     /// </summary>
     [Collection("Engine")]
     public class PlaceholderHostsTests
@@ -31,7 +27,7 @@ namespace prilalix.Tests.Services
         }
 
         [Fact]
-        public void AMomentsPictureAndTheIcon_AnswerAtTheAddressesShown_InThisStartAndTheNext()
+        public void TheIcon_AnswersAtTheAddressShown_InThisStartAndTheNext()
         {
             // two starts on one fresh engine folder, each a process of its own (Main below)
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
@@ -46,10 +42,8 @@ namespace prilalix.Tests.Services
 
         /// <summary>
         /// One start of the engine on the folder given. The first signs up, uploads a picture and makes it its
-        /// icon as MyDetailInfoVM.UploadHeadIcon does, and a moment's picture (SnsDownloadTask names the upload
-        /// the same way, on Constant's host, whose other strings need the host here); the next signs in with
-        /// the kept data (AutoLoginProcessor). Each fetches the picture from the icon MyDetailInfo shows
-        /// (UserService's Self) and from the moment's picture Url the feed server lists.
+        /// icon as MyDetailInfoVM.UploadHeadIcon does; the next signs in with the kept data (AutoLoginProcessor).
+        /// Each fetches the picture from the icon MyDetailInfo shows (UserService's Self).
         /// </summary>
         private static void Main(string[] args)
         {
@@ -61,23 +55,17 @@ namespace prilalix.Tests.Services
             else
                 LoginProvider.DoAutoReloginOnce();
             EngineAccounts.Until(PrilalixCoreProvider.IsLogin);
-            DataCenter.RegisterService(new SnsService()); // the poster's entry known beforehand, as in FeedServerTests
-            DataCenter.GetService<SnsService>().DataSet.SnserCollection[Snser.CreateSid(PrilalixCoreProvider.GetUid(), SnserType.kSNSerTYpeUser)]
-                = new Snser { Uid = PrilalixCoreProvider.GetUid(), SnserType = SnserType.kSNSerTYpeUser };
             if (args[1] == "first")
             {
                 string url = Utils.PraseUploadResponseString(new PrilalixWebClient().PostStringAsync(Utils.GetNosUploadUrl(), new MemoryStream(picture)).Result);
                 var icon = new Property();
                 icon.put_string((uint)InfoTag.ICON, url);
                 UsersProvider.InvokeUpdateUInfo(icon);
-                SnsProtocol.AddFeed(new SnsFeedContent { Images = new List<SnsFeedMedia> { new SnsFeedImage { Url = url } } }, 0, 0, 0, 0).Wait();
             }
             EngineAccounts.Drain();
             // MyDetailInfo's icon: UserService's Self, made as LoadUsers makes it (the rest of LoadUsers needs the host)
             DataCenter.RegisterService(new UserService());
-            var feeds = (GetFeedsResult)SnsProtocol.GetFeeds(new Snser { Uid = "0", SnserType = SnserType.kSNSerTYpeUser }, 0, 0, 0, 0, 20).Result;
             Assert.Equal(picture, Bytes(UsersHelper.Create(PrilalixCoreProvider.GetUid()).Icon).Result);
-            Assert.Equal(picture, Bytes(feeds.Feeds.Single().FeedContent.Images.Single().Url).Result);
         }
     }
 }

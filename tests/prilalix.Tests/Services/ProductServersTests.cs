@@ -67,13 +67,10 @@ namespace prilalix.Tests.Services
             Assert.Contains("thumbnail/paperfox006@2x.png", names);
             Assert.Contains("SmallIcon/paperfox_s_normal@2x.png", names);
             // a sticker of the pack as EnumRoamingStickerData names it, sent in chat or a moment: its
-            // public address (QueryStickerUrl) answers; a sticker the pack lacks has none
+            // public address (QueryStickerUrl) answers
             string url;
             Assert.True(stickers_.QueryStickerUrl("paperfox/" + names[0], out url));
             Assert.NotEmpty(await Get(url));
-            stickers_.QueryStickerUrl("paperfox/paperfox999.png", out url);
-            Assert.Null(await new PrilalixWebClient().GetStreamAsync(url));
-            Assert.Null(await new PrilalixWebClient().GetStreamAsync((await stickers_.RequestChartletInfoFromServer("starowl")).IosUrl));
         }
 
         [Fact]

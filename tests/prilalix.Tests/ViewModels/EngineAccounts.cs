@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -79,6 +80,21 @@ namespace prilalix.Tests.ViewModels
             UsersProvider.InvokeAccept(other, true, FriendSource.ManIn);
             Assert.Equal((uint)FriendBasicFlag.kNormalFriend, UsersProvider.GetFriendBasicType(other));
             return other;
+        }
+
+        /// <summary>
+        /// SignUpWithFriend and a team of the two with the name given, once the engine answered its creation.
+        /// Returns the friend's uid and the team's id.
+        /// </summary>
+        public static (string friend, string tid) SignUpWithFriendAndTeam(string name)
+        {
+            string friend = SignUpWithFriend();
+            string tid = null;
+            TeamProvider.SetCreateTeamCallBack(p => tid = p.GetTid());
+            TeamProvider.InvokeCreateTeam(name, new List<string> { friend });
+            Until(() => !string.IsNullOrEmpty(tid));
+            TeamProvider.SetCreateTeamCallBack(null);
+            return (friend, tid);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Reflection;
 using System.Threading.Tasks;
 using nbiz.provider;
@@ -97,12 +96,7 @@ namespace prilalix.Tests.ViewModels
         [Fact]
         public void TeamRenameAndMute_AreShownByTheTeamList_AndTheSettings_AndBack()
         {
-            string friend = EngineAccounts.SignUpWithFriend();
-            string tid = null;
-            TeamProvider.SetCreateTeamCallBack(p => tid = p.GetTid());
-            TeamProvider.InvokeCreateTeam("Old name", new List<string> { friend });
-            EngineAccounts.Until(() => !string.IsNullOrEmpty(tid));
-            TeamProvider.SetCreateTeamCallBack(null);
+            string tid = EngineAccounts.SignUpWithFriendAndTeam("Old name").tid;
             // My card name in the team (without one the settings show the host's "not set" string).
             TeamProvider.InvokeUpdateTeamCard(tid, "me");
             EngineAccounts.Drain();

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using nbiz.provider;
@@ -10,10 +9,9 @@ using Xunit;
 namespace prilalix.Tests.ViewModels
 {
     /// <summary>
-    /// What the screens bind to tell their items apart, from the engine's replacement and the loopback
-    /// shop: the chat page's header (CurrentSession.Object.Name through SessionNameConverter), the forward
-    /// and team pickers' rows (ContactInfo.Name, Team.Name).
-    /// The services are registered only while the test runs.
+    /// What the screens bind to tell their items apart, from the engine's replacement: the chat page's
+    /// header (CurrentSession.Object.Name through SessionNameConverter), the forward and team pickers' rows
+    /// (ContactInfo.Name, Team.Name). The services are registered only while the test runs.
     /// </summary>
     [Collection("Engine")]
     public class ScreenNamesTests
@@ -24,12 +22,7 @@ namespace prilalix.Tests.ViewModels
         /// </summary>
         private static (string friend, string tid, SessionService service) FriendAndTeamChats()
         {
-            string friend = EngineAccounts.SignUpWithFriend();
-            string tid = null;
-            TeamProvider.SetCreateTeamCallBack(p => tid = p.GetTid());
-            TeamProvider.InvokeCreateTeam("Team A", new List<string> { friend });
-            EngineAccounts.Until(() => !string.IsNullOrEmpty(tid));
-            TeamProvider.SetCreateTeamCallBack(null);
+            var (friend, tid) = EngineAccounts.SignUpWithFriendAndTeam("Team A");
 
             var service = new SessionService();
             service.DataSet.SessionDictionary = new SessionDictionary
