@@ -6,22 +6,20 @@ using Xunit;
 namespace prilalix.Tests.Data
 {
     /// <summary>
-    /// An interaction event reported as the views report it: its name is looked up in the event
-    /// declaration file that ships with the core library, then handed to the analytics kit.
+    /// An interaction event's name as the views report it: looked up in the event declaration file
+    /// that ships with the core library. Handing it to the analytics kit needs the kit launched,
+    /// and the launch starts a timer of the host.
     /// </summary>
     public class EventStatisticsTests
     {
         [Fact]
-        public void ReportEvent_ResolvesTheEventNameAndReportsWithoutThrowing()
+        public void ReportEvent_ResolvesTheEventNameFromTheDeclarationFile()
         {
-            Exception error = Record.Exception(() => EventStatistics.ReportEvent(InteractionEvent.Register.ClickRegister));
-            Assert.Null(error);
-
             // The resolved name is not exposed; it is read through the lookup ReportEvent uses.
             MethodInfo getEventName = typeof(EventStatistics).GetMethod(
                 "GetEventName", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(Enum) }, null);
             var name = (string)getEventName.Invoke(null, new object[] { InteractionEvent.Register.ClickRegister });
-            Assert.False(string.IsNullOrWhiteSpace(name));
+            Assert.Equal("Register_ClickRegister", name);
         }
     }
 }

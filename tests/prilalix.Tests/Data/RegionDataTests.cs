@@ -1,4 +1,3 @@
-using System.Linq;
 using prilalix.Data;
 using Xunit;
 

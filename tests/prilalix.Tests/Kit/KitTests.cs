@@ -25,12 +25,21 @@ namespace prilalix.Tests.Kit
         [Fact]
         public void SessionData_ReopensOnlyAfterTheTimeout()
         {
+            // Started as SessionMg.Init starts it, the last session closed the kit's 30 s ago.
             var session = new SessionData(null);
             session.Initialize(1);
-            session.BecomeDeactivated();
+            long closedAt = CommonInfo.getLocalTime() - 30;
+            session.Start(closedAt);
 
-            bool create = true;
+            bool create = false;
             long closed = -1;
+            session.BecomeActivated(ref create, ref closed);
+            Assert.True(create);
+            Assert.Equal(closedAt, closed);
+
+            // Deactivated just now: the session goes on.
+            session.BecomeDeactivated();
+            closed = -1;
             session.BecomeActivated(ref create, ref closed);
             Assert.False(create);
             Assert.Equal(-1, closed);

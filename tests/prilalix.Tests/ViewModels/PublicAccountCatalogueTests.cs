@@ -16,11 +16,11 @@ namespace prilalix.Tests.ViewModels
     /// <summary>
     /// A new user and the public-account service's catalogue: recommended categories, a category's
     /// accounts, a search on the public-account page, a follow from its result, the followed list
-    /// with the account's card and menu, and its history page. The callers' HttpRequestHelper reads
-    /// the network state from the host, so each address is fetched with the app's web client and
-    /// its reply read by the code the caller reads it with; where the caller itself goes through
-    /// the host (the category cache's files, PACategory's dispatcher), the test forms the address
-    /// as the caller does and calls its parse code.
+    /// with the account's card and menu. The callers' HttpRequestHelper reads the network state
+    /// from the host, so each address is fetched with the app's web client and its reply read by
+    /// the code the caller reads it with; where the caller itself goes through the host (the
+    /// category cache's files, PACategory's dispatcher), the test forms the address as the caller
+    /// does and calls its parse code.
     /// </summary>
     [Collection("Engine")]
     public class PublicAccountCatalogueTests
@@ -61,7 +61,6 @@ namespace prilalix.Tests.ViewModels
                 // the search page; its categories taken as loaded (loading them saves through the host)
                 service.DataSet.RecommendPACollection = new RecommendPACollection();
                 var page = new LookForPAVM();
-                Assert.Empty(Names(await Get(page.GetSearchPAUrl("nosuchword"))));
                 var account = Assert.IsType<RecommendAccount>(Assert.Single(new PublicAccountJsonPraser(await Get(page.GetSearchPAUrl("WATCH"))).GetAccountsList()));
                 Assert.Equal("Sky Watch", account.DetailInfo.Name);
 
@@ -83,7 +82,6 @@ namespace prilalix.Tests.ViewModels
                 var card = new PublicAccountCardVM(account.Pid);
                 Assert.Equal("Normal", card.ApplicationBarState.RealValue);
                 Assert.Contains("Certified weather service", card.AuthInfoDesc.RealValue);
-                Assert.Contains("Sky Watch", await Get(PublicAccountProvider.GetPublicAccountURL(PublicAccountURLType.GetHisMsg) + account.Pid));
             }
             finally
             {

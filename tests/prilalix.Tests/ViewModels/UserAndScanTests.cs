@@ -1,4 +1,3 @@
-using System;
 using nbiz.provider;
 using prilalix.Data;
 using prilalix.ViewModel;
