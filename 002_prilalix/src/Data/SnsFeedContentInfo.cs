@@ -13,6 +13,10 @@ namespace prilalix.Data
             FeedText = content.Text;
             if (content.Images != null && content.Images.Count > 0)
                 FeedType = FeedType.kImage;
+            // A voice still on the device is posted the text way, which keeps the whole content
+            // and uploads the voice first.
+            else if (content.Audio != null && !string.IsNullOrWhiteSpace(content.Audio.LocalUploadFilePath))
+                FeedType = FeedType.kText;
             else if (content.Audio != null || content.Emoticon != null || content.Share != null || content.ForwardSource != null || content.RichText != null)
                 FeedType = FeedType.kOther;
             else

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using nbiz.provider;
+using prilalix.Service;
 using Xunit;
 
 namespace prilalix.Tests.ViewModels
@@ -65,6 +68,17 @@ namespace prilalix.Tests.ViewModels
                 Assert.True(DateTime.UtcNow < deadline, "the engine's answer did not arrive");
                 System.Threading.Thread.Sleep(10);
             }
+        }
+
+        /// <summary>
+        /// Puts the service in DataCenter without its Onload (UnregisterService takes it out as
+        /// usual). SessionService's Onload reads Constant, which starts the host to read its strings;
+        /// the failed start is finalized at a later collection, which ends the test process.
+        /// </summary>
+        public static void Hold(IService service)
+        {
+            var services = (Dictionary<Type, IService>)typeof(DataCenter).GetField("services_", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            services[service.GetType()] = service;
         }
 
         /// <summary>Two new accounts that are friends; the first ends signed in. Returns the friend's uid.</summary>

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using nbiz.provider;
+using prilalix.Common.Controls;
 using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Service;
@@ -14,9 +16,9 @@ namespace prilalix.Tests.ViewModels
 {
     /// <summary>
     /// The view models behind the chats header's other client, the public account card's message
-    /// switch and a team's new name and mute in the team list and the team settings, through the
-    /// engine's replacement. The services are registered only while the test runs: their other
-    /// callbacks switch to the host's dispatcher.
+    /// switch and a team's new name and mute in the team list, its chat, the team picker and the
+    /// team settings, through the engine's replacement. The services are registered only while the
+    /// test runs: their other callbacks switch to the host's dispatcher.
     /// </summary>
     [Collection("Engine")]
     public class ScreenJobsTests
@@ -95,7 +97,7 @@ namespace prilalix.Tests.ViewModels
         }
 
         [Fact]
-        public void TeamRenameAndMute_AreShownByTheTeamList_AndTheSettings_AndBack()
+        public void TeamRenameAndMute_AreShownByTheTeamList_TheChat_AndTheSettings_AndBack()
         {
             string friend = EngineAccounts.SignUpWithFriend();
             string tid = null;
@@ -103,40 +105,59 @@ namespace prilalix.Tests.ViewModels
             TeamProvider.InvokeCreateTeam("Old name", new List<string> { friend });
             EngineAccounts.Until(() => !string.IsNullOrEmpty(tid));
             TeamProvider.SetCreateTeamCallBack(null);
-            // My card name in the team (without one the settings show the host's "not set" string).
+            // My card name in the team (without one the settings show the host's "not set" string),
+            // and the team saved in the address book.
             TeamProvider.InvokeUpdateTeamCard(tid, "me");
+            TeamProvider.InvokeSaveTeamToAB(tid, true);
             EngineAccounts.Drain();
 
             // TeamService's team as the handler's reset creates it (LoadTeams reads Constant, which
-            // reads the host's strings), and what its tinfo handler (DataCenter.Initialize hooks it to
-            // this watcher) does on the host's dispatcher for a known team's change that carries the
-            // changed tags: it reloads the team, which the team list and the chat title show.
+            // reads the host's strings), in the address book as LoadTeams puts it, and what its tinfo
+            // handler (DataCenter.Initialize hooks it to this watcher) does on the host's dispatcher for
+            // a known team's change that carries the changed tags: it reloads the team, which the team
+            // list and the chat title show.
             var service = new TeamService();
             service.DataSet.TeamCollection = new TeamCollection { [tid] = Team.Create(tid) };
+            service.DataSet.TeamInAddressBook = new TeamInAddressBook(TeamInAddressBook.GetTeams(service.DataSet.TeamCollection.Values, true));
             DocCenterProvider.AddDocWatcher(DocChangedNotification.DOC_NOTIFY_ADD_T_INFO, (doc, item, tags, type) =>
             {
                 if (type == DocChangeType.Insert && tags.Count > 0) service.DataSet.TeamCollection.TryGetValue(item)?.ReloadTeam();
             });
+            var chats = new SessionDictionary();
+            var rows = new SessionCollection();
+            // TeamService and SessionService on that data, registered only while a screen reads them.
+            T Shown<T>(Func<T> read)
+            {
+                var teams = new TeamService();
+                teams.DataSet.TeamCollection = service.DataSet.TeamCollection;
+                teams.DataSet.TeamInAddressBook = service.DataSet.TeamInAddressBook;
+                DataCenter.RegisterService(teams);
+                var sessions = new SessionService();
+                sessions.DataSet.SessionDictionary = chats;
+                sessions.DataSet.SessionCollection = rows;
+                EngineAccounts.Hold(sessions);
+                try
+                {
+                    return read();
+                }
+                finally
+                {
+                    DataCenter.UnregisterService(typeof(SessionService));
+                    DataCenter.UnregisterService(typeof(TeamService));
+                }
+            }
 
             // TeamSetting's 全员禁言 tapped twice: its TeamInfoVM holds TeamService's team and sends the
             // opposite of the team's mute.
-            TeamInfoVM settings;
-            DataCenter.RegisterService(new TeamService());
-            try
-            {
-                DataCenter.GetService<TeamService>().DataSet.TeamCollection = service.DataSet.TeamCollection;
-                settings = new TeamInfoVM(tid);
-            }
-            finally
-            {
-                DataCenter.UnregisterService(typeof(TeamService));
-            }
+            TeamInfoVM settings = Shown(() => new TeamInfoVM(tid));
             foreach (bool muted in new[] { true, false })
             {
                 settings.SetTeamMuted();
                 EngineAccounts.Drain();
                 Assert.Equal(muted, TeamProvider.IsTeamMuted(tid));
             }
+            // The team's chat, its row made as a message sent to the team makes it (DoCreateLocalMsg).
+            Session chat = Shown(() => SessionHelper.CreateSession(tid, SessionType.kSessionTypeTeam, "hi", DateTime.Now, SendState.kMsgStateSending, -1, true));
             foreach (string name in new[] { "New name", "Old name" })
             {
                 // ModifyTeamName and TeamInfoVM.ModifyTeamName send only a name other than the team's;
@@ -146,16 +167,11 @@ namespace prilalix.Tests.ViewModels
                 TeamProvider.InvokeUpdateTeamInfo(tid, p);
                 EngineAccounts.Drain();
                 Assert.Equal(name, service.DataSet.TeamCollection[tid].Name);
-                DataCenter.RegisterService(new TeamService());
-                try
-                {
-                    // Going back builds TeamSetting again (its page is not cached), with a new TeamInfoVM.
-                    Assert.Equal(name, new TeamInfoVM(tid).TeamName);
-                }
-                finally
-                {
-                    DataCenter.UnregisterService(typeof(TeamService));
-                }
+                // Going back builds TeamSetting again (its page is not cached), with a new TeamInfoVM.
+                Assert.Equal(name, Shown(() => new TeamInfoVM(tid)).TeamName);
+                // The chats row and the chat page's header name the chat's team; TeamSelector lists it once.
+                Assert.Equal(name, ((Team)chat.Object).Name);
+                Assert.Equal(new[] { name }, Shown(() => ContactData.GetTeamList()).Select(t => t.Name));
             }
         }
     }

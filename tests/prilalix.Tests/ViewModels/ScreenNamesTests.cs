@@ -40,7 +40,7 @@ namespace prilalix.Tests.ViewModels
             service.DataSet.SessionCollection = new SessionCollection();
             foreach (var session in service.DataSet.SessionDictionary.Values)
                 service.DataSet.SessionCollection.Add(session);
-            DataCenter.RegisterService(service);
+            EngineAccounts.Hold(service);
             return (friend, tid, service);
         }
 
