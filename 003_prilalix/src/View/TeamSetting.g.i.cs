@@ -50,12 +50,9 @@ namespace prilalix.View
                 ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnQRCodeClick;
                 break;
             case 6:
-                ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnSaveToAddressBookClick;
-                break;
-            case 7:
                 ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnMutedClick;
                 break;
-            case 8:
+            case 7:
                 ((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)(target)).Click += this.OnClearMsgLogClick;
                 break;
             }

@@ -59,11 +59,6 @@ namespace prilalix.View
             this.Frame.Navigate(typeof(TeamQRCode), _tid);
         }
 
-        private void OnSaveToAddressBookClick(object sender, RoutedEventArgs e)
-        {
-            _vm.SaveTeamToAddressBook();
-        }
-
         private void OnMutedClick(object sender, RoutedEventArgs e)
         {
             _vm.SetTeamMuted();

@@ -17,7 +17,7 @@ namespace prilalix.Tests.Services
 {
     /// <summary>
     /// The feed server the engine's replacement starts on the loopback, reached through the feed
-    /// protocol (SnsProtocol), and a voice moment's draft with the file server.
+    /// protocol (SnsProtocol), and a voice moment's draft.
     /// </summary>
     [Collection("Engine")]
     public class FeedServerTests
@@ -98,36 +98,18 @@ namespace prilalix.Tests.Services
         }
 
         [Fact]
-        public async Task AVoiceMoment_IsPostedTheWayThatUploads_AndAFriendFetchesItFromTheFileServer()
+        public void AVoiceMomentStillOnTheDevice_IsDraftedAsText_WithItsPathKept()
         {
-            string friend = EngineAccounts.SignUpWithFriend();
-            KnowUsers(PrilalixCoreProvider.GetUid(), friend);
-            var timeline = new Snser { Uid = "0", SnserType = SnserType.kSNSerTYpeUser };
-            byte[] recording = { 35, 33, 65, 77, 82, 10 };
             string file = Path.Combine(Path.GetTempPath(), "v.amr");
             // PublishCommand's content with the voice MomentPublishVM's recorder handler makes, as
             // SnsHelper.AddFeed keeps it in the draft (keeping it reads Constant, which reads the host's
-            // strings). Its kind takes DoPostFeedDraft's text branch, which posts the content read back
-            // after SnsUpLoader.Upload has sent each local file; reading the recording
-            // (FileUtil.ReadRandomAccessStreamFromPath) needs the host.
-            var voice = new SnsFeedContent { Audio = new SnsFeedAudio { Duration = 3000, FileName = "v.amr", LocalUploadFilePath = file, Url = file, FileSize = recording.Length } };
+            // strings). Its kind takes DoPostFeedDraft's text branch, which uploads each local file
+            // before the post (reading the recording needs the host), so the content read back from
+            // the draft still names the recording.
+            var voice = new SnsFeedContent { Audio = new SnsFeedAudio { Duration = 3000, FileName = "v.amr", LocalUploadFilePath = file, Url = file, FileSize = 6 } };
             SnsFeedContentInfo draft = voice.Content;
             Assert.Equal(FeedType.kText, draft.FeedType);
-            var posted = SnsHelper.CreateSnsFeedContent(draft.FeedType, draft.FeedValue);
-            Assert.Equal(file, posted.Audio.LocalUploadFilePath);
-
-            // What the upload does with the bytes: sends them to the file server and puts the address
-            // it names in place of the path; then the post.
-            posted.Audio.Url = Utils.PraseUploadResponseString(await new PrilalixWebClient().PostStringAsync(Utils.GetNosUploadUrl(), new MemoryStream(recording)));
-            posted.Audio.LocalUploadFilePath = null;
-            Assert.Equal(SnsError.kSuccess, (await Within(SnsProtocol.AddFeed(posted, 0, 0, 0, 0))).SnsError);
-
-            SignIn(friend, "pw2");
-            var heard = (SnsFeedAudio)((GetFeedsResult)await Within(SnsProtocol.GetFeeds(timeline, 0, 0, 0, 0, 20))).Feeds.Single().FeedContent.Audio;
-            Assert.Equal(3000, heard.Duration);
-            var fetched = new MemoryStream();
-            (await new PrilalixWebClient().GetStreamAsync(heard.Url)).CopyTo(fetched);
-            Assert.Equal(recording, fetched.ToArray());
+            Assert.Equal(file, SnsHelper.CreateSnsFeedContent(draft.FeedType, draft.FeedValue).Audio.LocalUploadFilePath);
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using nbiz.provider;
 using prilalix.Common.Controls;
 using prilalix.Data;
 using prilalix.Service;
+using prilalix.Service.Helpers;
 using Xunit;
 
 namespace prilalix.Tests.ViewModels
@@ -11,7 +12,7 @@ namespace prilalix.Tests.ViewModels
     /// <summary>
     /// What the screens bind to tell their items apart, from the engine's replacement: the chat page's
     /// header (CurrentSession.Object.Name through SessionNameConverter), the forward and team pickers' rows
-    /// (ContactInfo.Name, Team.Name). The services are registered only while the test runs.
+    /// (ContactInfo.Name, Team.Name), a team tip's line in the chats row. The services are registered only while the test runs.
     /// </summary>
     [Collection("Engine")]
     public class ScreenNamesTests
@@ -76,6 +77,14 @@ namespace prilalix.Tests.ViewModels
                 DataCenter.UnregisterService(typeof(TeamService));
                 DataCenter.UnregisterService(typeof(SessionService));
             }
+        }
+
+        [Fact]
+        public void ChatsRow_ShowsATeamTipsText()
+        {
+            // TeamService's tip (its text is one of the host's strings) as the row takes it from the
+            // team's log, where a tip has no sender (SessionHelper.LoadSessions).
+            Assert.Equal("Bob joined", SessionHelper.FilterMessage("t1", SessionType.kSessionTypeTeam, string.Empty, "Bob joined", (uint)EnumMsgType.kMsgTypeTip));
         }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
 using nbiz.provider;
 using prilalix.ViewModel;
 using Windows.UI.Xaml;
@@ -33,9 +36,11 @@ namespace prilalix.Tests.ViewModels
         [Fact]
         public void LoginedClient_ShowsAFailedSignInOnly()
         {
-            // LoginedClient.xaml's failure line; kLoginFailed's text may be kLoginForbidden, which shares its number.
+            // LoginedClient.xaml's failure line, with the parameter the shipped page gives it;
+            // kLoginFailed's text may be kLoginForbidden, which shares its number.
             var converter = new EnumVisibleConverter();
-            const string failed = "kLoginFailed,kLoginForbidden";
+            string page = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "View", "LoginedClient.xaml"));
+            string failed = Regex.Match(page, @"StaticResource EnumVisibleConverter\}, ConverterParameter='([^']*)'").Groups[1].Value;
 
             Assert.Equal(Visibility.Visible, converter.Convert(MultiLoginState.kLoginFailed, null, failed, null));
             Assert.Equal(Visibility.Collapsed, converter.Convert(MultiLoginState.kLogined, null, failed, null));

@@ -72,7 +72,7 @@ namespace prilalix.Common.Controls
                         // The category data is refreshed before the page index changes, so the
                         // FlipView page shows the new category's items.
                         service.UpdateCurrentStickerCategoryDatas(stickerLogo.StickerName, false);
-                        CurrentStickerIndex = (args.AddedItems[0] as StickerLogoData).EmojiPageIndex;
+                        CurrentStickerIndex = DataSet.StickerKBFlipViewSource.IndexOf(stickerLogo);
                         // Sticker categories show the shop button, and any other type shows the
                         // send button; see FunctionButtonVisibleConverter.
                         if (stickerLogo.Type == StickerDataType.Sticker)

@@ -66,8 +66,8 @@ namespace prilalix.Service.Helpers
         }
         
         /// <summary>
-        /// Gives the one-line chat preview: the text itself for text and web messages, otherwise a
-        /// bracketed type label.
+        /// Gives the one-line chat preview: the text itself for text, web and tip messages, otherwise
+        /// a bracketed type label.
         /// </summary>
         public static string SimplifySessionMsg(string content, uint content_type, string sender_id)
         {
@@ -126,6 +126,7 @@ namespace prilalix.Service.Helpers
                 case (uint)MsgLogContentType.kMsgLogContentTypeMail:
                     retContent = "[" + AppResources.Current["MsgTypeMail"] + "]";
                     break;             
+                case (uint)MsgLogContentType.kMsgTypeTips:
                 case (uint)MsgLogContentType.kMsgLogContentTypeWeb:
                     retContent = content;
                     break;
