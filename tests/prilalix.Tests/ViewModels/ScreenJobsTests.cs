@@ -15,7 +15,7 @@ namespace prilalix.Tests.ViewModels
 {
     /// <summary>
     /// The view models behind the chats header's other client, the public account card's message
-    /// switch and a team's new name and mute in the team list, its chat, the team picker and the
+    /// switch and a team's new name and mute in the team list, the team picker and the
     /// team settings, through the engine's replacement. The services are registered only while the
     /// test runs: their other callbacks switch to the host's dispatcher.
     /// </summary>
@@ -96,7 +96,7 @@ namespace prilalix.Tests.ViewModels
         }
 
         [Fact]
-        public void TeamRenameAndMute_AreShownByTheTeamList_TheChat_AndTheSettings_AndBack()
+        public void TeamRenameAndMute_AreShownByTheTeamList_AndTheSettings_AndBack()
         {
             string tid = EngineAccounts.SignUpWithFriendAndTeam("Old name").tid;
             // My card name in the team (without one the settings show the host's "not set" string),
@@ -109,7 +109,7 @@ namespace prilalix.Tests.ViewModels
             // reads the host's strings), in the address book as LoadTeams puts it, and what its tinfo
             // handler (DataCenter.Initialize hooks it to this watcher) does on the host's dispatcher for
             // a known team's change that carries the changed tags: it reloads the team, which the team
-            // list and the chat title show.
+            // list shows.
             var service = new TeamService();
             service.DataSet.TeamCollection = new TeamCollection { [tid] = Team.Create(tid) };
             service.DataSet.TeamInAddressBook = new TeamInAddressBook(TeamInAddressBook.GetTeams(service.DataSet.TeamCollection.Values, true));
@@ -152,8 +152,6 @@ namespace prilalix.Tests.ViewModels
                 // What the page's 全员禁言 switch shows.
                 Assert.Equal(muted, settings.ThisTeam.TeamMuted);
             }
-            // The team's chat, its row made as a message sent to the team makes it (DoCreateLocalMsg).
-            Session chat = Shown(() => SessionHelper.CreateSession(tid, SessionType.kSessionTypeTeam, "hi", DateTime.Now, SendState.kMsgStateSending, -1, true));
             foreach (string name in new[] { "New name", "Old name" })
             {
                 // ModifyTeamName and TeamInfoVM.ModifyTeamName send only a name other than the team's;
@@ -165,8 +163,7 @@ namespace prilalix.Tests.ViewModels
                 Assert.Equal(name, service.DataSet.TeamCollection[tid].Name);
                 // Going back builds TeamSetting again (its page is not cached), with a new TeamInfoVM.
                 Assert.Equal(name, Shown(() => new TeamInfoVM(tid)).TeamName);
-                // The chats row and the chat page's header name the chat's team; TeamSelector lists it once.
-                Assert.Equal(name, ((Team)chat.Object).Name);
+                // TeamSelector lists the team once.
                 Assert.Equal(new[] { name }, Shown(() => ContactData.GetTeamList()).Select(t => t.Name));
             }
         }

@@ -109,24 +109,6 @@ namespace prilalix.Service.Helpers
 
         private static object CreateSessionObject(string sid, SessionType type)
         {
-            // A team chat shows TeamService's team, which its handlers reload in place on a rename
-            // or a member's change. A team it does not hold yet is added to it, so the team it
-            // learns of later is this one.
-            if (type == SessionType.kSessionTypeTeam)
-            {
-                TeamService team_service = DataCenter.GetService<TeamService>();
-                if (team_service == null || team_service.DataSet.TeamCollection == null)
-                {
-                    return Team.Create(sid);
-                }
-                Team team = team_service.DataSet.TeamCollection.TryGetValue(sid);
-                if (team == null)
-                {
-                    team = Team.Create(sid);
-                    team_service.DataSet.TeamCollection[sid] = team;
-                }
-                return team;
-            }
             if (sid == Constant.kFileTransAccount)
             {
                 return Constant.kFileTrans;
@@ -141,6 +123,22 @@ namespace prilalix.Service.Helpers
                         friend = user_service.DataSet.FriendCollection.TryGetValue(sid);
                     }
                     return friend ?? Friend.Create(sid);
+                case SessionType.kSessionTypeTeam:
+                    // A team chat shows TeamService's team, which its handlers reload in place on a
+                    // rename or a member's change. A team it does not hold yet is added to it, so the
+                    // team it learns of later is this one.
+                    TeamService team_service = DataCenter.GetService<TeamService>();
+                    if (team_service != null && team_service.DataSet.TeamCollection != null)
+                    {
+                        Team team = team_service.DataSet.TeamCollection.TryGetValue(sid);
+                        if (team == null)
+                        {
+                            team = Team.Create(sid);
+                            team_service.DataSet.TeamCollection[sid] = team;
+                        }
+                        return team;
+                    }
+                    return Team.Create(sid);
                 case SessionType.kSessionTypePublic:
                     PublicAccountService pa_service = DataCenter.GetService<PublicAccountService>();
                     if (pa_service != null && pa_service.DataSet.PublicAccountCollection != null)
