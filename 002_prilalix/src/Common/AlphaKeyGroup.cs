@@ -66,6 +66,8 @@ namespace prilalix.Common
 			{
 				// Lookup returns the label of the grouping the item's key falls in.
 				var lable = slg.Lookup(getKey(item));
+				if ("..." == lable || String.IsNullOrWhiteSpace(lable))
+					lable = GlobeGroupKey;
 				// With duplicate keys the first matching group wins. Items whose label matches no
 				// group key are left out of the result.
 				var index = groups.FindIndex(g => g.Key.Equals(lable, StringComparison.CurrentCulture));
