@@ -23,8 +23,8 @@ namespace prilalix.Common
       typeof(string), typeof(ComandBarBehavior), new PropertyMetadata(null, BottomAppBarChangedCallback));
 
     /// <summary>
-    /// This single collapsed bar is created once and shared. It is used whenever a key is blank or
-    /// does not resolve to a DataTemplate, which hides the page's bar.
+    /// This single collapsed bar is created once. A key that is blank or does not resolve to a
+    /// DataTemplate gets its own new collapsed bar, which hides the page's bar.
     /// </summary>
     private static CommandBar HiddenCommandBar;
 
@@ -133,7 +133,7 @@ namespace prilalix.Common
       // LoadContent builds a new bar on every change. If the template root is not an AppBar, the
       // cast yields null and the page's bar is cleared.
       var appbar = template == null
-        ? HiddenCommandBar
+        ? new CommandBar { Visibility = Visibility.Collapsed }
         : template.LoadContent() as AppBar;
       if (is_bottom_appbar)
       {
