@@ -89,6 +89,7 @@ namespace prilalix.Common.Controls
                     if (control != null && e.NewValue != null)
                     {
                         var str = e.NewValue as string;
+                        control.AudioLocalPath = null;
                         if (!str.IsUrl())
                         {
                             if (FileUtil.IsFileExist(str))
@@ -100,8 +101,8 @@ namespace prilalix.Common.Controls
 
                         // A URL is mapped to its cache path, and the cached file is used only if
                         // it already exists. A non-URL value is taken as a local path and kept
-                        // only if the file exists. In both misses, AudioLocalPath is left as it
-                        // was.
+                        // only if the file exists. In both misses, AudioLocalPath is left
+                        // blank.
                         var localFile = FileUtil.CalcFilePath(UserCacheDirectoryType.AudioCacheDir, str);
                         if (FileUtil.IsFileExist(localFile))
                         {
@@ -327,9 +328,6 @@ namespace prilalix.Common.Controls
             catch (Exception ex)
             {
                 var msg = ex.Message;
-            }
-            finally
-            {
                 UpdateState(MediaPlayerState.Closed);
             }
         }
@@ -536,9 +534,16 @@ namespace prilalix.Common.Controls
 
                 if (abort) return;
 
-                // The state is read again here, outside the try, once this control is known to own
+                // The state is read again here, in its own try, once this control is known to own
                 // the current track.
-                play_state = mediaPlayer.CurrentState;
+                try
+                {
+                    play_state = mediaPlayer.CurrentState;
+                }
+                catch (Exception)
+                {
+                    return;
+                }
                 switch (play_state)
                 {
                     case MediaPlayerState.Playing:
