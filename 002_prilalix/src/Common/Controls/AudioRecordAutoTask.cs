@@ -31,6 +31,7 @@ namespace prilalix.Common.Controls
         /// </summary>
         public void Show()
         {
+            _completeArgs = null;
 
             if (_uiRecordControl == null)
             {
@@ -44,8 +45,8 @@ namespace prilalix.Common.Controls
                 _uiPopup = new PopupUIBase();
             }
             _uiPopup.ChildElement = _uiRecordControl;
-            // The handler is added on every call, so showing the same task twice makes one back
-            // press call Close twice.
+            // Any earlier handler is removed first, so one back press calls Close only once.
+            _uiPopup.BackPressed -= Popup_BackPressed;
             _uiPopup.BackPressed += Popup_BackPressed;
             _uiPopup.Show();
 
