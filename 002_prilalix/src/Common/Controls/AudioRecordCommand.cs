@@ -27,8 +27,7 @@ namespace prilalix.Common.Controls
 
         /// <summary>
         /// Runs when the command is set. It subscribes only if the panel's DataContext is already
-        /// its view model at that moment; setting the command again subscribes a second time, so
-        /// the command runs twice.
+        /// its view model at that moment; setting the command again keeps a single subscription.
         /// </summary>
         private static void OnAudioRecordStatusChangedPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -38,6 +37,7 @@ namespace prilalix.Common.Controls
             AudioRecordPanelVM vm = (recordPanel.DataContext as AudioRecordPanelVM);
             if (vm != null)
             {
+                vm.AudioRecordStatusChanged -= OnAudioRecordStatusChanged;
                 vm.AudioRecordStatusChanged += OnAudioRecordStatusChanged;
             }
         }
@@ -75,8 +75,8 @@ namespace prilalix.Common.Controls
         }
 
         /// <summary>
-        /// Follows the same rule as the status command: the DataContext must be set first, and each
-        /// repeated set adds one more subscription.
+        /// Follows the same rule as the status command: the DataContext must be set first, and a
+        /// repeated set keeps a single subscription.
         /// </summary>
         private static void OnAudioRecordVolumeChangedPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -84,6 +84,7 @@ namespace prilalix.Common.Controls
             AudioRecordPanelVM vm = (recordPanel.DataContext as AudioRecordPanelVM);
             if (vm != null)
             {
+                vm.AudioRecordVolumeChanged -= OnAudioRecordVolumeChanged;
                 vm.AudioRecordVolumeChanged += OnAudioRecordVolumeChanged;
             }
         }
@@ -121,8 +122,8 @@ namespace prilalix.Common.Controls
         }
 
         /// <summary>
-        /// Follows the same rule as the status command: the DataContext must be set first, and each
-        /// repeated set adds one more subscription.
+        /// Follows the same rule as the status command: the DataContext must be set first, and a
+        /// repeated set keeps a single subscription.
         /// </summary>
         private static void OnAudioRecordCompletedPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -130,6 +131,7 @@ namespace prilalix.Common.Controls
             AudioRecordPanelVM vm = (recordPanel.DataContext as AudioRecordPanelVM);
             if (vm != null)
             {
+                vm.AudioRecordCompleted -= OnAudioRecordCompleted;
                 vm.AudioRecordCompleted += OnAudioRecordCompleted;
             }
         }
