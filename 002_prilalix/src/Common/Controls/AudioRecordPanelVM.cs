@@ -45,6 +45,7 @@ namespace prilalix.Common.Controls
 
         private bool _deviceInitSuccess;
         private bool _showRecordAnimation;
+        private bool _stopPending = false;
 
         private MemoryStream _encodedAudioStream;
         private MediaEncodingProfile _mediaProfile;
@@ -257,8 +258,9 @@ namespace prilalix.Common.Controls
         public async Task StartRecordAsync()
         {
             // A second start is ignored while the device is still recording, so overlapping
-            // gestures do not begin a second capture.
-            if (this._captureDevice == null || !this._captureDevice.IsRecordingStarted())
+            // gestures do not begin a second capture. A start is also ignored while the previous
+            // recording is still being completed.
+            if (!this._stopPending && (this._captureDevice == null || !this._captureDevice.IsRecordingStarted()))
             {
                 await this.InitAudioDeviceAsync(this.AudioRecordFormat);
                 if (this._deviceInitSuccess && this._captureDevice != null && this._mediaProfile != null)
@@ -354,8 +356,9 @@ namespace prilalix.Common.Controls
         {
             // If the device never initialized, a stop does nothing: no status change and no
             // AudioRecordCompleted event.
-            if (this._deviceInitSuccess && this._captureDevice != null && this._mediaProfile != null)
+            if (!this._stopPending && this._deviceInitSuccess && this._captureDevice != null && this._mediaProfile != null)
             {
+                this._stopPending = true;
                 this.ShowRecordAnimation = false;
                 // RecordProcess is reset to true here, so the send decision has to come from the
                 // audioSend argument captured before this line.
@@ -477,7 +480,8 @@ namespace prilalix.Common.Controls
             if (this._audioRecordDurationMS > this.MaxAudioDurationMS)
             {
                 this._audioRecordDurationMS = this.MaxAudioDurationMS;
-                this.MaxRecordTimeToStopRecord();                
+                if (!this._stopPending)
+                    this.MaxRecordTimeToStopRecord();                
                 return ;
             }
 
@@ -525,10 +529,12 @@ namespace prilalix.Common.Controls
         {
             // This runs from the capture callback, not the UI thread, so the dialog and status
             // change are marshalled to the dispatcher below.
+            this._stopPending = true;
             await this._captureDevice.StopRecordingAsync();
 
             await CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
             {
+                this.ShowRecordAnimation = false;
                 this.InvokeAudioRecordStatusChanged(AudioRecordStatus.Stopped);
 
                 var dialog = new CommonMessageBox
@@ -557,6 +563,7 @@ namespace prilalix.Common.Controls
             // The capture device is released whether the recording is sent or not, so the next
             // start always creates a new one.
             this.DisposeCaptureDevice();
+            this._stopPending = false;
 
             string audio_name = null;
             string audio_path = null;
