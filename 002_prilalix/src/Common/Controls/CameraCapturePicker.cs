@@ -104,10 +104,10 @@ namespace prilalix.Common.Controls
             if (popup_ == null)
             {
                 popup_ = new PopupUIBase();
+                popup_.BackPressed += popup_BackPressed;
             }
 
             popup_.ChildElement = capture;
-            popup_.BackPressed += popup_BackPressed;
             popup_.Show();
         }
 
