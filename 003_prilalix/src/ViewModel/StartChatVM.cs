@@ -375,10 +375,10 @@ namespace prilalix.ViewModel
         private void Init()
         {
             var search_time = new TimeSpan(0, 0, 0, 0, 200);
-            // Friends may still be null if the filter changes before OnNavigatedTo runs, and
-            // ToList would then throw.
+            // Friends may still be null if the filter changes before OnNavigatedTo runs; a null
+            // list is then searched and gives no results.
             Func<string, IObservable<List<FriendSelect>>> search = (filter) => {
-                return Observable.Return<List<FriendSelect>>(SearchFriend(Friends.ToList(), filter));
+                return Observable.Return<List<FriendSelect>>(SearchFriend(Friends == null ? null : Friends.ToList(), filter));
             };
             // Only Filter changes are searched, and only after 200 ms without typing, so each
             // keystroke does not rescan the list.

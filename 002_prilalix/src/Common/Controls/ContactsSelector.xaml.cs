@@ -362,9 +362,8 @@ namespace prilalix.Common.Controls
 
             Func<string, IObservable<List<FriendSelect>>> search = (filter) =>
             {
-                // ToList fails if the groups were never built, so a search needs the control
-                // loaded and a non-null friend collection.
-                List<FriendSelect> searched = this.SearchFriend(this._groupedCantacts.ToList(), filter);
+                // If the groups were never built, a null list is searched and gives no results.
+                List<FriendSelect> searched = this.SearchFriend(this._groupedCantacts == null ? null : this._groupedCantacts.ToList(), filter);
                 return Observable.Return<List<FriendSelect>>(searched);
             };
 
