@@ -59,7 +59,7 @@ namespace prilalix.Common.Controls
         {
             // Assumes the window content is a Frame, because its Dispatcher is used below.
             var frame = Window.Current.Content as Frame;
-            if (e.AddedItems != null && OnCountrySelected != null)
+            if (e.AddedItems != null && e.AddedItems.Count > 0 && OnCountrySelected != null)
             {
                 // The selection change from clearing has no added items, and e.AddedItems[0] would
                 // throw in that case.
