@@ -35,6 +35,11 @@ namespace prilalix.Common.Controls
         /// </summary>
         private static Dictionary<Page, int> _msgBoxInPageReocrd = new Dictionary<Page, int>();
 
+        /// <summary>
+        /// The box that hid each page's bottom bar, so whichever box closes last can restore it.
+        /// </summary>
+        private static Dictionary<Page, CustomMessageBox> _appbarHiderInPage = new Dictionary<Page, CustomMessageBox>();
+
         private CustomMessageBoxResult _result;
         private CustomMessageBoxButton _buttonType;
         private Page _currentPage = null;
@@ -264,6 +269,7 @@ namespace prilalix.Common.Controls
                     _bindingExpression = _currentPage.BottomAppBar.GetBindingExpression(UIElement.VisibilityProperty);
                     _currentPage.BottomAppBar.Visibility = Visibility.Collapsed;
                     _currentPage.BottomAppBar.Tag = "setted"; //add a flag
+                    _appbarHiderInPage[_currentPage] = this;
 
                 }
             }
@@ -287,16 +293,18 @@ namespace prilalix.Common.Controls
                     if (_msgBoxInPageReocrd[page] == 0)
                     {
                         _msgBoxInPageReocrd.Remove(page);
-                        if (null != page.BottomAppBar && _needRestoreBottomAppbar)
+                        CustomMessageBox hider = _appbarHiderInPage.ContainsKey(page) ? _appbarHiderInPage[page] : this;
+                        _appbarHiderInPage.Remove(page);
+                        if (null != page.BottomAppBar && hider._needRestoreBottomAppbar)
                         {
                             page.BottomAppBar.Visibility = Visibility.Visible;
 
                             var bindingExpress = page.BottomAppBar.GetBindingExpression(UIElement.VisibilityProperty);
                             // The captured binding is reapplied only if the local set removed it,
                             // so the bar keeps following its bound source.
-                            if (_bindingExpression != null && bindingExpress == null)
+                            if (hider._bindingExpression != null && bindingExpress == null)
                             {
-                                page.BottomAppBar.SetBinding(UIElement.VisibilityProperty, _bindingExpression.ParentBinding);
+                                page.BottomAppBar.SetBinding(UIElement.VisibilityProperty, hider._bindingExpression.ParentBinding);
                             }                       
                         }
                     }  
