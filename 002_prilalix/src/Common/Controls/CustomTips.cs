@@ -1,6 +1,7 @@
 using System;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Data;
 using Windows.UI.Xaml.Media.Imaging;
 
 namespace prilalix.Common.Controls
@@ -119,9 +120,17 @@ namespace prilalix.Common.Controls
 
         void close_button_Click(object sender, RoutedEventArgs e)
         {
-            // Goes through the dependency property so StateName and any binding stay in sync with
-            // the shown state.
-            SetValue(StateNameProperty, TipsVisualState.Closed.ToString());
+            // Goes through the dependency property so StateName and a two-way binding stay in sync
+            // with the shown state; a one-way binding is kept and only the shown state changes.
+            var binding = GetBindingExpression(StateNameProperty);
+            if (binding != null && binding.ParentBinding.Mode != BindingMode.TwoWay)
+            {
+                UpdateState(TipsVisualState.Closed.ToString());
+            }
+            else
+            {
+                SetValue(StateNameProperty, TipsVisualState.Closed.ToString());
+            }
         }
 
         /// <summary>
