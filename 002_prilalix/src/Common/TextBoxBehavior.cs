@@ -36,8 +36,9 @@ namespace prilalix.Common
             var textBox = s as TextBox;
             if (textBox != null)
             {
-                // A null or non-handler value makes the cast yield null, and adding null changes
-                // nothing.
+                // A null or non-handler value makes the cast yield null, and adding or removing
+                // null changes nothing. The old handler is removed, so only the newest one runs.
+                textBox.SelectionChanged -= e.OldValue as RoutedEventHandler;
                 textBox.SelectionChanged += e.NewValue as RoutedEventHandler;
             }
         }

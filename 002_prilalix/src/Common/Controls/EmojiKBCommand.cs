@@ -32,9 +32,9 @@ namespace prilalix.Common.Controls
             var ctr = d as EmojiKeyboard;
             if (ctr != null)
             {
-                // Subscribes on every change, including a later reassignment or clearing to null,
-                // so the handler can be added more than once and the command then runs once per
-                // subscription.
+                // Any earlier subscription is removed first, so the handler is held at most once
+                // however often the value changes.
+                ctr.EmojiOutputHandler -= OnEmojiClick;
                 ctr.EmojiOutputHandler += OnEmojiClick;
             }
         }
@@ -73,8 +73,9 @@ namespace prilalix.Common.Controls
             var ctr = d as EmojiKeyboard;
             if (ctr != null)
             {
-                // Same rule as the emoji command: each change adds another subscription to the
-                // function event.
+                // Same rule as the emoji command: the function event holds at most one
+                // subscription.
+                ctr.EmojiFunctionHandler -= OnEmojiFunctionClick;
                 ctr.EmojiFunctionHandler += OnEmojiFunctionClick;
             }
         }
