@@ -305,7 +305,7 @@ namespace prilalix.Common.Controls
                 // Quotes around the attribute value are removed and a leading '#' is dropped, so
                 // "\"#FF8000\"" becomes "FF8000".
                 colorHex = colorHex.Trim('\"');
-                if (colorHex[0] == '#')
+                if (colorHex.Length > 0 && colorHex[0] == '#')
                 {
                     colorHex = colorHex.Substring(1);
                 }
