@@ -290,9 +290,9 @@ namespace prilalix.Common.Controls
             // them, are exchanged. For example, a 4000 x 3000 source rotated by 90 degrees is
             // encoded as 3000 x 4000.
             bool rotate4590 = bmpRotation == BitmapRotation.Clockwise90Degrees || bmpRotation == BitmapRotation.Clockwise270Degrees;
-            // The EXIF orientation is applied while decoding as well as the explicit transform, so
-            // the pixels come out with both applied.
-            var pixelData = await decoder.GetPixelDataAsync(decoder.BitmapPixelFormat, decoder.BitmapAlphaMode, transform, ExifOrientationMode.RespectExifOrientation, ColorManagementMode.DoNotColorManage);
+            // The EXIF orientation is ignored while decoding, so only the explicit transform is
+            // applied to the pixels.
+            var pixelData = await decoder.GetPixelDataAsync(decoder.BitmapPixelFormat, decoder.BitmapAlphaMode, transform, ExifOrientationMode.IgnoreExifOrientation, ColorManagementMode.DoNotColorManage);
 
             // The detached buffer is handed straight to the encoder. Its layout must match the
             // pixel format and alpha mode passed to SetPixelData.
