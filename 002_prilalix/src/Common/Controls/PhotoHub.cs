@@ -401,6 +401,7 @@ namespace prilalix.Common.Controls
             // finish.
             if (this.SelectionMode == Windows.UI.Xaml.Controls.SelectionMode.Single)
             {
+                this.SelectedItems.Clear();
                 this.SelectedItems.Add(o);
                 this.OnPhotoHubSelectChanged(add_items, null);
                 NotifyCompleted();
