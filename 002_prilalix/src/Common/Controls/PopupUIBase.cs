@@ -124,6 +124,14 @@ namespace prilalix.Common.Controls
             // Remove this popup from the stack.
             if (_popupStack.Count > 0 && this == _popupStack.Peek())
                 _popupStack.Pop();
+            else if (_popupStack.Contains(this))
+            {
+                var remaining = _popupStack.ToArray();
+                _popupStack.Clear();
+                for (int i = remaining.Length - 1; i >= 0; i--)
+                    if (remaining[i] != this)
+                        _popupStack.Push(remaining[i]);
+            }
 
             // If there are more popups on the stack then don't do anything.
             if (_popupStack.Count > 0)
@@ -227,6 +235,8 @@ namespace prilalix.Common.Controls
         private void CreateInnerContent()
         {
             // Create the container that will hold our content
+            if (this._container != null)
+                this._container.Children.Clear();
             this._container = new Grid { };
 
             // Check whether no child entities are added within the container
@@ -432,6 +442,8 @@ namespace prilalix.Common.Controls
         {
             // Re-set the size in case we were closed
             this.SetSize();
+            foreach (var popup in _popupStack)
+                popup.SetSize();
         }
 
         #endregion Public Methods

@@ -263,6 +263,8 @@ namespace prilalix.Common.Controls
         private void displayInfo_OrientationChanged(DisplayInformation sender, object args)
         {
             SetSize();
+            foreach (SelectorUIBase selector in _selectorsStack)
+                selector.SetSize();
         }
 
         private void OnCloseCompleted(object s, object e)
