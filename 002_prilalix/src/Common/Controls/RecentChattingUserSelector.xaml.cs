@@ -114,7 +114,8 @@ namespace prilalix.Common.Controls
                         prilalix.Service.TeamService teamService = prilalix.Service.DataCenter.GetService<prilalix.Service.TeamService>();
                         prilalix.Data.Team item = null;
                         teamService.DataSet.TeamCollection.TryGetValue(userInfo.ID, out item);
-                        args = new ContactSelectedEventArgs(ContactType.Team, item);
+                        if (item != null)
+                            args = new ContactSelectedEventArgs(ContactType.Team, item);
                     }
                     else if (userInfo.UserType == ContactType.Stranger && userInfo.ID == Constant.kFileTransAccount)
                     {
