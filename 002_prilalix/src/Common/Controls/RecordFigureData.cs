@@ -61,7 +61,7 @@ namespace prilalix.Common.Controls
         {
             foreach (var item in datas)
             {
-                Add(new RecordVolumeSingleData());
+                Add(new RecordVolumeSingleData(item));
             }
         }
         public RecordVolumeFigureData(int count, int initVolume)
