@@ -152,6 +152,15 @@ namespace prilalix.Common.Controls
 
         private void CreateInnerContent()
         {
+            if (_container != null)
+            {
+                foreach (UIElement child in _container.Children)
+                {
+                    AwareControl oldWrapper = child as AwareControl;
+                    if (oldWrapper != null) oldWrapper.Content = null;
+                }
+                _container.Children.Clear();
+            }
             _container = new Grid();
 
             if (ChildElement == null)
@@ -231,8 +240,8 @@ namespace prilalix.Common.Controls
 
 
         /// <summary>
-        /// Width and height are swapped in landscape: for bounds of 480×800 in landscape, the
-        /// container gets 800×480.
+        /// The window bounds already reflect the current orientation, so they are used as they
+        /// are.
         /// </summary>
         private static Rect GetTransformedRect()
         {
@@ -245,8 +254,8 @@ namespace prilalix.Common.Controls
             {
                 X = 0,
                 Y = 0,
-                Width = isLandscape ? bh : bw,
-                Height = isLandscape ? bw : bh
+                Width = bw,
+                Height = bh
             };
         }
 
