@@ -113,7 +113,7 @@ namespace prilalix.Common.Controls
             _contentPresenter = GetTemplateChild("contentPresenter") as ContentControl;
             // The presenter starts on Items[0] and the header list on index 0. Both are set before
             // the SelectionChanged handler is attached.
-            _contentPresenter.Content = Items[0];
+            _contentPresenter.Content = Items.Count > 0 ? Items[0] : null;
             _contentPresenter.ContentTemplate = this.ItemTemplate;
             this._headerContainer.SelectedIndex = 0;
             _headerContainer.SelectionChanged += _headerContainer_SelectionChanged;
