@@ -115,6 +115,8 @@ namespace prilalix.Common.Controls
                 // computes, so a finished download is found again on the next request for that
                 // URL. An existing file with that name is replaced.
                 var file = await dest_folder.CreateFileAsync(ThumbnailHelper.GetMD5(source.OriginalString), CreationCollisionOption.ReplaceExisting).AsTask(token);
+                try
+                {
                 using (IInputStream inputStream = await httpResponse.Content.ReadAsInputStreamAsync())
                 {
                     using (Stream s = await file.OpenStreamForWriteAsync())
@@ -128,15 +130,17 @@ namespace prilalix.Common.Controls
                             if (readLength > 0)
                                 await s.WriteAsync(buffer, 0, readLength).ConfigureAwait(false);
                             // Cancellation is checked after every 1024-byte chunk; the partial
-                            // file is deleted first so a truncated video is never left under the
-                            // cache name and reused later.
-                            if (token.IsCancellationRequested)
-                            {
-                                await file.DeleteAsync();
-                                token.ThrowIfCancellationRequested();
-                            }
+                            // file is deleted once the streams are closed so a truncated video is
+                            // never left under the cache name and reused later.
+                            token.ThrowIfCancellationRequested();
                         } while (readLength > 0);
                     }
+                }
+                }
+                catch
+                {
+                    await file.DeleteAsync();
+                    throw;
                 }
                 token.ThrowIfCancellationRequested();
                 return file;
@@ -225,6 +229,10 @@ namespace prilalix.Common.Controls
                                 UpdateVisualState(NoneState);
                             }
                         }
+                    }
+                    catch (Exception)
+                    {
+                        UpdateVisualState(NoneState);
                     }
                     finally
                     {
