@@ -302,6 +302,16 @@ namespace prilalix.Common.Controls
                 }
                 storyboard.Children.Add(animation);
             }
+            storyboard.Completed += (s, args) =>
+            {
+                // Fold the settled position into the snapshot and release the animated values
+                // so later gestures and resets can set the transform again.
+                Matrix settled = _contentTransformGroup.Value;
+                storyboard.Stop();
+                _previousTransform.Matrix = settled;
+                _contentTransform.TranslateX = _contentTransform.TranslateY = 0;
+                _contentTransform.ScaleX = _contentTransform.ScaleY = 1;
+            };
             storyboard.Begin();
         }
 
