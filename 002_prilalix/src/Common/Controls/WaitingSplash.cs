@@ -2,6 +2,7 @@ namespace prilalix.Common.Controls
 {
 	using System;
 	using System.Threading.Tasks;
+	using Windows.ApplicationModel.Core;
 	using Windows.Foundation;
 	using Windows.UI.Core;
 	using Windows.UI.Xaml;
@@ -15,13 +16,14 @@ namespace prilalix.Common.Controls
 	public static class WaitingSplash
 	{
 		static WaitingSplashControl _splashControl;
+		static WaitingSplashControl _closingSplash;
 
 		/// <summary>
 		/// Marshals onto the UI dispatcher so callers off the UI thread can show the splash.
 		/// </summary>
 		public static async Task ShowAsync(string text, int priority = 0)
 		{
-			await Window.Current.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () => Show(text, priority));
+			await CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () => Show(text, priority));
 		}
 
 		public static void Show(string text, int priority = 0)
@@ -86,6 +88,12 @@ namespace prilalix.Common.Controls
 			Frame frame = Window.Current.Content as Frame;
 			Page page = frame.Content as Page;
 
+			if (_closingSplash != null)
+			{
+				_closingSplash.Close();
+				_closingSplash = null;
+			}
+
 			AppBar restoredBottomBar = null;
 			Visibility visible = Visibility.Collapsed;
 			SaveAppbarState(page, ref restoredBottomBar, ref visible);
@@ -101,12 +109,18 @@ namespace prilalix.Common.Controls
 			// at open time even after navigation.
 			splashControl.SplashClosedHandler += (s, e) =>
 			{
+				// A splash closed at once by a newer one still ends its closing animation later;
+				// that second call finds the popup already gone and leaves the new splash alone.
+				if (popupPanel == null)
+					return;
 				popupPanel.IsOpen = false;
 				popupPanel.Child = null;
 				popupPanel = null;
 				// Clears the static only if no newer splash has replaced this one.
 				if (_splashControl == splashControl)
 					_splashControl = null;
+				if (_closingSplash == splashControl)
+					_closingSplash = null;
 
 				//让出鼠标键盘
 				page.IsEnabled = true;
@@ -139,8 +153,9 @@ namespace prilalix.Common.Controls
 		{
 			if (_splashControl != null)
 			{
-				// Starts the closing animation; the popup is removed only when the Closed
-				// storyboard completes.
+				// Starts the closing animation; the popup is removed when the Closed
+				// storyboard completes, or at once when a new splash is shown.
+				_closingSplash = _splashControl;
 				_splashControl.CloseAsync();
 				_splashControl = null;
 			}
