@@ -226,7 +226,7 @@ namespace prilalix.Common.JsBridge
             var list = buttons as IList<object>;
 
             var dialog = new CustomMessageBox();
-            if (buttons != null)
+            if (list != null && list.Count > 0)
             {
                 dialog.LeftButtonContent = list[0];
                 if (list.Count > 1)
@@ -243,7 +243,7 @@ namespace prilalix.Common.JsBridge
             };
 
 
-            dialog.Show(title.ToString(), "", message.ToString());
+            dialog.Show((title ?? string.Empty).ToString(), "", (message ?? string.Empty).ToString());
         }
 
         public async void StorageRead(JsonRPCInfo callinfo)
