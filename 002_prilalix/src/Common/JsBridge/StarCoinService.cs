@@ -20,7 +20,10 @@ namespace prilalix.Common.JsBridge
         {
             IDictionary<string, object> Params = callinfo.Params as IDictionary<string, object>;
             object objId;
-            Params.TryGetValue("id", out objId);
+            if (!Params.TryGetValue("id", out objId) || objId == null)
+            {
+                return;
+            }
             Type viewType = Type.GetType("prilalix.View.StickerDetailShow,prilalix.WindowsPhone");
             TypeInfo viewInfo = viewType.GetTypeInfo();
             object v = Activator.CreateInstance(viewType);
