@@ -165,6 +165,10 @@ namespace prilalix.Common
                 {
                     state = NetworkType.Wireless;
                 }
+                else if (!profile.IsWwanConnectionProfile)
+                {
+                    state = NetworkType.Wireless;
+                }
             }
             switch (state)
             {
