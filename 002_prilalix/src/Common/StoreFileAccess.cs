@@ -86,6 +86,7 @@ namespace prilalix.Common
             {
                 // 寫入檔案內容。
                 await stream.CopyToAsync(fileStream);
+                fileStream.SetLength(fileStream.Position);
             }
         }
 
