@@ -38,10 +38,17 @@ namespace prilalix.Common.Utilities
                 offset = MinDefaultImageOffest;
             }
 
-            // Each extra picture adds one step plus one border width, e.g. width 100, 3 files,
-            // offset 16: 100 + 2 * 19 = 138.
-            var total_width = width + (files.Count - 1) * (offset + BoarderWidth);
-            var total_height = height + (files.Count - 1) * (offset + BoarderWidth);
+            if (width == 0 || height == 0)
+            {
+                var firstDecoder = await GetBitmapDecoder(files[0]);
+                width = (int)firstDecoder.PixelWidth;
+                height = (int)firstDecoder.PixelHeight;
+            }
+
+            // Each extra picture adds one step plus one border width, with at least two border
+            // widths in all, e.g. width 100, 3 files, offset 16: 100 + 2 * 19 = 138.
+            var total_width = width + (files.Count - 1) * offset + Math.Max(files.Count - 1, 2) * BoarderWidth;
+            var total_height = height + (files.Count - 1) * offset + Math.Max(files.Count - 1, 2) * BoarderWidth;
             // Bgra8 buffer, rows of total_width pixels; unwritten bytes stay zero, which is
             // transparent black.
             var output = new byte[total_width * total_height * ColorSize];
@@ -64,6 +71,7 @@ namespace prilalix.Common.Utilities
             await encoder.FlushAsync();
             var mergedfile = new WriteableBitmap(total_width, total_height);
             // The stream holds the PNG just encoded; the bitmap decodes it back for display.
+            stream.Seek(0);
             mergedfile.SetSource(stream);
             return mergedfile;
         }
@@ -104,9 +112,9 @@ namespace prilalix.Common.Utilities
                 }
 
                 // Same layout as Merge: each extra file adds offset + BoarderWidth in both
-                // directions.
-                var total_width = width + (files.Count - 1) * (offset + BoarderWidth);
-                var total_height = height + (files.Count - 1) * (offset + BoarderWidth);
+                // directions, with at least two border widths in all.
+                var total_width = width + (files.Count - 1) * offset + Math.Max(files.Count - 1, 2) * BoarderWidth;
+                var total_height = height + (files.Count - 1) * offset + Math.Max(files.Count - 1, 2) * BoarderWidth;
                 var output = new byte[total_width * total_height * ColorSize];
                 //调用系统API从底部往上修改图片
                 for (int i = 0; i < files.Count; i++)
@@ -144,7 +152,7 @@ namespace prilalix.Common.Utilities
         private static async Task<BitmapDecoder> GetBitmapDecoder(string filePath)
         {
             var storageFile = await StorageFile.GetFileFromPathAsync(filePath);
-            using (IRandomAccessStream stream = await storageFile.OpenAsync(FileAccessMode.Read))
+            IRandomAccessStream stream = await storageFile.OpenAsync(FileAccessMode.Read);
             {
                 var scrDecoder = await BitmapDecoder.CreateAsync(stream);
                 return scrDecoder;
@@ -232,7 +240,7 @@ namespace prilalix.Common.Utilities
                     in_shift_width = base_w + sourceImageWidth - spacing;
                 }
                 //复制src像素到输出的像素块 
-                Array.Copy(srcBuffer, height * sourceImageWidth * ColorSize, output,
+                Array.Copy(srcBuffer, height * sourceImageWidth * ColorSize + (in_shift_width - base_w) * ColorSize, output,
                             (output_height) * targetWidth * ColorSize + (in_shift_width + BoarderWidth) * ColorSize, left_copy_data_count);
             };
             return sourceImageWidth * sourceImageHeight * ColorSize;
