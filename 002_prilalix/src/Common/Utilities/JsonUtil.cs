@@ -2,6 +2,7 @@ namespace prilalix.Common.Utilities
 {
     using Json;
     using System;
+    using System.Collections;
     using System.Collections.Generic;
     using System.Reflection;
     using prilalix.Service.Helpers;
@@ -151,7 +152,7 @@ namespace prilalix.Common.Utilities
             }
             else if (propType.GetTypeInfo().IsClass)
             {
-                // value should be a json bag
+                // value should be a json bag, or a json array for list and array types
                 IDictionary<string, object> propJonBag = value as IDictionary<string, object>;
                 object propObj = null;
 
@@ -163,6 +164,10 @@ namespace prilalix.Common.Utilities
                 {
                     // A nested object sent as a JSON-encoded string is parsed a second time here.
                     propObj = CreateObjectFromJson(value.ToString(), property.PropertyType);
+                }
+                else if (value is IList && typeof(IList).GetTypeInfo().IsAssignableFrom(propType.GetTypeInfo()))
+                {
+                    propObj = CreateListFromJson((IList)value, propType);
                 }
 
                 property.SetValue(outputObj, propObj);
@@ -215,6 +220,16 @@ namespace prilalix.Common.Utilities
                 var enumVal = Enum.Parse(propType, propVal.ToString());
                 bag[tagField] = enumVal;
             }
+            else if (propVal is IList)
+            {
+                var items = new List<object>();
+                foreach (var item in (IList)propVal)
+                {
+                    items.Add(ConvertToJsonElement(item));
+                }
+
+                bag[tagField] = items;
+            }
             else if (propType.GetTypeInfo().IsClass)
             {
                 var propBag = new Dictionary<string, object>();
@@ -227,6 +242,53 @@ namespace prilalix.Common.Utilities
             {
                 bag[tagField] = propVal;
             }
+        }
+
+        private static object ConvertToJsonElement(object item)
+        {
+            if (item == null || item is string || !item.GetType().GetTypeInfo().IsClass)
+            {
+                return item;
+            }
+
+            var itemBag = new Dictionary<string, object>();
+            ConvertToJsonBag(item, itemBag);
+            return itemBag;
+        }
+
+        private static object CreateListFromJson(IList items, Type listType)
+        {
+            var genericArgs = listType.GetTypeInfo().GenericTypeArguments;
+            Type elemType = listType.IsArray ? listType.GetElementType() : (genericArgs.Length > 0 ? genericArgs[0] : typeof(object));
+            IList list = listType.IsArray ? Array.CreateInstance(elemType, items.Count) : (IList)Activator.CreateInstance(listType);
+            for (int i = 0; i < items.Count; i++)
+            {
+                object elem = items[i];
+                var elemBag = elem as IDictionary<string, object>;
+                if (elemBag != null)
+                {
+                    elem = CreateObjectFromJson(elemBag, elemType);
+                }
+                else if (elem != null && elemType.GetTypeInfo().IsEnum)
+                {
+                    elem = Enum.Parse(elemType, elem.ToString());
+                }
+                else if (elem != null && !elemType.GetTypeInfo().IsAssignableFrom(elem.GetType().GetTypeInfo()))
+                {
+                    elem = Convert.ChangeType(elem, elemType);
+                }
+
+                if (listType.IsArray)
+                {
+                    list[i] = elem;
+                }
+                else
+                {
+                    list.Add(elem);
+                }
+            }
+
+            return list;
         }
     }
 }
