@@ -104,9 +104,10 @@ namespace prilalix.Common.Utilities
                 catch (Exception ex)
                 {
                     writer.AppendLine("ReportAppExtraInfo Error:" + ex.Message);
+                    semaphore.Release();
                 }
                 // Blocks the calling thread until the UI thread has run the callback. If RunAsync
-                // throws, Wait is never released and this call does not return.
+                // throws, the catch releases Wait so this call returns.
                 semaphore.Wait();
             }
         }
