@@ -79,8 +79,14 @@ namespace prilalix.Common.Utilities
             var tcs = new TaskCompletionSource<IList<MapLocation>>();
             MapLocationFinder.FindLocationsAtAsync(coordinate).AsTask(token).ContinueWith(task =>
             {
-                // When the lookup faulted or was cancelled, the helper settles tcs and the rest is
-                // skipped.
+                // When the lookup faulted, tcs takes its exception; when it was cancelled, the helper
+                // settles tcs. In both cases the rest is skipped.
+                if (task.IsFaulted)
+                {
+                    tcs.TrySetException(task.Exception.InnerExceptions);
+                    return;
+                }
+
                 if (TaskUtil.HandleFaultAndCancelation(tcs, token))
                 {
                     return;
