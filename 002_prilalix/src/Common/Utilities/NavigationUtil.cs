@@ -87,7 +87,7 @@ namespace prilalix.Common.Utilities
         {
             // Window.Current is read on the calling thread, before dispatching; from a background
             // thread it may be null, and then nothing happens.
-            var frame = Window.Current.Content as Frame;
+            var frame = Window.Current?.Content as Frame;
             if (frame == null) return;
             DispatchedHandler process = () =>
             {
@@ -106,7 +106,7 @@ namespace prilalix.Common.Utilities
 
         public static async void GoForward()
         {
-            var frame = Window.Current.Content as Frame;
+            var frame = Window.Current?.Content as Frame;
             if (frame == null) return;
             DispatchedHandler process = () =>
             {
