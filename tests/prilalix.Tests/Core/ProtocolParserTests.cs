@@ -38,7 +38,7 @@ namespace prilalix.Tests.Core
         public void QueryParameters_NeedAnEqualsSignAndAQuery()
         {
             Assert.Null(PAUriUtil.GetQueryParamsFromUri(new Uri("prilalix://opencard")));
-            Assert.Throws<ArgumentOutOfRangeException>(() => PAUriUtil.GetQueryParamsFromUri(new Uri("prilalix://opencard?pid")));
+            Assert.Empty(PAUriUtil.GetQueryParamsFromUri(new Uri("prilalix://opencard?pid")));
         }
     }
 }

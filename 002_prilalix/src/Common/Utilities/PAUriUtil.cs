@@ -100,10 +100,13 @@ namespace prilalix.Common.Utilities
                 var strs = query.Split('&');
                 foreach (var param in strs)
                 {
-                    // Every pair needs an '='. A pair without one makes IndexOf return -1, and
-                    // Substring then throws. A repeated key keeps its last value, and values are
-                    // not URL-decoded.
+                    // A pair without an '=' is skipped. A repeated key keeps its last value, and
+                    // values are not URL-decoded.
                     index = param.IndexOf('=');
+                    if (index < 0)
+                    {
+                        continue;
+                    }
                     string key = param.Substring(0, index);
                     string value = param.Substring(index + 1);
 
@@ -134,6 +137,12 @@ namespace prilalix.Common.Utilities
             if (endIndex == -1)
             {
                 endIndex = uri.Length;
+            }
+
+            // A tag without an '=' after it has no value.
+            if (endIndex <= index + tag.Length)
+            {
+                return false;
             }
 
             value = uri.Substring(index + tag.Length + 1, endIndex - index - tag.Length - 1);
