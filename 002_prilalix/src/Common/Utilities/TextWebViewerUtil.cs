@@ -149,7 +149,7 @@ namespace prilalix.Common.Utilities
         public static string CreateImageString(string file_name, int emot_width, int emot_height)
         {
             //需要配置绝对路径
-            return string.Format("<Image src=\"{0}\" width=\"{1}\" height=\"{2}\" />", Windows.ApplicationModel.Package.Current.InstalledLocation.Path + "\\Assets\\Emoticon\\" + file_name, emot_width, emot_height);
+            return string.Format("<Image src=\"{0}\" width=\"{1}\" height=\"{2}\" />", WebUtility.HtmlEncode(Windows.ApplicationModel.Package.Current.InstalledLocation.Path + "\\Assets\\Emoticon\\" + file_name), emot_width, emot_height);
         }
 
         //创建链接String
