@@ -26,6 +26,7 @@ namespace prilalix.Tests.Core
 
         [Theory]
         [InlineData("prilalix://unrecv?pid=1", NavigationType.PAUnsubscribe)]
+        [InlineData("prilalix://subscribe?pid=1", NavigationType.PASubscribe)]
         [InlineData("prilalix://somewhere?pid=1", NavigationType.Normal)]
         [InlineData("http://www.example.com/a?b=1", NavigationType.Normal)]
         [InlineData("mailto:someone@example.com", NavigationType.InvalidUri)]

@@ -11,14 +11,14 @@ namespace prilalix.Common.Utilities
     }
 
     /// <summary>
-    /// Compared case-sensitively with Uri.Host, which Uri lowercases; a host can equal "Subscribe"
-    /// only if the casing matches exactly.
+    /// Compared case-sensitively with Uri.Host, which Uri lowercases, so these values must stay
+    /// lowercase.
     /// </summary>
     class NavigateAction
     {
         public static readonly string OpenCard = "opencard";
 
-        public static readonly string Subscribe = "Subscribe";
+        public static readonly string Subscribe = "subscribe";
 
         public static readonly string Unsubscribe = "unrecv";
     }
