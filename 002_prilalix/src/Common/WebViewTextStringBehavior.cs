@@ -28,13 +28,18 @@ namespace prilalix.Common
 
 
         /// <summary>
-        /// Rendering waits for the view's Loaded event, when its visual tree exists to search.
+        /// Rendering waits for the view's Loaded event, when its visual tree exists to search,
+        /// or happens at once when that tree is already there.
         /// </summary>
         private static void TextChanged(DependencyObject s, DependencyPropertyChangedEventArgs e)
         {
             var webView = s as WebView;
             if (webView != null)
             {
+                if (webView.Descendants<Windows.UI.Xaml.Controls.Border>().Any())
+                {
+                    webView.NavigateToString(TextWebViewerUtil.ParseTextToHtml(GetTextString(webView), 18, 18));
+                }
                 webView.Loaded += WebView_Loaded;
 
             }
