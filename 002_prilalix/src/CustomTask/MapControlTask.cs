@@ -62,8 +62,9 @@ namespace prilalix.CustomTask
 
             //设置内容显示
             _uiPopup.ChildElement = _uiMapHolder;
-            // The handler is added again on each Show, so reusing an instance makes one back press
-            // run Close more than once.
+            // The handler is removed before it is added, so reusing an instance keeps it attached
+            // only once.
+            _uiPopup.BackPressed -= Popup_BackPressed;
             _uiPopup.BackPressed += Popup_BackPressed;
             _uiPopup.Show();
 

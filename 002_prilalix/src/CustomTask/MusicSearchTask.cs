@@ -115,8 +115,9 @@ namespace prilalix.CustomTask
             }
 
             _uiPopup.ChildElement = _uiMusicSearchControl;
-            // Subscribed on every call; if a popup is reused without being closed first, the
-            // handler is attached more than once.
+            // Removed before it is subscribed, so a popup reused without being closed first keeps
+            // the handler attached once.
+            _uiPopup.BackPressed -= new EventHandler<CancelEventArgs>(Popup_BackPressed);
             _uiPopup.BackPressed += new EventHandler<CancelEventArgs>(Popup_BackPressed);
             _uiPopup.Show();
         }

@@ -49,6 +49,7 @@ namespace prilalix.View
                 _uiPopup = new PopupUIBase();
             }
             _uiPopup.ChildElement = _uiFileDetailControl;
+            _uiPopup.BackPressed -= Popup_BackPressed;
             _uiPopup.BackPressed += Popup_BackPressed;
             _uiPopup.Show();
         }

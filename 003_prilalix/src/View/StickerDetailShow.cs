@@ -44,8 +44,9 @@ namespace prilalix.View
             AwareControl awareControl = new AwareControl();
             awareControl.Content = _uiStickerDetailControl;
             _uiPopup.ChildElement = awareControl;
-            // The handler is added on every call and never removed, so showing again on the same
-            // instance stacks handlers and one back press runs Close several times.
+            // The handler is removed before it is added, so showing again on the same instance
+            // keeps it attached only once.
+            _uiPopup.BackPressed -= Popup_BackPressed;
             _uiPopup.BackPressed += Popup_BackPressed;
             _uiPopup.Show();
         }
@@ -71,6 +72,7 @@ namespace prilalix.View
             AwareControl awareControl = new AwareControl();
             awareControl.Content = _uiStickerDetailControl;
             _uiPopup.ChildElement = awareControl;
+            _uiPopup.BackPressed -= Popup_BackPressed;
             _uiPopup.BackPressed += Popup_BackPressed;
             _uiPopup.Show();
         }

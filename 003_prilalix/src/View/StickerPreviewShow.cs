@@ -38,8 +38,8 @@ namespace prilalix.View
             }
 
             _uiPopup.ChildElement = _uiStickerPreviewControl;
-            // Added on every Show and never removed, so repeated Show calls stack back-press
-            // handlers.
+            // Removed before it is added, so repeated Show calls keep one back-press handler.
+            _uiPopup.BackPressed -= Popup_BackPressed;
             _uiPopup.BackPressed += Popup_BackPressed;
             _uiPopup.Show();
         }

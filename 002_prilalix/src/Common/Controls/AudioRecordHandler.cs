@@ -64,8 +64,9 @@ namespace prilalix.Common.Controls
             RecordPanel.AudioRecordCompletedCommand = this.AudioRecordCompletedCommand;
             RecordPanel.AudioRecordStatusChangedCommand = this.AudioRecordStatusChangedCommand;
             popup_.ChildElement = RecordPanel;
-            // Each Show adds the handler again, so after several calls one back press runs it once
-            // per subscription.
+            // The handler is removed before it is added, so after several calls one back press
+            // still runs it once.
+            popup_.BackPressed -= popup_BackPressed;
             popup_.BackPressed += popup_BackPressed;
             popup_.Show();
         }

@@ -258,8 +258,8 @@ namespace prilalix.Common.Controls
 
 			hub.ComfirmButtonCommand = ComfirmButtonCommand;
 
-			// Each call to Show builds a new hub and adds BackPressed to the same reused popup
-			// again, so handlers stack up across repeated calls.
+			// Each call to Show builds a new hub; BackPressed is removed from the reused popup
+			// before it is added, so it stays attached once across repeated calls.
 			hub.PhotoHubSelectOutOfRange += hub_PhotoHubSelectOutOfRange;
 			hub.PhotoHubSelect += hub_PhotoHubSelect;
 
@@ -268,6 +268,7 @@ namespace prilalix.Common.Controls
 				popup_ = new PopupUIBase();
 			}
 			popup_.ChildElement = hub;
+			popup_.BackPressed -= popup_BackPressed;
 			popup_.BackPressed += popup_BackPressed;
 			popup_.Show();
 
