@@ -107,6 +107,7 @@ namespace prilalix.CustomTask
                 _uiMusicSearchControl = new  MusicSearchControl();
             }      
             
+            _selectedMusicData = null;
             _uiMusicSearchControl.SendButtonCommand = SendButtonCommand;
 
             if (_uiPopup == null)
