@@ -12,7 +12,7 @@ namespace prilalix.Data
 
         public int GetHashCode(Stranger obj)
         {
-            return obj.GetHashCode();
+            return EqualityComparer<object>.Default.GetHashCode(obj.Sid);
         }
     }
 
