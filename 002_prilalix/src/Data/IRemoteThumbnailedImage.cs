@@ -104,12 +104,13 @@ namespace prilalix.Data
             {
                 Stream stream = await _webClient.GetStreamAsync(ImageUrl);
                 PraseDownloadResult(stream);
-                // Reset only on success. If GetStreamAsync or PraseDownloadResult throws, the flag
-                // stays true and every later call on this instance returns early.
+                // Reset on success here; if GetStreamAsync or PraseDownloadResult throws, the catch
+                // below resets it so later calls on this instance can try again.
                 _downloading = false;
             }
             catch (Exception ex)
             {
+                _downloading = false;
                 Debug.WriteLine(ex.Message);
             }
 
