@@ -204,27 +204,23 @@ namespace prilalix.Data
                 }
 
                 //Ignore duplicated image load request
-                if (!_imageCache.ContainsKey(resizeUrl))
+                bool isFirstRequest;
+                lock (_imageCache)
                 {
-                    lock (_imageCache)
-                    {
+                    isFirstRequest = !_imageCache.ContainsKey(resizeUrl);
+                    if (isFirstRequest)
                         _imageCache[resizeUrl] = new HashSet<ImageInfo>();
-                        _imageCache[resizeUrl].Add(this);
-                    }
+                    //The first request may be downloading already, so add current instance to the waiting list
+                    _imageCache[resizeUrl].Add(this);
+                }
 
+                if (isFirstRequest)
+                {
                     var client = new PrilalixWebClient();
                     // The completion handlers below rebuild the key from Url, not from the url
                     // argument. The two must match, or the waiting entry is not found.
                     var stream = await client.GetStreamAsync(resizeUrl); 
                     OnPrilalixWebClientCompleted(stream);
-                }
-                else
-                {
-                    //The first request is downloading, just add current instance to the waiting list                        
-                    lock (_imageCache)
-                    {
-                        _imageCache[resizeUrl].Add(this);
-                    }
                 }
             });
         }
@@ -286,8 +282,19 @@ namespace prilalix.Data
                 catch (Exception)
                 {
                     // If writing or notifying fails, the remote URL itself is used as the image
-                    // source. Other waiters stay registered under the key.
+                    // source. Other waiters get it too, and the key is removed.
                     SetLoaclImageFile(Url);
+                    lock (_imageCache)
+                    {
+                        HashSet<ImageInfo> waiters;
+                        string resizeUrl = GetResizeUrl(Url);
+                        if (_imageCache.TryGetValue(resizeUrl, out waiters))
+                        {
+                            foreach (var image in waiters)
+                                image.SetLoaclImageFile(image.Url);
+                            _imageCache.Remove(resizeUrl);
+                        }
+                    }
                 }
             }
         }
