@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using prilalix.Common.Utilities;
 using Json;
@@ -16,8 +17,8 @@ namespace prilalix.Data
         public string MakeRequestBodyString()
         {
             // The body is plain text, not JSON, for example "30.5,120.1,15". The numbers use the
-            // current culture's format.
-            string result = string.Format("{0},{1},{2}", Latitude, Longitude, Zoomlevel);
+            // invariant culture's format.
+            string result = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", Latitude, Longitude, Zoomlevel);
             return result;
         }
 
@@ -29,9 +30,9 @@ namespace prilalix.Data
             // A comma used as a decimal separator would break this count.
             if (locationKeys.ToList().Count == 3)
             {
-                Latitude = Convert.ToDouble(locationKeys[0]);
-                Longitude = Convert.ToDouble(locationKeys[1]);
-                Zoomlevel = Convert.ToDouble(locationKeys[2]);
+                Latitude = Convert.ToDouble(locationKeys[0], CultureInfo.InvariantCulture);
+                Longitude = Convert.ToDouble(locationKeys[1], CultureInfo.InvariantCulture);
+                Zoomlevel = Convert.ToDouble(locationKeys[2], CultureInfo.InvariantCulture);
                 return true;
             }
 

@@ -9,6 +9,7 @@ namespace prilalix.ViewModel {
     using System.Collections.Generic;
     using System.Collections.Specialized;
     using System.ComponentModel;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Threading;
@@ -1837,7 +1838,7 @@ namespace prilalix.ViewModel {
                     // MediaURI is expected to hold at least three comma-separated numbers
                     // (latitude, longitude, zoom). Fewer parts throw.
                     string[] location = data.MediaURI.Split(',');
-                    MapTaskArgs mapTaskArgs = new MapTaskArgs(Convert.ToDouble(location[0]), Convert.ToDouble(location[1]), Convert.ToDouble(location[2]), data.MsgBody, true, 200);
+                    MapTaskArgs mapTaskArgs = new MapTaskArgs(Convert.ToDouble(location[0], CultureInfo.InvariantCulture), Convert.ToDouble(location[1], CultureInfo.InvariantCulture), Convert.ToDouble(location[2], CultureInfo.InvariantCulture), data.MsgBody, true, 200);
                     MapControlTask mapTask = new MapControlTask(mapTaskArgs);
                     mapTask.Show();
                     break;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using prilalix.Data;
 using prilalix.Service.Helpers;
@@ -83,6 +84,25 @@ namespace prilalix.Tests.Data
             Assert.Equal(CallConnectState.kYxCallConnectStateCancel, made.GetCallConnectState());
             Assert.Equal(CallConnectState.kYxCallConnectStateNoAccept, received.GetCallConnectState());
             Assert.Equal(CallConnectState.kYxCallConnectStateCallIn, answered.GetCallConnectState());
+        }
+
+        [Fact]
+        public void Location_ItsBodyReadsBackOnAPhoneWithCommaDecimals()
+        {
+            var saved = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var sent = new LocationMsgInfo { Latitude = 30.25, Longitude = 120.5, Zoomlevel = 15 };
+                var read = new LocationMsgInfo();
+
+                Assert.True(read.ParseLocationMsgInfo(sent.MakeRequestBodyString()));
+                Assert.Equal((30.25, 120.5, 15d), (read.Latitude, read.Longitude, read.Zoomlevel));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = saved;
+            }
         }
     }
 }
