@@ -40,8 +40,9 @@ namespace prilalix.Data
         #region private methods
 
         /// <summary>
-        /// Empty input, bad JSON or a missing "result" key leaves both dictionaries null. The error
-        /// is logged, so the getters then return their empty defaults and nothing is thrown.
+        /// Empty input or bad JSON leaves both dictionaries null; a missing "result" key leaves only
+        /// the result dictionary null. A parse error is logged, so the getters then return their
+        /// empty defaults and nothing is thrown.
         /// </summary>
         private void InitParams()
         {
@@ -53,7 +54,10 @@ namespace prilalix.Data
             try
             {
                 _rootDictionary = JsonParser.FromJson(_responseJosnString);
-                _resultDictionary = (IDictionary<string, object>)_rootDictionary[JsonResponseKey.Result];
+                object result;
+                _resultDictionary = _rootDictionary.TryGetValue(JsonResponseKey.Result, out result)
+                    ? result as IDictionary<string, object>
+                    : null;
             }
             catch (Exception ex)
             {
