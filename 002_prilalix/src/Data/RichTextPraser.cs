@@ -176,7 +176,7 @@ namespace prilalix.Data
                     }
                 }
 
-                index = startpos + 1;
+                index = isClose ? startpos + 2 : startpos + 1;
             }
             catch (Exception ex)
             {

@@ -47,6 +47,15 @@ namespace prilalix.Tests.Data
         }
 
         [Fact]
+        public void RichText_ASelfClosedTagWithAttributes_LeavesNoBracketInTheText()
+        {
+            var elements = new RichTextPraser("see <image src=\"a.png\"/>here").Prase();
+
+            Assert.Equal(new object[] { "see ", null, "here" }, elements.Select(e => e.Value));
+            Assert.Equal("a.png", elements[1].Attributes["src"]);
+        }
+
+        [Fact]
         public void Moment_CarriesItsVoicePlaceAndSticker_AndAShareShowsThePostersWords()
         {
             var sent = new Dictionary<string, object>
