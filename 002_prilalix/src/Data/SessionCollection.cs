@@ -129,7 +129,7 @@ namespace prilalix.Data
         public Session PrePrasePublicAccountSession(Session session)
         {
             var PAObj = session.Object as PublicAccount;
-            if (PAObj.DetailInfo.IsAccountShouldFold)
+            if (PAObj != null && PAObj.DetailInfo.IsAccountShouldFold)
             {
                 //have exist folded public account session;update the fold session
                 var existSession = this.FirstOrDefault(c => c is FoldPASession);
