@@ -76,7 +76,7 @@ namespace prilalix.Data
             if (body_dict.Keys.Contains(Constant.kBodySize))
             {
                 obj = body_dict[Constant.kBodySize];
-                MediaSize = Convert.ToInt32(obj);
+                MediaSize = (int)Math.Min(Convert.ToUInt64(obj), int.MaxValue);
             }
             if (body_dict.Keys.Contains(Constant.kBodyFilename))
             {
@@ -458,10 +458,11 @@ namespace prilalix.Data
                         if (file_dict.TryGetValue("size", out file_obj) && file_obj != null)
                         {
                             // The size text is shown as the description and the raw value is
-                            // stored as MediaSize. Convert.ToInt32 throws OverflowException for
-                            // sizes above int.MaxValue.
-                            MsgbodyJsonDesc = Common.Utilities.FileUtil.GetFileSizeWithUnit(Convert.ToUInt64(file_obj));
-                            MediaSize = Convert.ToInt32(file_obj);
+                            // stored as MediaSize. Sizes above int.MaxValue are stored as
+                            // int.MaxValue.
+                            ulong file_size = Convert.ToUInt64(file_obj);
+                            MsgbodyJsonDesc = Common.Utilities.FileUtil.GetFileSizeWithUnit(file_size);
+                            MediaSize = file_size > int.MaxValue ? int.MaxValue : (int)file_size;
                         }
                         if (file_dict.TryGetValue("url", out file_obj) && file_obj != null)
                         {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using nbiz.provider;
 using prilalix.Data;
 using prilalix.Service.Helpers;
 using prilalix.Service.Sns.Protocol;
@@ -53,6 +54,19 @@ namespace prilalix.Tests.Data
 
             Assert.Equal(new object[] { "see ", null, "here" }, elements.Select(e => e.Value));
             Assert.Equal("a.png", elements[1].Attributes["src"]);
+        }
+
+        [Fact]
+        public void FileMessage_OverTwoGigabytes_ShowsItsSize()
+        {
+            var msg = new SessionMsgData(MsgPos.kMsgPosLeft)
+            {
+                MsglogContentType = MsgLogContentType.kMsgContentTypeFile,
+                MsgBody = "{\"name\":\"film.mkv\",\"size\":3221225472}",
+            };
+            msg.ParseMsgBody();
+
+            Assert.Equal("3 GB", msg.MsgbodyJsonDesc);
         }
 
         [Fact]
