@@ -37,8 +37,8 @@ namespace prilalix.Data
         }
 
         /// <summary>
-        /// An existing user is added again rather than skipped, so the same TeamUser can appear
-        /// twice; a new one is built with its user info and starts unselectable.
+        /// An existing user is skipped rather than added again; a new one is built with its
+        /// user info and starts unselectable.
         /// </summary>
         public void AddMember(string uid)
         {
@@ -49,6 +49,10 @@ namespace prilalix.Data
                 user.Member = TeamMember.Create(teamID, uid);
                 UsersHelper.CreateUserInfo(user.Member);
                 user.CanBeSelected = false;
+            }
+            else
+            {
+                return;
             }
 
             lock (_lock)
