@@ -37,6 +37,11 @@ namespace prilalix.Http
                     TaskUtil.ContinueWithStandard(HttpUtils.DecompressionAsync(input_stream, content_encoding),
                         (t) =>
                         {
+                            if (t.IsFaulted)
+                            {
+                                tcs.TrySetException(t.Exception.InnerExceptions);
+                                return;
+                            }
                             var output_stream = t.Result;
                             tcs.TrySetResult(output_stream);
                         });

@@ -118,6 +118,8 @@ namespace prilalix.Http
             var tcs = new TaskCompletionSource<Stream>();
             Task.Factory.StartNew(() =>
             {
+                try
+                {
                 Stream stream_decompression = null;
                 switch (content_encoding.ToLower())
                 {
@@ -139,6 +141,11 @@ namespace prilalix.Http
                 else
                 {
                     tcs.TrySetResult(input_stream);
+                }
+                }
+                catch (Exception ex)
+                {
+                    tcs.TrySetException(ex);
                 }
             });
             return tcs.Task;

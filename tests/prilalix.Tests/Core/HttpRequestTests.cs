@@ -71,6 +71,31 @@ namespace prilalix.Tests.Core
         }
 
         [Fact]
+        public async Task Post_WithAReplyThatIsNotGzipFails()
+        {
+            int port = FreePort();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                listener.Start();
+                Task server = Task.Run(async () =>
+                {
+                    HttpListenerContext ctx = await listener.GetContextAsync();
+                    ctx.Response.AddHeader("Content-Encoding", "gzip");
+                    ctx.Response.OutputStream.Write(Encoding.UTF8.GetBytes("pong"), 0, 4);
+                    ctx.Response.Close();
+                });
+
+                Task<HttpCustomResponse> request = YxWebClientHelper.YxWebRequest(
+                    "http://127.0.0.1:" + port + "/sticker", new MemoryStream(Encoding.UTF8.GetBytes("ping")), null);
+                Assert.Same(request, await Task.WhenAny(request, Task.Delay(10000)));
+                await server;
+
+                Assert.False((await request).IsSuccessStatusCode);
+            }
+        }
+
+        [Fact]
         public async Task Post_ToANonUrlOrAClosedPortFails()
         {
             HttpCustomResponse notUrl = await YxWebClientHelper.YxWebRequest("no url", new MemoryStream(), null);
