@@ -177,8 +177,8 @@ namespace prilalix.Http
             PrilalixWebClient client = new PrilalixWebClient();
             client.Headers = headers;
 
-            // A null stream skips all file work and reaches the final callback with success still
-            // true, so the retry path is not taken in that case.
+            // A null stream skips all file work and reaches the final callback with success set
+            // to false, so the retry path is taken in that case.
             Stream streamRes = await client.GetStreamAsync(this.RequestUri);
             if (streamRes != null)
             {
@@ -190,7 +190,7 @@ namespace prilalix.Http
                     {
                         // Appending must pair with the Range offset above; writing from position 0
                         // after a ranged response would overwrite the start of the file.
-                        if (this.BreakContinue && tempFileExist)
+                        if (offset > 0)
                         {
                             tempStream.Seek(0, SeekOrigin.End);
                         }
@@ -265,6 +265,10 @@ namespace prilalix.Http
                     }
                 } // end of if()
             } // end of if()
+            else
+            {
+                success = false;
+            }
 
             this.InvokeCallback(success);
         }
@@ -301,7 +305,7 @@ namespace prilalix.Http
 
         // Preproccess request uri address
         private string PreproccessRequestUri(string requestUri) {
-            if (requestUri.IndexOf("http:") != 0) {
+            if (requestUri.IndexOf("http:") != 0 && requestUri.IndexOf("https:") != 0) {
                 requestUri = "http://" + requestUri;
             }
 
@@ -393,8 +397,10 @@ namespace prilalix.Http
             }
             else
             {
-                // An empty checksum ends the upload here with no callback and no retry.
+                // An empty checksum fails this attempt and goes through the retry path.
                 LogHelper.LogErr("NosHttpUploadRequest HttpPost File MD5 Null!");
+
+                this.InvokeCallback(false, null);
             }
         }
 
