@@ -32,7 +32,7 @@ namespace prilalix
 		public override async Task PraseAsync()
 		{
 			var rootFrame = Window.Current.Content as Frame;
-			var apage = rootFrame.Content as ISupportJsonRPC;
+			var apage = rootFrame?.Content as ISupportJsonRPC;
 
 			try
 			{
