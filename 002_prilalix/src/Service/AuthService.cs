@@ -130,7 +130,7 @@ namespace prilalix.Service
                         // Created before the dispatcher call, so WaitForAuthCompleted callers
                         // block until LoadDataAsync and the AuthHandler notification have
                         // finished.
-                        authTaskSource = new TaskCompletionSource<bool>();
+                        TaskCompletionSource<bool> tcs = authTaskSource = new TaskCompletionSource<bool>();
 
                         // The lambda is async, so RunAsync returns at its first await. This
                         // handler does not wait for the data load to finish; WaitForAuthCompleted
@@ -162,8 +162,9 @@ namespace prilalix.Service
                             // Clearing the field after setting the result stops later callers from
                             // waiting on a sign-in that is already done. A fresh PHONE_BOOK
                             // success creates a new source.
-                            authTaskSource.TrySetResult(true);
-                            authTaskSource = null;
+                            tcs.TrySetResult(true);
+                            if (authTaskSource == tcs)
+                                authTaskSource = null;
                         });
                     }
                     else if (param.error_code == 5000)
