@@ -93,6 +93,7 @@ namespace prilalix.Service.Helpers
                 // page opens with the password cleared.
                 DoUnloadServices();
                 DoLoadServices();
+                _ignoreAutologin = true;
                 var frame = Window.Current.Content as Frame;
                 frame.Navigate(TypeExtensions.GetType("prilalix.View.LoginPage"), new LoginPageNavigationParam(){ClearPassword=true});
                 
