@@ -161,9 +161,9 @@ namespace prilalix.Service.Helpers
             {
                 string next_time = ApplicationData.Current.LocalSettings.Values[kNextUpdateRemindTime] as string;
                 string now_time = DateTime.Now.ToString(kNextTimeFormat);
-                // The dates are compared as "yyyyMMdd" strings, so only that exact day matches; an
-                // earlier or later day does not remind.
-                if (!string.Equals(next_time, now_time))
+                // The dates are compared as "yyyyMMdd" strings, which sort by date, so that day or
+                // any later day reminds.
+                if (string.CompareOrdinal(now_time, next_time) < 0)
                 {
                     return false;
                 }
