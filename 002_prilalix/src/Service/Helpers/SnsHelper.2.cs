@@ -598,7 +598,7 @@ namespace prilalix.Service.Helpers
         {
             var sns = DC.GetService<SnsService>();
             var uid = PrilalixCoreProvider.GetUid();
-            var result = await sns.NoticesQueryAsync(min_cid, min_time, max_time, 0, 2, 20);
+            var result = await sns.NoticesQueryAsync(min_cid, min_time, max_time, max_cid, 2, limit);
             if (result.Success)
             {
                 var snser = sns.DataSet.SelectedSnser;
