@@ -155,7 +155,7 @@ namespace prilalix.Service.Helpers
 				List<SnsFeedComment> comments = result.Args as List<SnsFeedComment>;
                 if (null != comments && comments.Count > 0)
                 {
-					SnsFeedCommentCollection collection = type == FeedCommentType.kCommentTypeLike ? feed.Likes : feed.Comments;
+					SnsFeedCommentCollection collection = type == FeedCommentType.kCommentTypeLike ? (feed.Likes == null ? new SnsFeedCommentCollection () : feed.Likes) : (feed.Comments == null ? new SnsFeedCommentCollection () : feed.Comments);
 					DateTime min_time = comments[0].Timetag;  
 					DateTime max_time = comments[comments.Count - 1].Timetag;        
 					if (type == FeedCommentType.kCommentTypeLike) 
