@@ -368,6 +368,8 @@ namespace prilalix.Service.Helpers
             if (result != null)
             {
 
+                var kept = new List<SnsFeed>();
+
                 //装配评论和关系
                 foreach (var item in result)
                 {
@@ -384,7 +386,11 @@ namespace prilalix.Service.Helpers
 
                     await SnsServiceProvider.SnsLoadFeedRelys(item, null);
 
+                    kept.Add(item);
+
                 }
+
+                result = kept;
             }
 
             return result;
