@@ -131,9 +131,9 @@ namespace prilalix.Service.Helpers
         /// </summary>
         public static void RefreshTeamNameOnJoin(this Team t, string uid)
         {
-            // A null NameUsers means the team has a stored name or no members, so joins never
-            // change it here; unlike the icon path, null returns early.
-            if (t == null || t.NameUsers == null || t.NameUsers.Count >= Constant.kTeamNameLimit)
+            // A null NameUsers means the team has a stored name or no members; RefreshTeamName
+            // checks the stored name first, so null also refreshes.
+            if (t == null || (t.NameUsers != null && t.NameUsers.Count >= Constant.kTeamNameLimit))
             {
                 return;
             }
