@@ -55,11 +55,18 @@ namespace prilalix.Service
                 CreateTask(maximumAge, timeout, positionAccuracy, desiredAccuracyInMeters, CurrentTokenSource.Token) :
                 CurrentTask;
 
-            FetchGeoCoordinateResult result = await current_task;
-            // Clearing both after the await drops the source even if another concurrent caller is
-            // still using its token.
-            CurrentTask = null;
-            CurrentTokenSource = null;
+            FetchGeoCoordinateResult result;
+            try
+            {
+                result = await current_task;
+            }
+            finally
+            {
+                // Clearing both after the await drops the source even if another concurrent caller is
+                // still using its token.
+                CurrentTask = null;
+                CurrentTokenSource = null;
+            }
 
             return result;
         }
@@ -100,11 +107,11 @@ namespace prilalix.Service
 
                 TaskUtil.ContinueWithStandard(continue_task, task =>
                 {
-                    // Reads Result before the fault check, so a faulted or cancelled query throws
-                    // here instead of being handled on the next line.
-                    QueryCurrentCoordinateResult result = task.Result;
+                    // Reads Result after the fault check, so a faulted or cancelled query is
+                    // handled before its result is used.
                     if (TaskUtil.HandleFaultsAndCancelation(task, tcs))
                     { return; }
+                    QueryCurrentCoordinateResult result = task.Result;
                     // On failure the addresses are skipped and reported as null, keeping the
                     // query's HResult.
                     if (!result.Success)
