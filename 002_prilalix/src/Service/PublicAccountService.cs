@@ -53,6 +53,7 @@ namespace prilalix.Service
             if (!isDataLoaded)
             {
                 pa_data_set_.PublicAccountCollection = new PublicAccountCollection();
+                pa_data_set_.PADictionary = new Dictionary<string, PublicAccount>();
 
                 List<IDictionary<string, Property>> pa_list = new List<IDictionary<string, Property>>();
                 PublicAccountProvider.GetPublicAccountsInfo(pa_list);
@@ -153,8 +154,22 @@ namespace prilalix.Service
 
              Dictionary<Int32, PACategory> categoryDic = new Dictionary<int, PACategory>();
              IDictionary<string, object> responseResult = JsonParser.FromJson(jsonStr);
-             IDictionary<string, object> category = (IDictionary<string, object>)responseResult["result"];
-             IList<object> categoryList = (IList<object>)category["list"];
+             object resultObj;
+             if (responseResult == null || !responseResult.TryGetValue("result", out resultObj))
+             {
+                 return null;
+             }
+             IDictionary<string, object> category = resultObj as IDictionary<string, object>;
+             object listObj;
+             if (category == null || !category.TryGetValue("list", out listObj))
+             {
+                 return null;
+             }
+             IList<object> categoryList = listObj as IList<object>;
+             if (categoryList == null)
+             {
+                 return null;
+             }
 
              int categoryCount = categoryList.Count;
              for (int i = 0; i < categoryCount; i++)
@@ -191,7 +206,7 @@ namespace prilalix.Service
                 // Otherwise the response is merged into what is already shown.
                 if (storageFile == null)
                 {
-                    PraseCategoriesJson(category);
+                    var parseTask = CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () => PraseCategoriesJson(category));
                 }
                 else
                 {
@@ -211,8 +226,14 @@ namespace prilalix.Service
         private void UpdateRecommendCollection(string newCategory)
         {
             Dictionary<Int32, PACategory> categoryDic = ConvertJsonToCategories(newCategory);
-            // The lock serializes merges started from callback threads. Removals and additions are
-            // posted to the UI dispatcher, so they run after this loop and the lock have finished.
+            if (categoryDic == null)
+            {
+                return;
+            }
+            // The merge runs on the UI dispatcher, where the bound collection lives. Removals and
+            // additions are posted to the UI dispatcher again, so they run after this loop has finished.
+            var mergeTask = CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
+            {
             lock(_categoryLockObj)
             {
                 // An empty or missing collection has nothing to merge with, so the response is
@@ -252,6 +273,7 @@ namespace prilalix.Service
                     PraseCategoriesJson(newCategory);
                 }
             }
+            });
         }
         #endregion
 
@@ -585,13 +607,26 @@ namespace prilalix.Service
                 return;
             }
 
+            List<PACategory> categoryItems = new List<PACategory>();
             foreach (PublicAccountCategory item in list)
             {
                 PACategory categoryItem = new PACategory();
                 categoryItem.CreateFromProviderCategory(item);
 
-                pa_data_set_.RecommendPACollection.Add(categoryItem);
+                categoryItems.Add(categoryItem);
             }
+
+            var addTask = CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
+            {
+                if (pa_data_set_.RecommendPACollection == null)
+                {
+                    pa_data_set_.RecommendPACollection = new RecommendPACollection();
+                }
+                foreach (PACategory categoryItem in categoryItems)
+                {
+                    pa_data_set_.RecommendPACollection.Add(categoryItem);
+                }
+            });
 
            
         }

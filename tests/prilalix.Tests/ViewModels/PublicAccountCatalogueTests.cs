@@ -51,6 +51,8 @@ namespace prilalix.Tests.ViewModels
                     .GetMethod("ConvertJsonToCategories", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(service, new object[] { await Get(PublicAccountProvider.GetPublicAccountURL(PublicAccountURLType.CATEGORY)) });
                 Assert.Equal(new[] { "News", "Weather and travel", "Food" }, categories.Values.Select(c => c.Name));
+                // an error reply, without the list, leaves the categories as they are
+                Assert.Null(typeof(PublicAccountService).GetMethod("ConvertJsonToCategories", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, new object[] { "{\"code\":500}" }));
 
                 // PACategory.GetAccountslistInCategory's request
                 int cid = categories.Values.Single(c => c.Name == "Weather and travel").Cid;
