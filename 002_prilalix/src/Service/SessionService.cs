@@ -242,11 +242,11 @@ namespace prilalix.Service
             {
                 return;
             }
-            if (DataSet.CurrentSessionUsers == null)
+            SessionType type = DataSet.CurrentSession.SessionType;
+            if (DataSet.CurrentSessionUsers == null && type == SessionType.SessionTypeTeam)
             {
                 DataSet.CurrentSessionUsers = new Dictionary<string, object>();
             }
-            SessionType type = DataSet.CurrentSession.SessionType;
             string sid = DataSet.CurrentSession.Sid;
             if (type == SessionType.SessionTypeTeam)
             {
@@ -896,7 +896,7 @@ namespace prilalix.Service
             // the count.
             MsgLogProvider.QueryLogs(currentSession.Sid,
 
-            (int)currentSession.SessionType, msglog_nums_, last_msglog_serial_id_, last_msglog_time_, logs);
+            (int)type, msglog_nums_, last_msglog_serial_id_, last_msglog_time_, logs);
             if (logs.Count == 0)
             {
                 NoHistroyAnymore = true;

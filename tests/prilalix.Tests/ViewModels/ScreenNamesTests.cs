@@ -58,6 +58,25 @@ namespace prilalix.Tests.ViewModels
         }
 
         [Fact]
+        public void AFriendsChatHistory_NamesItsSenderAsTheFriend()
+        {
+            var (friend, _, service) = FriendAndTeamChats();
+            EngineAccounts.Hold(new PublicAccountService());
+            try
+            {
+                // SessionService.LoadSessionMsg takes each message's sender, then the bubbles ask for it.
+                Assert.True(service.SetCurrentSession(friend, SessionType.kSessionTypeDouble));
+                service.SetCurrentSessionUser(friend);
+                Assert.IsType<Friend>(service.GetSessionUser(friend));
+            }
+            finally
+            {
+                DataCenter.UnregisterService(typeof(PublicAccountService));
+                DataCenter.UnregisterService(typeof(SessionService));
+            }
+        }
+
+        [Fact]
         public void ForwardAndTeamPickers_NameEachChatAndTeam()
         {
             var (friend, tid, _) = FriendAndTeamChats();
