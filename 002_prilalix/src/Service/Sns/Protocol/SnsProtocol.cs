@@ -24,6 +24,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -71,6 +73,11 @@ namespace prilalix.Service.Sns.Protocol
                         }
                     }
                     tcs.TrySetResult(new AddFeedResult(error, recent_fid, recent_time, limit, share_fid, new_feed, feeds));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -84,6 +91,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -114,6 +123,11 @@ namespace prilalix.Service.Sns.Protocol
                         }
                     }
                     tcs.TrySetResult(new GetUnreadFeedsCountResult(error, uid, isvpa, count));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -127,6 +141,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -145,6 +161,11 @@ namespace prilalix.Service.Sns.Protocol
                         }
                     }
                     tcs.TrySetResult(new GetFeedsResult(error, snser, feeds, min_fid, min_time, max_fid, max_time));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -158,6 +179,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -176,6 +199,11 @@ namespace prilalix.Service.Sns.Protocol
                         }
                     }
                     tcs.TrySetResult(new GetFeedByIdsResult(error, feeds));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -189,6 +217,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -207,6 +237,11 @@ namespace prilalix.Service.Sns.Protocol
                         }
                     }
                     tcs.TrySetResult(new DeleteFeedResult(error, fid, del_time));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -220,6 +255,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -264,6 +301,11 @@ namespace prilalix.Service.Sns.Protocol
                         comment.Invalid = false;
                     }
                     tcs.TrySetResult(new AddFeedCommentResult(error, snser, comment));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -277,6 +319,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -303,6 +347,11 @@ namespace prilalix.Service.Sns.Protocol
                         }
                     }
                     tcs.TrySetResult(new GetFeedCommentsResult(error, fid, type, comments));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -316,6 +365,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -346,6 +397,11 @@ namespace prilalix.Service.Sns.Protocol
                         }
                     }
                     tcs.TrySetResult(new GetUnreadCommentsCountResult(error, uid, isvpa, count));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -359,6 +415,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -377,6 +435,11 @@ namespace prilalix.Service.Sns.Protocol
                         }
                     }
                     tcs.TrySetResult(new GetCommentsResult(error, comments));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -390,6 +453,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -408,6 +473,11 @@ namespace prilalix.Service.Sns.Protocol
                         }
                     }
                     tcs.TrySetResult(new DeleteCommentResult(error, fid, cid, is_comment, del_time));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -421,6 +491,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -439,6 +511,11 @@ namespace prilalix.Service.Sns.Protocol
                         }
                     }
                     tcs.TrySetResult(new GetFeedLikesResult(error, time, cid, likes));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -452,6 +529,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -483,6 +562,11 @@ namespace prilalix.Service.Sns.Protocol
                         }
                     }
                     tcs.TrySetResult(new GetUserImagesResult(error, snser, images, is_black));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -496,6 +580,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -504,6 +590,11 @@ namespace prilalix.Service.Sns.Protocol
                         error = ParseFromJson(response.StatusCode, response.ContentStream, out result);
                     }
                     tcs.TrySetResult(new SetSnsBlockResult(error, snser, is_blocked));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
@@ -517,6 +608,8 @@ namespace prilalix.Service.Sns.Protocol
             YxWebRequest(param, url).ContinueWithStandard(
                 task =>
                 {
+                    try
+                    {
                     HttpCustomResponse response = task.Result;
                     SnsError error = SnsError.kHttpFailed;
                     IDictionary<string, object> result = null;
@@ -525,6 +618,11 @@ namespace prilalix.Service.Sns.Protocol
                         error = ParseFromJson(response.StatusCode, response.ContentStream, out result);
                     }
                     tcs.TrySetResult(new SetSnsBlackResult(error, uid, is_black));
+                    }
+                    catch (Exception e)
+                    {
+                        tcs.TrySetException(e);
+                    }
                 });
 
             return tcs.Task;
