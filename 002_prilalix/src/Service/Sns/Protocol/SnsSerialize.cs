@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.IO;
 using System.Linq;
@@ -442,7 +443,7 @@ namespace prilalix.Service.Sns.Protocol
             Dictionary<string, object> dict = new Dictionary<string, object>();
             // The coordinate is stored as a single "latitude,longitude" string. For example, 39.9
             // and 116.4 give "39.9,116.4". Deserialize splits it on the comma.
-            string coord = string.Format("{0},{1}", location.Coordinate.Position.Latitude, location.Coordinate.Position.Longitude);
+            string coord = string.Format(CultureInfo.InvariantCulture, "{0},{1}", location.Coordinate.Position.Latitude, location.Coordinate.Position.Longitude);
             dict[SnsConstant.SNS_CONTENT_COORDINATE] = coord;
             dict[SnsConstant.SNS_CONTENT_TITLE] = location.Title;
             dict[SnsConstant.SNS_CONTENT_SYNC] = location.IsSync;
@@ -468,8 +469,8 @@ namespace prilalix.Service.Sns.Protocol
                 if (parts.Length >= 2)
                 {
                     BasicGeoposition pos = new BasicGeoposition();
-                    pos.Latitude = Convert.ToDouble(parts[0]);
-                    pos.Longitude = Convert.ToDouble(parts[1]);
+                    pos.Latitude = Convert.ToDouble(parts[0], CultureInfo.InvariantCulture);
+                    pos.Longitude = Convert.ToDouble(parts[1], CultureInfo.InvariantCulture);
                     location.Coordinate = new Geopoint(pos);
                 }
             }
