@@ -58,12 +58,12 @@ namespace prilalix.Service.Sns.Protocol
             return ret;
         }
 
-        /// <summary>
-        /// Reads without taking the lock.
-        /// </summary>
         public static Task<YxDownLoadResult> GetTask(String key)
         {
-            return Utils.TryGetValue(yxdownload_dict_, key);
+            lock (locked_obj)
+            {
+                return Utils.TryGetValue(yxdownload_dict_, key);
+            }
         }
 
         public static void AddTask(String key, Task<YxDownLoadResult> task)
@@ -93,7 +93,10 @@ namespace prilalix.Service.Sns.Protocol
 
         public static bool Contains(String key)
         {
-            return yxdownload_dict_.ContainsKey(key);
+            lock (locked_obj)
+            {
+                return yxdownload_dict_.ContainsKey(key);
+            }
         }
 
 
@@ -102,14 +105,15 @@ namespace prilalix.Service.Sns.Protocol
         /// </summary>
         public static void RaiseAllNotity(String key, SnsError error, String path)
         {
-            var notifies = Utils.TryGetValue<Queue<Object>>(share_downloader_dict_, key);
+            Queue<Object> notifies;
+            lock (locked_obj)
+            {
+                notifies = Utils.TryGetValue<Queue<Object>>(share_downloader_dict_, key);
+                share_downloader_dict_.Remove(key);
+            }
             if (notifies == null)
             {
                 return;
-            }
-            lock (locked_obj)
-            {
-                share_downloader_dict_.Remove(key);
             }
             foreach (var i in notifies)
             {
