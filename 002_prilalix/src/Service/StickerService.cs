@@ -664,8 +664,8 @@ namespace prilalix.Service
                 if (CurrentEmojiKBType != EmojiKBType.EmojiOnly)
                 {
                     // The first entry that is not a recent page, so the default category skips the
-                    // recent pages even though they are loaded first.
-                    stickerLogoData = StickerDataSet.StickerLogoDatas.FirstOrDefault(item => item.StickerName != Constant.kRecentStickerName);
+                    // recent pages even though they are loaded first. StickerOnly also skips emoji.
+                    stickerLogoData = StickerDataSet.StickerLogoDatas.FirstOrDefault(item => item.StickerName != Constant.kRecentStickerName && !(CurrentEmojiKBType == EmojiKBType.StickerOnly && item.StickerName == Constant.kEmojiStickerName));
                 }
                 else
                 {
@@ -1355,11 +1355,9 @@ namespace prilalix.Service
             {
                 foreach (var item in data)
                 {
-                    // Names are mapped to the first page of that category only, and unknown names
+                    // Names are mapped to every page of that category, and unknown names
                     // are dropped.
-                    var logo = StickerDataSet.StickerLogoDatas.FirstOrDefault(d => d.StickerName == item);
-
-                    if (logo != null)
+                    foreach (var logo in StickerDataSet.StickerLogoDatas.Where(d => d.StickerName == item))
                     {
                         stickerdataset.Add(logo);
                     }
