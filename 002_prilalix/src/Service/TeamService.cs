@@ -91,7 +91,7 @@ namespace prilalix.Service
                     var abbr = tinfo.get_string((uint)EnumTInfo.TINFO_KEY_STR_ABBR);
                     if (String.IsNullOrWhiteSpace(abbr))
                     {
-                        return;
+                        continue;
                     }
                     var total = tinfo.get_uint32((uint)EnumTInfo.TINFO_KEY_INT_TOTAL);
                     var filled = tinfo.get_uint32((uint)EnumTInfo.TINFO_KEY_INT_FILLED);
