@@ -318,7 +318,7 @@ namespace prilalix.Service
                                         }
                                     }
                                 }
-                                else if(is_chagenname)//在列表中且只刷新名字
+                                else if(is_chagenname || is_friend != UsersHelper.IsFriend(friend))//在列表中刷新名字或好友状态
                                 {
                                     if (!UsersHelper.IsInBlackList(friend))//不是黑名单
                                     {
