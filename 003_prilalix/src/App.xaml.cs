@@ -414,14 +414,19 @@ namespace prilalix
                     Window.Current.Activate();
                     break;
                 case ActivationKind.PickSaveFileContinuation:
-                    // Unlike the other branches, this one neither calls Window.Current.Activate
-                    // nor tries auto-login.
+                    // Unlike the other branches, this one does not try auto-login.
                     IContinuationActivatedEventArgs continuationEventArgs = e as IContinuationActivatedEventArgs;
-                    if (continuationEventArgs != null)
+                    if (rootFrame == null)
+                    {
+                        // This will give you the splash + rotation
+                        Window.Current.Content = new ExtendedSplash(e.SplashScreen, true);
+                    }
+                    else if (continuationEventArgs != null)
                     {
                         continuationManager = new ContinuationManager();
                         continuationManager.Continue(continuationEventArgs, rootFrame);
                     }
+                    Window.Current.Activate();
                     break;
                 default:
                     break;
