@@ -32,10 +32,10 @@ namespace prilalix.View.Bubbles
         }
         private static void OnBubbleBackgroundPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            // On a real change the value is written again through the setter so the child is
-            // updated; that write sets the same value, so the callback is not triggered again.
+            // On a real change the brush is pushed straight to the background child so the
+            // property's value source (such as a binding) is left in place.
             if ((Windows.UI.Xaml.Media.Brush)e.OldValue == (Windows.UI.Xaml.Media.Brush)e.NewValue) return;
-            (d as Bubble).BubbleBackground = (Windows.UI.Xaml.Media.Brush)e.NewValue;
+            (d as Bubble)._bg.BubbleBrush = (Windows.UI.Xaml.Media.Brush)e.NewValue;
         }
 
 
