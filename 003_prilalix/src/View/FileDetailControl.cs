@@ -95,7 +95,10 @@ namespace prilalix.View
                         // the cancel button sets.
                         this.MsgData.HttpProgressValue = -1;
                     }
-                    await this.AttachDownload(download);
+                    if (await this.AttachDownload(download))
+                    {
+                        await this.MoveTempFile();
+                    }
                 }
             }
         }
@@ -128,6 +131,7 @@ namespace prilalix.View
                 // Any exception, including a timeout or cancellation of cts, counts as a failed
                 // attach.
                 error = false;
+                this._download_opt = null;
             }
             finally
             {
@@ -207,12 +211,6 @@ namespace prilalix.View
                 // when every byte is in.
                 progress = opt.Progress.BytesReceived * 100 / opt.Progress.TotalBytesToReceive;
                 this.MsgData.HttpProgressValue = (int)progress;
-                // The move runs from inside the attach progress callback, because an attached
-                // download that finishes is reported here rather than by a later step in Init.
-                if (progress == 100)
-                {
-                    await this.MoveTempFile();
-                }
             }
         }
 
@@ -245,6 +243,7 @@ namespace prilalix.View
             catch
             {
                 success = false;
+                this._download_opt = null;
             }
             finally
             {
