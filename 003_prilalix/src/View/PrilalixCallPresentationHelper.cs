@@ -33,12 +33,11 @@ namespace prilalix.View
                 {
                     this._formattedText = value;
                     // Text before the first "%s" becomes tip 0 and text after it becomes tip 2.
-                    // RemoveEmptyEntries drops an empty side, so "%s days" leaves " days" in tip
-                    // 0.
+                    // An empty side is kept, so "%s days" leaves " days" in tip 2.
                     string[] strArray = value.Split(new string[1]
           {
             this.FormatTag
-          }, StringSplitOptions.RemoveEmptyEntries);
+          }, StringSplitOptions.None);
                     this.PresentationTips[0] = strArray[0];
                     if (strArray.Length > 1)
                         this.PresentationTips[2] = strArray[1];
