@@ -57,6 +57,8 @@ namespace prilalix.View
 
         bool _canceling;
 
+        bool _attachUnpackStarted;
+
         public StickerDetailControl(StickerShopListItemData data)
         {
             this.Style = Application.Current.Resources["StickerDetailControlStyle"] as Style;
@@ -110,8 +112,7 @@ namespace prilalix.View
 
         /// <summary>
         /// The branches are checked in order, so an installed (Normal) pack always shows Send, even
-        /// if it is also ordered or limited. When no branch matches, the button keeps its previous
-        /// text and mode but is still enabled.
+        /// if it is also ordered or limited. When no branch matches, the button offers Download.
         /// </summary>
         void SetButtonState()
         {
@@ -150,6 +151,11 @@ namespace prilalix.View
             {
                 _functionButton.Content = "已下架";
                 _functionType = FunctionType.None;
+            }
+            else
+            {
+                _functionButton.Content = "下载";
+                _functionType = FunctionType.Download;
             }
         }
 
@@ -240,25 +246,21 @@ namespace prilalix.View
 
         /// <summary>
         /// Reconnects to a download that survives in the transfer group. Because the transfer was
-        /// not started here, unpacking is triggered from the progress callback when it reaches 100.
+        /// not started here, unpacking is started here once the attached transfer has finished.
         /// </summary>
         async Task<bool> AttachDownload(DownloadOperation download)
         {
             var progressCallback = new Progress<DownloadOperation>(async opt =>
             {
-                await CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, async () =>
+                await CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
                 {
                     double total = 0;
                     if (opt.Progress.TotalBytesToReceive > 0)
                     {
                         // Integer percentage. For example, 512 of 2048 bytes gives 25. It is 100
-                        // only once every byte has arrived, which is what starts unpacking.
+                        // only once every byte has arrived.
                         total = opt.Progress.BytesReceived * 100 / opt.Progress.TotalBytesToReceive;
                         DataSet.StickerDetailData.HttpProgressValue = (int)total;
-                        if (total == 100)
-                        {
-                            await DecompressSticker(DataSet.StickerDetailData);
-                        }
                     }
                 });
             });
@@ -280,6 +282,12 @@ namespace prilalix.View
             {
                 cts.Dispose();
                 cts = null;
+            }
+            // Unpacking runs once, even when the constructor and Init both attach the download.
+            if (success && !_attachUnpackStarted)
+            {
+                _attachUnpackStarted = true;
+                await DecompressSticker(DataSet.StickerDetailData);
             }
             return success;
         }
@@ -325,6 +333,7 @@ namespace prilalix.View
                     await CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
                     {
                         this.DataSet.StickerDetailData.Status = prilalix.Data.StickerStatus.Locked;
+                        SetButtonState();
                     });
                 }
                 else
@@ -337,6 +346,7 @@ namespace prilalix.View
                 await CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
                 {
                     this.DataSet.StickerDetailData.Status = prilalix.Data.StickerStatus.Locked;
+                    SetButtonState();
                 });
             }
         }
@@ -488,7 +498,7 @@ namespace prilalix.View
         /// <summary>
         /// The button is disabled while downloading and the cancel control is made tappable. An
         /// existing operation is resumed only from a paused state. Otherwise a new download is
-        /// started only when none is held.
+        /// started when none is held or the held one has ended.
         /// </summary>
         void Download()
         {
@@ -508,6 +518,12 @@ namespace prilalix.View
                         _download_opt.Resume();
                     }
                     catch { }
+                }
+                else if (_download_opt.Progress.Status == BackgroundTransferStatus.Completed ||
+                         _download_opt.Progress.Status == BackgroundTransferStatus.Error ||
+                         _download_opt.Progress.Status == BackgroundTransferStatus.Canceled)
+                {
+                    StartDownload();
                 }
             }
             else
