@@ -28,7 +28,15 @@ namespace prilalix.View
         /// <summary>
         /// 表情图片的URl
         /// </summary>
-        public string StickerUrl { get; set; }
+        public string StickerUrl
+        {
+            get { return (string)GetValue(StickerUrlProperty); }
+            set { SetValue(StickerUrlProperty, value); }
+        }
+
+        public static readonly DependencyProperty StickerUrlProperty =
+            DependencyProperty.Register("StickerUrl", typeof(string), typeof(StickerPreviewControl), new PropertyMetadata(null));
+
         public StickerPreviewControl()
         {
             //样式表

@@ -905,6 +905,7 @@ namespace prilalix.prilalix_WindowsPhone_XamlTypeInfo
             case "prilalix.View.StickerPreviewControl.StickerUrl":
                 _ = (XamlUserType)GetXamlTypeByName("prilalix.View.StickerPreviewControl");
                 xamlMember = new XamlMember(this, "StickerUrl", "String");
+                xamlMember.SetIsDependencyProperty();
                 xamlMember.Getter = get_142_StickerPreviewControl_StickerUrl;
                 xamlMember.Setter = set_142_StickerPreviewControl_StickerUrl;
                 break;
