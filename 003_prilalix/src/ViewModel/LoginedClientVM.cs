@@ -170,18 +170,18 @@ namespace prilalix.ViewModel
             {
                 return new DelegateCommand(async () =>
                 {
-                    // The kick request goes out on every tap, even while an earlier kick is still
-                    // pending; only the wait below is guarded.
-                    if (AuthDataSet.LoginOtherClient != null && string.IsNullOrWhiteSpace(AuthDataSet.LoginOtherClient.SessionId) == false)
-                    {
-                        // 踢出其他点
-                        AuthProvider.InvokeKickOtherClient(AuthDataSet.LoginOtherClient.SessionId);
-                    }
+                    // The kick request goes out only when no earlier kick is still pending.
                     if (kickoutOtherClientSource != null)
                     {
                         return;
                     }
+                    if (AuthDataSet.LoginOtherClient == null || string.IsNullOrWhiteSpace(AuthDataSet.LoginOtherClient.SessionId))
+                    {
+                        return;
+                    }
                     kickoutOtherClientSource = new TaskCompletionSource<bool>();
+                    // 踢出其他点
+                    AuthProvider.InvokeKickOtherClient(AuthDataSet.LoginOtherClient.SessionId);
                     // Resumes only when OnKickoutOtherClientCallBack completes the source; if that
                     // callback never fires, the page stays locked against back navigation.
                     await kickoutOtherClientSource.Task;
@@ -256,8 +256,12 @@ namespace prilalix.ViewModel
                                     {
                                         // Runs on the UI thread so it sees the same field the
                                         // command set; the source is null if no kick is pending,
-                                        // so a callback without one throws here.
-                                        kickoutOtherClientSource.TrySetResult(true);
+                                        // so a callback without one is ignored here.
+                                        var source = kickoutOtherClientSource;
+                                        if (source != null)
+                                        {
+                                            source.TrySetResult(true);
+                                        }
                                     }));
         }
         #region Base
