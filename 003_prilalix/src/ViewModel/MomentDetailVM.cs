@@ -686,7 +686,7 @@ namespace prilalix.ViewModel {
             }
 
             IsFreshing = true;
-            SnsFeedComment comment = this.SnsFeed.Comments.Comments[0];
+            SnsFeedComment comment = this.SnsFeed.Comments.Comments[this.SnsFeed.Comments.Comments.Count - 1];
             try
             {
                 SnsResult result = await SnsHelper.LoadOldFeedComments(SnsFeed.Fid, comment.Cid, comment.Timetag.ToTicks(), Constant.kSnsCommentLimit, FeedCommentType.kCommentTypeNormal);

@@ -96,9 +96,9 @@ namespace prilalix.ViewModel
             if (IsFreshing)
                 return;
             IsFreshing = true;
-            // Paging is anchored on the first item's cid and time tag. This relies on the caller
+            // Paging is anchored on the last item's cid and time tag. This relies on the caller
             // having already checked that the list is not empty.
-            var last = Likes[0];
+            var last = Likes[Likes.Count - 1];
             
             try
             {
