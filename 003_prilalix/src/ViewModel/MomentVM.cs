@@ -535,6 +535,12 @@ namespace prilalix.ViewModel
         {
             var result = await SnsHelper.RefreshFeeds(this.SnserOriginal);
             token.ThrowIfCancellationRequested();
+            // A failed refresh keeps the cached feeds shown; with none cached the drafts are
+            // still listed.
+            if (SnsError.kSuccess != result.SnsError && this.FeedCollection.Count > 0)
+            {
+                return;
+            }
 
             // Drafts come first so the user's unsent posts stay at the top, newest first, above
             // the server feeds. For anyone other than the user the draft list is empty.
