@@ -159,7 +159,7 @@ namespace prilalix.ViewModel
                                     var temStyleInfo = o as QRImageStyleInfo;
                                     // Background is always prefixed. A style entry without a
                                     // background therefore yields just the folder path.
-                                    temStyleInfo.Background = Path.Combine("/Assets/QRCodeMakeupResource/", temStyleInfo.Background);
+                                    temStyleInfo.Background = Path.Combine("/Assets/QRCodeMakeupResource/", temStyleInfo.Background ?? string.Empty);
                                     if (!string.IsNullOrEmpty(temStyleInfo.Forceground))
                                     {
                                         temStyleInfo.Forceground = Path.Combine("/Assets/QRCodeMakeupResource/", temStyleInfo.Forceground);
