@@ -84,14 +84,15 @@ namespace prilalix.ViewModel
                             case UserConfigTag.PhoneSearchable:
                                 maskKey = ConfigBitsMask.PHONE_CAN_BE_SEARCHED;
                                 // Only a value that differs from the current config is stored, so
-                                // flipping a switch and back still leaves the map entry from the
-                                // first flip with the same state it now has.
+                                // flipping a switch and back removes the map entry from the
+                                // first flip.
                                 if (e != ConfigProvider.PhoneCanBeSearched())
                                 {
                                     // The indexer overwrites, so repeated toggles of one switch
                                     // keep only the last state.
                                     map[maskKey] = state;
                                 }
+                                else map.Remove(maskKey);
                                 break;
                             case UserConfigTag.Receipt:
                                 maskKey = ConfigBitsMask.SEND_RECEIPT;
@@ -99,6 +100,7 @@ namespace prilalix.ViewModel
                                 {
                                     map[maskKey] = state;
                                 }
+                                else map.Remove(maskKey);
                                 break;
                             case UserConfigTag.RecommandPhone:
                                 maskKey = ConfigBitsMask.RECOMMAND_PHONE_FRIEND;
@@ -106,6 +108,7 @@ namespace prilalix.ViewModel
                                 {
                                     map[maskKey] = state;
                                 }
+                                else map.Remove(maskKey);
                                 break;
                             case UserConfigTag.UIDSearchable:
                                 maskKey = ConfigBitsMask.ID_CAN_BE_SEARCHED;
@@ -113,6 +116,7 @@ namespace prilalix.ViewModel
                                 {
                                     map[maskKey] = state;
                                 }
+                                else map.Remove(maskKey);
                                 break;
                             case UserConfigTag.TeamChatSetting:
                                 maskKey = ConfigBitsMask.NO_JOIN_TEAM_ALONE;
@@ -123,6 +127,7 @@ namespace prilalix.ViewModel
                                 {
                                     map[maskKey] = state;
                                 }
+                                else map.Remove(maskKey);
                                 break;
                         }
                     }
