@@ -89,8 +89,8 @@ namespace prilalix.ViewModel
 
         public PublicAccountCardVM(string pid)
         {
-            // These DataCenter events are subscribed here and never unsubscribed in this class, so
-            // the handlers keep running for as long as DataCenter holds this instance.
+            // These DataCenter events are subscribed here, removed in OnUnload and added again in
+            // OnLoaded.
             DataCenter.PublicAccountInfoHandler += PublicAccountInfoChangedHandler;
             DataCenter.PublicAccountsListHandler += PublicAccountListChangedHandler;
             _pid = pid;
@@ -477,12 +477,18 @@ namespace prilalix.ViewModel
             // This subscribes to the service callback while the page is loaded. OnUnload must undo
             // it, or a second load would handle each callback twice.
             srvPublicAccount.PACommonCallbackHandler += this.OnPACommomCallback;
+            DataCenter.PublicAccountInfoHandler -= PublicAccountInfoChangedHandler;
+            DataCenter.PublicAccountsListHandler -= PublicAccountListChangedHandler;
+            DataCenter.PublicAccountInfoHandler += PublicAccountInfoChangedHandler;
+            DataCenter.PublicAccountsListHandler += PublicAccountListChangedHandler;
         }
 
         public void OnUnload()
         {
             var srvPublicAccount = DataCenter.GetService<PublicAccountService>();
             srvPublicAccount.PACommonCallbackHandler -= this.OnPACommomCallback;
+            DataCenter.PublicAccountInfoHandler -= PublicAccountInfoChangedHandler;
+            DataCenter.PublicAccountsListHandler -= PublicAccountListChangedHandler;
         }
 
         /// <summary>
@@ -492,11 +498,11 @@ namespace prilalix.ViewModel
         /// <param name="e"></param>
         private async void PublicAccountListChangedHandler(object sender, DocChangedEventArgs e)
         {
-            // This handler has no pid check, so any list change refreshes this card. Only a DELETE
-            // resets the follow state, config bits and team flag before the refresh.
+            // Any list change refreshes this card. Only a DELETE of this card's pid resets the
+            // follow state, config bits and team flag before the refresh.
             await CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, delegate
             {
-                if (e.DocChangeType == DocChangeType.DELETE)
+                if (e.DocChangeType == DocChangeType.DELETE && e.ItemId == _pid)
                 {
                     _publicAccountInfo.BaseInfo.FollowStatus = PublicFollowStatusTag.NOT_FOLLOW;
                     _publicAccountInfo.BaseInfo.ConfigBits = 0;
