@@ -48,7 +48,7 @@ namespace prilalix.ViewModel
             Func<string, IObservable<List<AlphaKeyGroup<object>>>> search = filter =>
             {
                 EventStatistics.ReportEvent(InteractionEvent.Search.MLSearchBarTextFieldChanged, null);
-                return Observable.Return(SearchService.SearchEx(filter, 255));
+                return Observable.Start(() => SearchService.SearchEx(filter, 255), Scheduler.Default);
             };
             // Filter changes are captured from this object's own PropertyChanged, so only a real
             // change of text, which the Filter setter guarantees, starts a search.
@@ -65,7 +65,7 @@ namespace prilalix.ViewModel
             // SynchronizationContext.Current is set.
             filterSeq.ObserveOn(SynchronizationContext.Current)
                 .Do(filter => { SearchOpacity = 0.5; })
-                .SelectMany(filter => search(filter))
+                .Select(filter => search(filter)).Switch()
                 .ObserveOn(SynchronizationContext.Current)
                 .Do(r => { SearchOpacity = 1; })
                 .Subscribe(r => {

@@ -152,7 +152,7 @@ namespace prilalix.ViewModel
 			// Each search works on a copy of the current Strangers list, so a reload that assigns
 			// a new list does not change a search that is already running.
 			Func<string, IObservable<List<Stranger>>> search = filter =>
-				Observable.Return(SearchPhoneBook(Strangers == null ? null : Strangers.ToList(), filter));
+				Observable.Start(() => SearchPhoneBook(Strangers == null ? null : Strangers.ToList(), filter));
 			// Only changes to Filter are used. The value is read back from the sender when the
 			// event is raised.
 			var changed = from e in Observable.FromEventPattern<System.ComponentModel.PropertyChangedEventHandler,
@@ -171,7 +171,7 @@ namespace prilalix.ViewModel
 			// and returns to 1.0 when its result arrives.
 			delayChanged.ObserveOn(SynchronizationContext.Current)
 						.Do(f => SearchOpacity = 0.5)
-						.SelectMany(filter => search(filter))
+						.Select(filter => search(filter)).Switch()
 						.ObserveOn(SynchronizationContext.Current)
 						.Do(r => SearchOpacity = 1.0)
 						.Subscribe(r =>

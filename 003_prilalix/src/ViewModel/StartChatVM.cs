@@ -378,7 +378,7 @@ namespace prilalix.ViewModel
             // Friends may still be null if the filter changes before OnNavigatedTo runs; a null
             // list is then searched and gives no results.
             Func<string, IObservable<List<FriendSelect>>> search = (filter) => {
-                return Observable.Return<List<FriendSelect>>(SearchFriend(Friends == null ? null : Friends.ToList(), filter));
+                return Observable.Start(() => SearchFriend(Friends == null ? null : Friends.ToList(), filter));
             };
             // Only Filter changes are searched, and only after 200 ms without typing, so each
             // keystroke does not rescan the list.
@@ -394,10 +394,10 @@ namespace prilalix.ViewModel
             // ObserveOn calls marshal back to it, so the opacity and SearchResult changes raise
             // PropertyChanged on that thread. Opacity is dimmed to 0.5 while a search runs and set
             // back to 1 when it returns.
-            ObservableExtensions.Subscribe(Observable.Do(Observable.ObserveOn(Observable.SelectMany(
+            ObservableExtensions.Subscribe(Observable.Do(Observable.ObserveOn(Observable.Switch(Observable.Select(
                 Observable.Do(Observable.ObserveOn(filters, SynchronizationContext.Current), (filter) => {
                     SearchOpacity = 0.5;
-                }), filter => search(filter)), SynchronizationContext.Current), r => {
+                }), filter => search(filter))), SynchronizationContext.Current), r => {
                         SearchOpacity = 1;
                     }), (List<FriendSelect> r) => {
                         var result = (r == null ? SearchEmpty : r);
