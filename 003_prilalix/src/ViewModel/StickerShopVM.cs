@@ -221,9 +221,9 @@ namespace prilalix.ViewModel
                 {
                     case Windows.Networking.BackgroundTransfer.BackgroundTransferStatus.Running:
                         data.Status = StickerStatus.Downloading;
-                        // Awaiting each running download in turn means the next operation in the
-                        // list is handled only after this one finishes or fails.
-                        await HandleDownloader(download, data, false);
+                        // Each running download is reattached without waiting, so the next
+                        // operation in the list is handled at once.
+                        var attachTask = HandleDownloader(download, data, false);
                         break;
                     case Windows.Networking.BackgroundTransfer.BackgroundTransferStatus.Canceled:
                         data.Status = StickerStatus.Undownload;
@@ -332,6 +332,9 @@ namespace prilalix.ViewModel
                     // reporting and completion handling resume without restarting the download.
                     await download.AttachAsync().AsTask(cts.Token, progressCallback);
                 }
+                // Nothing here unpacks the pack, so a finished download is flagged as Suspend, as a
+                // completed transfer is in DiscoverActiveDownload, not as installed.
+                data.Status = StickerStatus.Suspend;
             }
             catch (TaskCanceledException)
             {
