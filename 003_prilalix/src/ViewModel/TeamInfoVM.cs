@@ -539,12 +539,12 @@ namespace prilalix.ViewModel
 				// only for this team.
 				if (param.Error == 200)
 				{
-					if (param.Tid == _tid)
+					if (param.Tid == _tid && MembersList != null)
 					{
 						foreach (var uid in param.Uids)
 						{
-							// Assumes MembersList has been built; unlike the other handlers this
-							// one does not check it for null.
+							// Skipped while MembersList has not been built, as in the other
+							// handlers.
 							MembersList.ChangeAdmin(uid, param.IsAdmin);
 						}
 					}
