@@ -219,6 +219,8 @@ namespace prilalix.ViewModel
                     //保存到群资料中。
                     string str = MakeUpdateMobileParam(true);
                     nbiz.provider.TeamProvider.InvokeUpdateTeamMisc(_tid, str);
+                    _openMyAddressBook = true;
+                    RaisePropertyChanged(() => OpenMyAddressBook);
                 }
             };
 
