@@ -67,7 +67,7 @@ namespace prilalix.ViewModel
             EncodeQRCode(this._teamQRCodeUrlString);
 
             // Subscribes before requesting, so a reply to the request is not missed.
-            DataCenter.TDimenHandler += DataCenter_TDimenHandler;
+            new TDimenSubscriber(this);
             DimenProvider.InvokeGetTeamDimen(_teamID); //向后台请求最新的二维码连接(每次打开都获取最新的二维码)
         }
 
@@ -109,6 +109,34 @@ namespace prilalix.ViewModel
             if (_isSavingPic)
             {
                 return;
+            }
+        }
+
+        /// <summary>
+        /// Holds the view model weakly so the static event does not keep it alive; removes itself
+        /// once the view model has been collected.
+        /// </summary>
+        private sealed class TDimenSubscriber
+        {
+            private readonly WeakReference<TeamQRCodeVM> _target;
+
+            public TDimenSubscriber(TeamQRCodeVM target)
+            {
+                _target = new WeakReference<TeamQRCodeVM>(target);
+                DataCenter.TDimenHandler += Handle;
+            }
+
+            private void Handle(object sender, DocChangedEventArgs e)
+            {
+                TeamQRCodeVM target;
+                if (_target.TryGetTarget(out target))
+                {
+                    target.DataCenter_TDimenHandler(sender, e);
+                }
+                else
+                {
+                    DataCenter.TDimenHandler -= Handle;
+                }
             }
         }
     }
