@@ -117,10 +117,10 @@ namespace prilalix.Data
                     msg.Title = msgBase.Title;
                     if (data.ContainsKey("summary"))
                     {
-                        object obj2 = data["summary"];
-                        if (obj2 != null)
+                        object summary = data["summary"];
+                        if (summary != null)
                         {
-                            msg.Summary = obj2.ToString();
+                            msg.Summary = summary.ToString();
                         }
                     }
                     return msg;

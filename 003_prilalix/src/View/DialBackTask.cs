@@ -60,9 +60,9 @@ namespace prilalix.View
                 {
                     return;
                 }
-                var o1 = state_;
+                var oldState = state_;
                 state_ = value;
-                this.OnDialStateChanged(o1, value);
+                this.OnDialStateChanged(oldState, value);
 
             }
         }

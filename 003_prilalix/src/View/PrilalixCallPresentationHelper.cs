@@ -94,8 +94,8 @@ namespace prilalix.View
         /// </summary>
         public static void Show(PrilalixCallPresentationData data, int priority = 0)
         {
-            DataTemplate obj0 = Application.Current.Resources["PrilalixCallPresentationPromptDatatemplate"] as DataTemplate;
-            StackPanel target = obj0.LoadContent() as StackPanel;
+            DataTemplate template = Application.Current.Resources["PrilalixCallPresentationPromptDatatemplate"] as DataTemplate;
+            StackPanel target = template.LoadContent() as StackPanel;
             target.DataContext = data;
             Button receiveButton = target.FindName("ReceiveButton") as Button;
             // Accepting only closes the splash; any work must come from ReceiveCommand bound in

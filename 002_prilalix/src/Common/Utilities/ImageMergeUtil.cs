@@ -153,10 +153,7 @@ namespace prilalix.Common.Utilities
         {
             var storageFile = await StorageFile.GetFileFromPathAsync(filePath);
             IRandomAccessStream stream = await storageFile.OpenAsync(FileAccessMode.Read);
-            {
-                var scrDecoder = await BitmapDecoder.CreateAsync(stream);
-                return scrDecoder;
-            }
+            return await BitmapDecoder.CreateAsync(stream);
         }
 
         /// <summary>
@@ -165,19 +162,19 @@ namespace prilalix.Common.Utilities
         /// </summary>
         private static async Task<byte[]> GetImagePixelBuffer(string path, int width, int height)
         {
-            var scrDecoder = await GetBitmapDecoder(path);
-            var getPixelProvider = new BitmapTransform()
+            var decoder = await GetBitmapDecoder(path);
+            var transform = new BitmapTransform()
             {
                 ScaledWidth = (uint)width,
                 ScaledHeight = (uint)height,
             };
-            var pixelProvider2 = await scrDecoder.GetPixelDataAsync(
+            var pixelProvider = await decoder.GetPixelDataAsync(
                         BitmapPixelFormat.Bgra8,
                         BitmapAlphaMode.Straight,
-                        getPixelProvider,
+                        transform,
                         ExifOrientationMode.IgnoreExifOrientation,
                         ColorManagementMode.DoNotColorManage);
-            return pixelProvider2.DetachPixelData();
+            return pixelProvider.DetachPixelData();
         }
 
         /// <summary>
@@ -189,9 +186,9 @@ namespace prilalix.Common.Utilities
             // Either dimension being 0 means the picture's own pixel size is used.
             if (sourceImageHeight == 0 || sourceImageWidth == 0)
             {
-                var scrDecoder = await GetBitmapDecoder(filePath);
-                sourceImageWidth = (int)scrDecoder.PixelWidth;
-                sourceImageHeight = (int)scrDecoder.PixelHeight;
+                var decoder = await GetBitmapDecoder(filePath);
+                sourceImageWidth = (int)decoder.PixelWidth;
+                sourceImageHeight = (int)decoder.PixelHeight;
             }
 
             var srcBuffer = await GetImagePixelBuffer(filePath, sourceImageWidth, sourceImageHeight);
