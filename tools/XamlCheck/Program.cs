@@ -1,4 +1,4 @@
-// The check of issue 14 (kept out of the tests): what a real host reads at run time.
+// The packed-XAML check (kept out of the tests): what a real host reads at run time.
 //  1. For every page/control whose *.g.i.cs loads a .xaml, the packed copy in the build output carries
 //     x:ConnectionId 1..n in document order on exactly the elements that had event attributes in the
 //     source .xaml, those attributes are gone, and each Connect case N hooks exactly the events and handlers

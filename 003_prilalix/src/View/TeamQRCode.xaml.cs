@@ -51,7 +51,7 @@ namespace prilalix.View
             SaveImageUtil.SavePngImageToMobile(originTargetBitmap, picName);
         }
 
-        #region Task 5: Save image file of RenderTargetBitmap object
+        #region Save image file of RenderTargetBitmap object
 
         /// <summary>
         /// Runs when the save picker returns; the QR area is rendered again here so the file gets
