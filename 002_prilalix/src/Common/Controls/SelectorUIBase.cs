@@ -245,7 +245,6 @@ namespace prilalix.Common.Controls
         /// </summary>
         private static Rect GetTransformedRect()
         {
-            bool isLandscape = IsLandscape(GetPageOrientation());
             double bw = double.NaN, bh = double.NaN;
             bw = CoreApplication.MainView.CoreWindow.Bounds.Width;
             bh = CoreApplication.MainView.CoreWindow.Bounds.Height;
