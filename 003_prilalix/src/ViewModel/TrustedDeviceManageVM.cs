@@ -87,7 +87,7 @@ namespace prilalix.ViewModel
                 {
                     // Refreshes the list only when the delete succeeded with code 200; failures
                     // leave the list as it was.
-                    if (param.error_code_ == 200)
+                    if (param.error_code_ == NConst.ERR_SUCCESS)
                     {
                         await InsertDeviceInfoAsync();
                     }

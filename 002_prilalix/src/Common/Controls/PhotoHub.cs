@@ -759,8 +759,7 @@ namespace prilalix.Common.Controls
                     photoHub.OnSelectionModePropertyChanged();
                 }
             }));
-            // This default matches default_selected_limit.
-            SelectionLimitProperty = DependencyProperty.Register("SelectionLimit", typeof(int), typeof(PhotoHub), new PropertyMetadata(9));
+            SelectionLimitProperty = DependencyProperty.Register("SelectionLimit", typeof(int), typeof(PhotoHub), new PropertyMetadata(default_selected_limit));
             PictureTemplateProperty = DependencyProperty.Register("PictureTemplate", typeof(DataTemplate), typeof(PhotoHub), new PropertyMetadata(null));
             PictureAlbumTemplateProperty = DependencyProperty.Register("PictureAlbumTemplate", typeof(DataTemplate), typeof(PhotoHub), new PropertyMetadata(null));
             ComfirmTextProperty = DependencyProperty.Register("ComfirmText", typeof(string), typeof(PhotoHub), new PropertyMetadata("发送"));

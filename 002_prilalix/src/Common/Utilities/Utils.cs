@@ -157,7 +157,7 @@ namespace prilalix.Common.Utilities
         {
             // Seconds times 10,000,000 gives ticks; the result is taken as UTC from 1970 and
             // turned into local time.
-            Int64 jsONtime = (Int64)(Convert.ToInt64(timetag)) * 10000000;
+            Int64 jsONtime = Convert.ToInt64(timetag) * TimeSpan.TicksPerSecond;
             DateTime time = new DateTime(1970, 1, 1);
             DateTime dt = (time + new TimeSpan(jsONtime)).ToLocalTime();
             return dt;
