@@ -253,13 +253,12 @@ namespace Com.ZenvaLor.WPDA
                     // backslashes inside them are not escaped.
                     foreach (KeyValuePair<string, string> kv in data.mapAttr)
                     {
-                        KeyValuePair<string, string> kv1 = (KeyValuePair<string, string>)kv;
                         attrStr += '\"';
-                        attrStr += kv1.Key;
+                        attrStr += kv.Key;
                         attrStr += '\"';
                         attrStr += ':';
                         attrStr += '\"';
-                        attrStr += kv1.Value;
+                        attrStr += kv.Value;
                         attrStr += '\"';
                         attrStr += ',';
                     }

@@ -46,10 +46,8 @@ namespace prilalix
 				if (string.IsNullOrEmpty(resultStr))
 					return;
 
-				var result = resultStr as string;
-
 				// Maps the jsonrpc, method, params and id fields onto JsonRPCInfo.
-				var rpcInfo = JsonUtil.CreateObjectFromJson(result, typeof(JsonRPCInfo)) as JsonRPCInfo;
+				var rpcInfo = JsonUtil.CreateObjectFromJson(resultStr, typeof(JsonRPCInfo)) as JsonRPCInfo;
 
 				if (rpcInfo == null) return;
 

@@ -106,7 +106,7 @@ namespace SimpleCommunication
         private async Task PumpAsync(AudioEncodingProperties format, IRandomAccessStream stream, CancellationToken stop)
         {
             int block = (int)(format.ChannelCount * format.BitsPerSample / 8);
-            long bytes_per_second = (long)format.SampleRate * block;
+            long bytes_per_second = format.SampleRate * block;
             var pending = new List<byte>();
             ulong position = 0;
             bool header_done = false;

@@ -77,7 +77,7 @@ namespace prilalix.Data
                         PASingleImageTextMsg item = CreateImageTextMsgItem(imageTextItem as IDictionary<string, object>, _senderID);
                         multiImageText.AddMessage(item);
                     }
-                    return multiImageText as PASubMessageBase;
+                    return multiImageText;
 
                 }
             }

@@ -175,7 +175,7 @@ namespace prilalix.Service
         {
 
             UserService friend_service = DataCenter.GetService<UserService>();
-            TeamService team_service = (TeamService)DataCenter.GetService<TeamService>();
+            TeamService team_service = DataCenter.GetService<TeamService>();
             PublicAccountService pa_service = DataCenter.GetService<PublicAccountService>();
             SessionService session_service = DataCenter.GetService<SessionService>();
 
@@ -294,7 +294,7 @@ namespace prilalix.Service
                 return null;
             }
             UserService friend_service = DataCenter.GetService<UserService>();
-            TeamService team_service = (TeamService)DataCenter.GetService<TeamService>();
+            TeamService team_service = DataCenter.GetService<TeamService>();
             PublicAccountService pa_service = DataCenter.GetService<PublicAccountService>();
             SessionService session_service = DataCenter.GetService<SessionService>();
             bool single = IsSingleSearch(ranges);

@@ -479,7 +479,7 @@ namespace prilalix.Service
                 {
                     // A remark-name change updates the member's display name. The name is read on
                     // the UI thread, after the membership check.
-                    if (tags.IndexOf((uint)(int)TableUlist.kFieldRemarkname) >= 0)
+                    if (tags.IndexOf((uint)TableUlist.kFieldRemarkname) >= 0)
                     {
                         var action = CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
                         {
@@ -524,7 +524,7 @@ namespace prilalix.Service
             {
                 // && binds tighter than ||. This reacts to a photo-id update or to any list
                 // update.
-                if (change_type == DocChangeType.DocUpdate && tags.IndexOf((uint)(int)TableUinfo.kFieldPhotoId) >= 0 || change_type == DocChangeType.DocUpdateList)
+                if (change_type == DocChangeType.DocUpdate && tags.IndexOf((uint)TableUinfo.kFieldPhotoId) >= 0 || change_type == DocChangeType.DocUpdateList)
                 {
                     List<string> list = new List<string>();
                     TeamProvider.GetAllTeamUsers(current_session.Sid, list);
@@ -928,7 +928,7 @@ namespace prilalix.Service
             // A limit of 0 means no limit (int.MaxValue).
             if (limit == 0)
             {
-                limit = (uint)int.MaxValue;
+                limit = int.MaxValue;
             }
             List<MsgLog> logs = new List<MsgLog>();
             MsgLogProvider.QueryLogs(sid, (int)msgType, limit, 0, 0, logs);
@@ -1866,7 +1866,7 @@ namespace prilalix.Service
             prop.put_int32((uint)MsgLogKeyTypes.EType, (int)data.MsglogContentType);
             prop.put_string((uint)MsgLogKeyTypes.ESenderID, uid);
             prop.put_uint32((uint)MsgLogKeyTypes.ETimeStamp, TimeUtil.GetCurrentTimeStamp());
-            prop.put_uint16((uint)MsgLogKeyTypes.EClientData, (ushort)(0));
+            prop.put_uint16((uint)MsgLogKeyTypes.EClientData, 0);
             prop.put_string((uint)MsgLogKeyTypes.EMsgID, local_guid);
             prop.put_string((uint)MsgLogKeyTypes.EMediaAttrName, data.MediaName);
             prop.put_string((uint)MsgLogKeyTypes.EMediaHttpContentType, string.IsNullOrEmpty(data.MediaMimeType) ? FileUtil.GetFileHttpContentType(data.MediaName) : data.MediaMimeType);
@@ -1912,7 +1912,7 @@ namespace prilalix.Service
 
             prop.put_string((uint)(MsgLogKeyTypes.ESenderID), uid);
             prop.put_uint32((uint)(MsgLogKeyTypes.ETimeStamp), TimeUtil.GetCurrentTimeStamp());
-            prop.put_uint16((uint)(MsgLogKeyTypes.EClientData), (ushort)0);
+            prop.put_uint16((uint)(MsgLogKeyTypes.EClientData), 0);
             prop.put_string((uint)(MsgLogKeyTypes.EMsgID), local_guid);
 
             //add msg into db and session list   
@@ -1998,7 +1998,7 @@ namespace prilalix.Service
             Property prop = new Property();
             prop.put_string((uint)(MsgLogKeyTypes.ESenderID), uid);
             prop.put_uint32((uint)MsgLogKeyTypes.ETimeStamp, TimeUtil.GetCurrentTimeStamp());
-            prop.put_uint16((uint)MsgLogKeyTypes.EClientData, (ushort)0);
+            prop.put_uint16((uint)MsgLogKeyTypes.EClientData, 0);
             prop.put_string((uint)MsgLogKeyTypes.EMsgID, local_guid);
             prop.put_string((uint)MsgLogKeyTypes.EReceiverID, receive_id);
             prop.put_int32((uint)MsgLogKeyTypes.EType, (int)type);
@@ -2454,7 +2454,7 @@ namespace prilalix.Service
             prop.put_int32((uint)MsgLogKeyTypes.EType, (int)data.MsglogContentType);
             prop.put_string((uint)MsgLogKeyTypes.ESenderID, uid);
             prop.put_uint32((uint)MsgLogKeyTypes.ETimeStamp, TimeUtil.GetCurrentTimeStamp());
-            prop.put_uint16((uint)MsgLogKeyTypes.EClientData, (ushort)(1));
+            prop.put_uint16((uint)MsgLogKeyTypes.EClientData, 1);
             prop.put_string((uint)MsgLogKeyTypes.EMsgID, local_guid);
             prop.put_string((uint)MsgLogKeyTypes.EMediaAttrName, data.MediaName);
             prop.put_string((uint)MsgLogKeyTypes.EMediaHttpContentType, string.IsNullOrEmpty(data.MediaMimeType) ? FileUtil.GetFileHttpContentType(data.MediaName) : data.MediaMimeType);

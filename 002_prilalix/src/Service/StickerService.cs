@@ -185,7 +185,7 @@ namespace prilalix.Service
             // Reads every item's name (without extension) and desc into a map keyed by pack name,
             // replacing any earlier map for that pack. It returns true whenever no exception is
             // thrown.
-            using (var stream = await xmlFile.OpenReadAsync() as IRandomAccessStreamWithContentType)
+            using (var stream = await xmlFile.OpenReadAsync())
             {
                 stream.Seek(0);
 

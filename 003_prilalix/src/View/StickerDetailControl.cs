@@ -117,7 +117,7 @@ namespace prilalix.View
         void SetButtonState()
         {
             _functionButton.IsEnabled = true;
-            if (((prilalix.Data.StickerStatus)DataSet.StickerDetailData.Status) == prilalix.Data.StickerStatus.Normal)
+            if (DataSet.StickerDetailData.Status == prilalix.Data.StickerStatus.Normal)
             {
                 _functionButton.Content = "给朋友发表情";
                 _functionType = FunctionType.SendSticker;

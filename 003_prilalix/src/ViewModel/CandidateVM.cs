@@ -247,7 +247,7 @@ namespace prilalix.ViewModel
             userService.AddFriendHandler -= OnAddFriendCallback;
             userService.VerifyHandler -= OnVerifyCallback;
             // Leaving the page marks the candidates as read, with a null list.
-            CandidateHelper.SetCandidateFriendsRead((List<string>)null);
+            CandidateHelper.SetCandidateFriendsRead(null);
         }
     }
 }

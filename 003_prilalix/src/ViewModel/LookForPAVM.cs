@@ -427,7 +427,7 @@ namespace prilalix.ViewModel
                     // known is converted and registered first.
                     if (!paService.DataSet.PADictionary.ContainsKey(account.Pid))
                     {
-                        PublicAccount newAccount = account.ConvertToPublicAccountObj() as PublicAccount;
+                        PublicAccount newAccount = account.ConvertToPublicAccountObj();
                         paService.DataSet.PADictionary[account.Pid] = newAccount;
                     }
 

@@ -1527,7 +1527,7 @@ namespace prilalix.ViewModel
                             media.Url = args.FilePath;
                             // The duration in seconds becomes milliseconds, so 3 seconds gives
                             // 3000.
-                            media.Duration = (int)(args.Second * 1000);
+                            media.Duration = args.Second * 1000;
                             SnsHelper.AddFeedComment(FeedCommentType.kCommentTypeAudio, null, media, this.SnsFeed.Snser, null == this.SnsFeedComment ? null : this.SnsFeedComment.Snser, this.SnsFeed.Fid);
                         }
 

@@ -290,7 +290,7 @@ namespace prilalix.ViewModel
 				double TARGET_WIDTH = 800;
 				double TARGET_HEIGHT = 800;
 				double TARGER_PIX = TARGET_WIDTH * TARGET_HEIGHT;
-				if ((double)decoder.PixelWidth * (double)decoder.PixelHeight > TARGER_PIX)
+				if ((double)decoder.PixelWidth * decoder.PixelHeight > TARGER_PIX)
 				{
 					// Scales an oversized image down to about TARGER_PIX pixels while keeping its
 					// aspect ratio. For example, 1600×1200 is 1,920,000 pixels, which is over

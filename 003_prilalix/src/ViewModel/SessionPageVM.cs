@@ -1173,12 +1173,12 @@ namespace prilalix.ViewModel {
                 SessionService sessionService = DataCenter.GetService<SessionService>();
                 string md5 = ToolProvider.GetFileMD5(arg.FilePath);
                 if(arg.Format == AudioRecordFormat.Aac) {
-                    sessionService.SendAudioMsg(arg.FileName, arg.FilePath, SessionId, WorkedSessionType, arg.FileLength, md5, (int)arg.Second * 1000, false, "");
+                    sessionService.SendAudioMsg(arg.FileName, arg.FilePath, SessionId, WorkedSessionType, arg.FileLength, md5, arg.Second * 1000, false, "");
                 } else if(arg.Format == AudioRecordFormat.Amr) {
                     // Voice recordings in enterprise one-to-one sessions are sent with the tuple
                     // type.
                     SessionType realSessionType = (WorkedSessionType == SessionType.kSessionTypeEnterpriseDouble ? SessionType.kSessionTypeTuple : WorkedSessionType);
-                    sessionService.SendVoiceMsg(arg.FileName, arg.FilePath, SessionId, realSessionType, arg.FileLength, md5, (int)arg.Second * 1000, false, "");
+                    sessionService.SendVoiceMsg(arg.FileName, arg.FilePath, SessionId, realSessionType, arg.FileLength, md5, arg.Second * 1000, false, "");
                 }
             }
         }

@@ -94,7 +94,7 @@ namespace prilalix.ViewModel
                 request.ParseResponseStreamMethod = OnHeadIconDownloaded;
                 // Creation is deferred to OnHeadIconDownloaded so the tile is only requested once
                 // the avatar file it points at exists on disk.
-                request.HttpGet(_headIconUrl, (IDictionary<object, string>)null);
+                request.HttpGet(_headIconUrl, null);
             }
 
         }

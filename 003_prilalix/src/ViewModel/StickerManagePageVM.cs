@@ -125,7 +125,7 @@ namespace prilalix.ViewModel
         {
             StickerDetailShow stickerDetailShow = new StickerDetailShow();
             var data = await StickerManager.GetChartletDataByName(name);
-            StickerShopListItemData sticker = data as StickerShopListItemData;
+            StickerShopListItemData sticker = data;
             if (sticker != null)
             {
                 stickerDetailShow.ShowStickerInfo(sticker);

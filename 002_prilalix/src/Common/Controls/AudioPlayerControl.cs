@@ -227,7 +227,7 @@ namespace prilalix.Common.Controls
             // old state names, in that order.
             if (PlayStateChanging != null && CurrentState != oldState)
             {
-                PlayStateChanging(this, new PlayStateChangingEventArgs(AudioTag, ((PlayState)CurrentState).ToString(), ((PlayState)oldState).ToString()));
+                PlayStateChanging(this, new PlayStateChangingEventArgs(AudioTag, CurrentState.ToString(), oldState.ToString()));
             }
         }
 

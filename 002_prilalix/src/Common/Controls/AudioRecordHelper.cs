@@ -31,8 +31,8 @@ namespace prilalix.Common.Controls
             result = x;
             for (int i = 0; i < data.Count - 1; i += 2)
             {
-                LowByte = (ushort)(data[i]);
-                HightByte = (ushort)(data[i + 1]);
+                LowByte = data[i];
+                HightByte = data[i + 1];
 
                 x = (short)(LowByte & 0x00ff | HightByte << 8 & 0xff00);
                 result += Math.Pow(x, 2);

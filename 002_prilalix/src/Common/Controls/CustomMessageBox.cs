@@ -65,31 +65,31 @@ namespace prilalix.Common.Controls
         public string Title
         {
             get { return (string) this.GetValue(TitleProperty); }
-            set { this.SetValue(TitleProperty, (object) value); }
+            set { this.SetValue(TitleProperty, value); }
         }
 
         public string Caption
         {
             get { return (string) this.GetValue(CaptionProperty); }
-            set { this.SetValue(CaptionProperty, (object) value); }
+            set { this.SetValue(CaptionProperty, value); }
         }
 
         public string Message
         {
             get { return (string) this.GetValue(MessageProperty); }
-            set { this.SetValue(MessageProperty, (object) value); }
+            set { this.SetValue(MessageProperty, value); }
         }
 
         public object LeftButtonContent
         {
-            get { return (object) this.GetValue(LeftButtonContentProperty); }
-            set { this.SetValue(LeftButtonContentProperty, (object) value); }
+            get { return this.GetValue(LeftButtonContentProperty); }
+            set { this.SetValue(LeftButtonContentProperty, value); }
         }
 
         public object RightButtonContent
         {
-            get { return (object) this.GetValue(RightButtonContentProperty); }
-            set { this.SetValue(RightButtonContentProperty, (object) value); }
+            get { return this.GetValue(RightButtonContentProperty); }
+            set { this.SetValue(RightButtonContentProperty, value); }
         }
 
         public MessageBoxButtonClick PraseMessageBoxResult { private get; set; }

@@ -461,12 +461,12 @@ namespace prilalix.Common.Controls
                 int temp;
                 if (char.IsDigit(hex[i]))
                 {
-                    temp = (int)hex[i] - 48;
+                    temp = hex[i] - 48;
                 }
                 else
                 {
                     char c = char.ToUpper(hex[i]);
-                    temp = ((int)c - 65 + 10);
+                    temp = (c - 65 + 10);
                 }
                 // Each digit shifts the total left by 4 bits, so "8A" gives 8*16 + 10 = 138.
                 // Letters are upper-cased first, so the case does not matter.

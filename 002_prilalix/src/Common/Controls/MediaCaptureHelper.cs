@@ -103,7 +103,7 @@ namespace prilalix.Common.Controls
             var list = capture.VideoDeviceController.GetAvailableMediaStreamProperties(mediaStreamType);
             var y = from p in list
                     let videoProperties = p as VideoEncodingProperties
-                    let ratioDelta = mediaStreamType == MediaStreamType.VideoPreview ? 1d : Math.Abs(resolution_width / resolution_height - (double)videoProperties.Width / (double)videoProperties.Height)
+                    let ratioDelta = mediaStreamType == MediaStreamType.VideoPreview ? 1d : Math.Abs(resolution_width / resolution_height - (double)videoProperties.Width / videoProperties.Height)
                     let sizeDelta = Math.Abs(videoProperties.Width - resolution_width) + Math.Abs(videoProperties.Height - resolution_height)
                     orderby ratioDelta, sizeDelta
                     select p as VideoEncodingProperties;

@@ -107,7 +107,7 @@ namespace prilalix.Common.Controls
             var xaml = await GetStoryBoardXaml("InFromRight.xaml");
             // The storyboard is expected to hold a key-frame double animation with at least two
             // key frames as its first child.
-            var slideLeftFadeIn = CreateStoryBoard(xaml) as Storyboard;
+            var slideLeftFadeIn = CreateStoryBoard(xaml);
             var Animation = slideLeftFadeIn.Children[0] as DoubleAnimationUsingKeyFrames;
             // Starts twice the window width to the right, e.g. 960 for a 480-wide window, so the
             // notice begins fully off screen.

@@ -116,7 +116,7 @@ namespace prilalix.Common.Controls
 
 			set
 			{
-				SetValue(TextBlockVisibilityProperty, (Visibility)value);
+				SetValue(TextBlockVisibilityProperty, value);
 			}
 		}
 
@@ -129,7 +129,7 @@ namespace prilalix.Common.Controls
 
 			set
 			{
-				SetValue(ProgressbarVisibilityProperty, (Visibility)value);
+				SetValue(ProgressbarVisibilityProperty, value);
 			}
 		}
 

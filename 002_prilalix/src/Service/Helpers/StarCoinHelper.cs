@@ -90,7 +90,7 @@ namespace prilalix.Service.Helpers
                 else
                 {
                     Enum.TryParse(json_value["code"].ToString(), out error);
-                    long goods_id_from_server = (long)-1;
+                    long goods_id_from_server = -1;
                     object goods_id_value;
                     if (json_value.TryGetValue("id", out goods_id_value))
                     {

@@ -372,13 +372,13 @@ namespace prilalix.Service.Helpers
                 // one value: extended type in the high 16 bits, basic type in the low 16. For
                 // example, extended 0x0002, flag 0x0004 and basic 3 give (0x0006 << 16) | 3 =
                 // 0x00060003. Any extended bits above bit 15 are shifted out of the uint.
-                extype = ((extype | (uint)flag) << 16) | (uint)basictype;
+                extype = ((extype | (uint)flag) << 16) | basictype;
             }
             else
             {
                 // Clears only the given flag and leaves the other extended bits as they are. The
                 // packing is the same as above, so the basic type is sent back unchanged.
-                extype = ((extype & (~(uint)flag)) << 16) | (uint)basictype;
+                extype = ((extype & (~(uint)flag)) << 16) | basictype;
             }
             UsersProvider.InvokeModifyFriendFlag(uid, extype);
         }

@@ -65,7 +65,7 @@ namespace nbiz.provider
         public static void InvokeFetchCodeForVerifyDevice(string mobile, bool is_voice_code, VerifyCodeType type)
         {
             uint code = EngineServer.FindByMobile(mobile) == null
-                ? (uint)NBizError.USER_NOT_EXIST_CODE
+                ? NBizError.USER_NOT_EXIST_CODE
                 : EngineServer.IssueCode(EngineServer.CodePurpose.NewDevice, mobile);
             Call(() => fetch_device_code_cb_, new FetchCodeParam { error_code_ = code, mobile_ = mobile });
         }

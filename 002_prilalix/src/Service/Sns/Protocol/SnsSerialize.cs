@@ -67,7 +67,7 @@ namespace prilalix.Service.Sns.Protocol
 
             if (content.Audio.IsNotNull())
             {
-                dict[SnsConstant.SNS_CONTENT_AUDIO] = ((SnsFeedMedia)content.Audio).Serialize(is_local);
+                dict[SnsConstant.SNS_CONTENT_AUDIO] = content.Audio.Serialize(is_local);
                 // Version marks the newest content kind in the post. The blocks below overwrite it
                 // in rising order, so the highest applicable value wins. For example, audio plus
                 // emoticon gives 2, and anything with rich text or a forward source gives 3.
@@ -173,7 +173,7 @@ namespace prilalix.Service.Sns.Protocol
             if (obj.IsNotNull())
             {
                 var audio = new SnsFeedAudio();
-                ((SnsFeedMedia)audio).Deserialize(obj as IDictionary<string, object>);
+                audio.Deserialize(obj as IDictionary<string, object>);
                 content.Audio = audio;
             }
             dict.TryGetValue(SnsConstant.SNS_CONTENT_EMOTICON, out obj);
