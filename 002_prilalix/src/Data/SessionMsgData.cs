@@ -83,6 +83,10 @@ namespace prilalix.Data
                 obj = body_dict[Constant.kBodyFilename];
                 MediaName = Convert.ToString(obj);
             }
+            else
+            {
+                MediaName = string.Empty;
+            }
 
             //来源信息
             if (body_dict.Keys.Contains(Constant.kFromClientType))
@@ -800,9 +804,8 @@ namespace prilalix.Data
         {
             if (!_media_name_inited || !_msg_log_content_type_inited)
             {
-                // The server constructor always assigns MediaName. The local constructor assigns
-                // it only when the parameter JSON holds the file name key; without that key this
-                // step throws.
+                // Both constructors assign MediaName, the local one an empty name when the
+                // parameter JSON has no file name key.
                 throw new Exception("InitDataFromMediaName needs some data init first : MediaName :" + _media_name_inited.ToString() + "; MsgLogContentType:" + _msg_log_content_type_inited.ToString());
             }
             switch (this.MsglogContentType)
