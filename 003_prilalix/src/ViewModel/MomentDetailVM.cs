@@ -199,9 +199,9 @@ namespace prilalix.ViewModel {
                         audio.LocalUploadFilePath = args.FilePath;
                         audio.Url = args.FilePath;
                         CommentText = string.Empty;
-                        IsCommentting = false;
                         IsAudioSwitch = false;
                         IsEmotSwitch = false;
+                        IsCommentting = false;
                         SnsHelper.AddFeedComment(FeedCommentType.kCommentTypeAudio, null, audio, SnsFeed.Snser, SnsFeedComment == null ? null : SnsFeedComment.Snser, SnsFeed.Fid).ConfigureAwait(true);
                         SetSnsFocus();
                     }
@@ -475,9 +475,9 @@ namespace prilalix.ViewModel {
 
                 SnsHelper.AddFeedComment(FeedCommentType.kCommentTypeNormal, CommentText, null, SnsFeed.Snser, SnsFeedComment == null ? null : SnsFeedComment.Snser, SnsFeed.Fid).ConfigureAwait(true);
                 CommentText = string.Empty;
-                IsCommentting = false;
                 IsAudioSwitch = false;
                 IsEmotSwitch = false;
+                IsCommentting = false;
                 SetSnsFocus();
             }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using nbiz.provider;
+using prilalix.Common.Controls;
 using prilalix.Common.Utilities;
 using prilalix.Data;
 using prilalix.Http;
@@ -11,6 +12,7 @@ using prilalix.Service;
 using prilalix.Service.Helpers;
 using prilalix.Service.Sns.Protocol;
 using prilalix.Tests.ViewModels;
+using prilalix.ViewModel;
 using Xunit;
 
 namespace prilalix.Tests.Services
@@ -110,6 +112,25 @@ namespace prilalix.Tests.Services
             SnsFeedContentInfo draft = voice.Content;
             Assert.Equal(FeedType.kText, draft.FeedType);
             Assert.Equal(file, SnsHelper.CreateSnsFeedContent(draft.FeedType, draft.FeedValue).Audio.LocalUploadFilePath);
+        }
+
+        [Fact]
+        public void ACommentSentWithAPanelOpen_ClosesTheInputBar()
+        {
+            // MomentDetail's emoticon send key and its voice panel's confirm. The moment is not sent
+            // yet (no author), so SnsHelper.AddFeedComment returns at once.
+            var page = new MomentDetailVM();
+            typeof(MomentDetailVM).GetProperty("SnsFeed").SetValue(page, new SnsFeed());
+            page.IsEmotSwitch = true;
+            page.CommentText = "nice";
+            page.OnEmojiKBFunction(null, new EmojiKBFunctionArgs(EmojiFunctionType.Enter));
+            Assert.False(page.IsCommentting);
+
+            string file = Path.Combine(Path.GetTempPath(), "c.amr");
+            File.WriteAllBytes(file, new byte[6]);
+            page.IsAudioSwitch = true;
+            page.AudioRecordCompleted.Execute(new AudioRecordCompletedArgs(true, AudioRecordFormat.Amr, "c.amr", file, 2, 6));
+            Assert.False(page.IsCommentting);
         }
 
         [Fact]
