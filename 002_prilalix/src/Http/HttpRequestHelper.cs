@@ -162,6 +162,7 @@ namespace prilalix.Http
                         stream2.Seek(0, SeekOrigin.Begin);
                         Response(error_code, stream2);
                     }
+                    response_buffer_stream.Seek(0, SeekOrigin.Begin);
                 }
                 if (domain_error)
                 {
@@ -179,11 +180,12 @@ namespace prilalix.Http
                 {
                     if (this.ParseResponseStringMethod != null)
                     {
-                        using (StreamReader sr = new StreamReader(response_buffer_stream))
+                        using (StreamReader sr = new StreamReader(response_buffer_stream, System.Text.Encoding.UTF8, true, 1024, true))
                         {
                             String stringResult = sr.ReadToEnd();
                             this.ParseResponseStringMethod(stringResult);
                         }
+                        response_buffer_stream.Seek(0, SeekOrigin.Begin);
                     }
                     if (this.ParseResponseStreamMethod != null)
                     {
@@ -261,11 +263,34 @@ namespace prilalix.Http
         private void GetRequestStreamCallback(IAsyncResult asynchronousResult)
         {
             RequestState requestState = (RequestState)asynchronousResult.AsyncState;
-            var cs = requestState.Request.EndGetRequestStream(asynchronousResult);
-            requestState.RequestStream.CopyTo(cs);
-            cs.Dispose();
-            requestState.Request.BeginGetResponse(new AsyncCallback(ResponseCallback), requestState);
-            requestState.RequestStream.Dispose();
+            try
+            {
+                var cs = requestState.Request.EndGetRequestStream(asynchronousResult);
+                requestState.RequestStream.CopyTo(cs);
+                cs.Dispose();
+                requestState.Request.BeginGetResponse(new AsyncCallback(ResponseCallback), requestState);
+            }
+            catch (Exception ex)
+            {
+                // The request never went out: the callers hear of it as of a failed response.
+                LogHelper.LogErr("HttpRequestHelper.GetRequestStreamCallback failed:{0}", ex);
+                if (this.Response != null)
+                {
+                    Response(HttpStatusCode.NotFound, new MemoryStream());
+                }
+                if (this.ParseResponseStringMethod != null)
+                {
+                    this.ParseResponseStringMethod(null);
+                }
+                if (this.ParseResponseStreamMethod != null)
+                {
+                    this.ParseResponseStreamMethod(null);
+                }
+            }
+            finally
+            {
+                requestState.RequestStream.Dispose();
+            }
         }
 
         public async static Task<string> UploadFileToNOS(string fullpath)
