@@ -250,12 +250,12 @@ namespace prilalix.ViewModel
 
             LoginHelper.SaveData();
 
+            // A one-shot timer, since the period is -1. It is created before the callback is
+            // set, so a callback arriving at once finds the timer to stop.
+            _logoutTimer = new Timer((obj) => InvokeLogoutCallback(), null, LogoutTimeout, -1);
+
             AuthProvider.SetLogoutCallback(InvokeLogoutCallback);
             AuthProvider.InvokeLogout();
-
-            // A one-shot timer, since the period is -1. It is created after InvokeLogout, so a
-            // callback arriving first would find _logoutTimer still null.
-            _logoutTimer = new Timer((obj) => InvokeLogoutCallback(), null, LogoutTimeout, -1);
         }
 
         /// <summary>
