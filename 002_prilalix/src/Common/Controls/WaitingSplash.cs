@@ -154,7 +154,8 @@ namespace prilalix.Common.Controls
 			if (_splashControl != null)
 			{
 				// Starts the closing animation; the popup is removed when the Closed
-				// storyboard completes, or at once when a new splash is shown.
+				// storyboard completes, or at once when a new splash is shown or the splash's
+				// template is not applied yet.
 				_closingSplash = _splashControl;
 				_splashControl.CloseAsync();
 				_splashControl = null;

@@ -59,8 +59,8 @@ namespace prilalix.Common.Controls
 			{
 				foreach (VisualState state in groups.States)
 				{
-					// Without a "Closed" state, CloseAsync never raises SplashClosedHandler and
-					// the popup stays open.
+					// Without a "Closed" state in an applied template, CloseAsync raises
+					// SplashClosedHandler at once.
 					if (state.Name == "Closed")
 					{
 						Storyboard storyboard = state.Storyboard;
@@ -84,7 +84,10 @@ namespace prilalix.Common.Controls
 
 		public void CloseAsync()
 		{
-			VisualStateManager.GoToState(this, "Closed", true);
+			// Before the template is applied there is no "Closed" state to animate, so the
+			// closed logic runs at once.
+			if (!VisualStateManager.GoToState(this, "Closed", true))
+				Close();
 		}
 		/// <summary>
 		/// Skips the animation and runs the closed logic directly.
