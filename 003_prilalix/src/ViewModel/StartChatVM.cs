@@ -407,7 +407,7 @@ namespace prilalix.ViewModel
 
         /// <summary>
         /// Server replies arrive off the UI thread, so all state and dialogs are handled through
-        /// the dispatcher. A reply of 200 only clears the busy state. A reply of 815 asks the user
+        /// the dispatcher. A reply of 200 opens the new team's chat. A reply of 815 asks the user
         /// first, then retries the same uids with verification. Any other code is passed to
         /// TeamHelper.
         /// </summary>
@@ -418,6 +418,8 @@ namespace prilalix.ViewModel
                 SplashIndeterminate = false;
                 if (e.Error == 200)
                 {
+                    var nav_param = ParameterDictionary.TryParse(string.Format("id,{0},stype,{1}", e.Tid, SessionType.kSessionTypeTeam));
+                    NavigationUtil.Navigate(typeof(SessionPage), nav_param, null);
                     return;
                 }
                 else if (e.Error == 815)
