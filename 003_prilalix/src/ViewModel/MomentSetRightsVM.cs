@@ -65,8 +65,8 @@ namespace prilalix.ViewModel
             {
                 return new EventHandler<bool>(async (s, e) =>
                 {
-                    // Skips the server call when the toggle already matches the loaded state, e.g.
-                    // when setting IsChecked on failure re-fires this event.
+                    // Skips the server call when the toggle already matches the stored state, e.g.
+                    // when a failure turns the switch back and re-fires this event.
                     if (e != SnsBlack.Value)
                     {
                         SnsResult result = await SnsHelper.SetBlack(Snser.Uid, e);
@@ -76,6 +76,12 @@ namespace prilalix.ViewModel
                             // Assumes the sender is a SettingItemControl; any other sender leaves
                             // setting_item null here.
                             setting_item.IsChecked = !e;
+                            // The switch is bound two-way to the item, so this turns it back.
+                            SnsBlack.Value = !e;
+                        }
+                        else
+                        {
+                            SnsBlack.Value = e;
                         }
                     }
                 });
@@ -96,6 +102,11 @@ namespace prilalix.ViewModel
                         {
                             var setting_item = s as SettingItemControl;
                             setting_item.IsChecked = !e;
+                            SnsBlock.Value = !e;
+                        }
+                        else
+                        {
+                            SnsBlock.Value = e;
                         }
                     }
                 });
