@@ -381,12 +381,8 @@ namespace prilalix.ViewModel
         public override void OnNavigatedTo(Windows.UI.Xaml.Navigation.NavigationEventArgs e)
         {            
             base.OnNavigatedTo(e);
-            // Returning to this page keeps the callbacks registered on the first forward
-            // navigation.
-            if (e.NavigationMode == Windows.UI.Xaml.Navigation.NavigationMode.Back)
-            {
-                return;
-            }
+            // Registered on every arrival, back navigation included, as OnNavigatedFrom clears
+            // them.
             AuthProvider.SetQueryBindMobileCodeCallback(QueryBindMobileCodeCallback);
             AuthProvider.SetVerifyBindMobileCodeCallback(VerifyCodeCallback);
         }
