@@ -192,7 +192,7 @@ namespace prilalix.ViewModel
                         // session.
                         if (pa.DetailInfo.PAccountStatus == PaStatus.kStatusPrivate)
                         {
-                            var param = new PaCardNavigationParam() { Pid = id, Source = PACardPageNavigateSource.SessionList };
+                            var param = new PaCardNavigationParam() { Pid = pa.Pid, Source = PACardPageNavigateSource.SessionList };
                             return param;
                         }
                         else

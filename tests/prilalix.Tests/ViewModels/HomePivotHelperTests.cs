@@ -34,7 +34,7 @@ namespace prilalix.Tests.ViewModels
             var session = new Session { Sid = "s1", SessionType = SessionType.kSessionPublicAccount, Object = account };
 
             var card = Assert.IsType<PaCardNavigationParam>(HomePivotHelper.CreateSessionUriParam(session));
-            Assert.Equal("s1", card.Pid);
+            Assert.Equal("p1", card.Pid);
             Assert.Equal(PACardPageNavigateSource.SessionList, card.Source);
 
             account.DetailInfo.PAccountStatus = PaStatus.kStatusNormal;
