@@ -6,7 +6,7 @@ using Windows.Foundation;
 namespace prilalix.Common.Controls
 {
     /// <summary>
-    /// Gives every child an equal slice of the width first captured in MeasureOverride, so three
+    /// Gives every child an equal slice of the width last captured in MeasureOverride, so three
     /// children in 300 px each get 100 px starting at 0, 100 and 200.
     /// </summary>
     public class HorizontalPanel:StackPanel
@@ -39,9 +39,8 @@ namespace prilalix.Common.Controls
 
         protected override Size MeasureOverride(Size availableSize)
         {
-             // Only the first measure is kept, so later size changes do not alter the slice width.
-             if (this._availableSize == null)
-                this._availableSize = availableSize;
+             // The latest measure is kept, so a resize or rotation gives the slices the new width.
+             this._availableSize = availableSize;
             return base.MeasureOverride(availableSize);
         }
     }
