@@ -60,6 +60,7 @@ namespace prilalix.CustomTask
 
         bool _searchMore = false;
         int _searchOffset = 0;
+        string _searchText = null;
         MusicData _selectedMusicData = null;
         bool _showResultPanelNow = false;
         int _musicTotalCount = 0;
@@ -218,10 +219,14 @@ namespace prilalix.CustomTask
                     _uiSearchNoResultTip.Visibility = Visibility.Collapsed;
                 }
 
-                // Gives a 500 ms pause before querying. Each keystroke still issues its own
-                // request after the wait, so a late response can replace the list of a newer
-                // query.
+                // Gives a 500 ms pause before querying; a keystroke followed by another within it
+                // sends nothing.
+                string typedText = (sender as TextBox).Text;
                 await System.Threading.Tasks.Task.Delay(500);
+                if (typedText != (sender as TextBox).Text)
+                {
+                    return;
+                }
 
                 // These run before the request builds its URL. A new query therefore always
                 // starts at offset 0 and replaces the list instead of appending.
@@ -321,6 +326,7 @@ namespace prilalix.CustomTask
         {
             // The offset is the count of songs already received, e.g. after two pages of 10,
             // offset = 20 and the next page asks for items 20 to 29.
+            _searchText = searchText;
             string url = string.Format(Environment.ExpandEnvironmentVariables(kCloudMusicUrlFormat), Uri.EscapeDataString(searchText ?? string.Empty), kClounMusicSearchLimit, _searchOffset);
 
             System.IO.MemoryStream objMemStreamIn = new System.IO.MemoryStream();
@@ -335,7 +341,9 @@ namespace prilalix.CustomTask
                 });
 
                 var response = task.Result;
-                if (!string.IsNullOrWhiteSpace(response))
+                // A reply to an older query is dropped, so it can't replace a newer query's list
+                // or move its offset.
+                if (!string.IsNullOrWhiteSpace(response) && searchText == _searchText)
                 {
                     var datas = ParseSearch(response);
 
